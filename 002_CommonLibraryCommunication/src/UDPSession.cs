@@ -1,0 +1,143 @@
+using CommonLibrary.Common.Enums;
+using System.Net;
+using System.Net.Sockets;
+
+namespace CommonLibrary.Communication
+{
+    /// <summary>
+    /// Sends broadcasts and reads single datagram replies.
+    /// </summary>
+    public class UDPSession : Session
+    {
+        /// <summary>
+        /// ソケット
+        /// </summary>
+        private Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+
+        /// <summary>
+        /// Broadcasts always target this port, whatever Port is set to.
+        /// </summary>
+        private const int RFIDPortNo = 2110;
+        /// <summary>
+        /// 接続.
+        /// </summary>
+        /// <returns></returns>
+        internal override ResultCode Open()
+        {
+            try
+            {
+                // A new socket is made on every Open. The Broadcast option is needed for SendTo to
+                // the broadcast address, which fails without it.
+                socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
+                // IpAddress must parse as an IPv4 address usable for binding; a parse or bind
+                // failure returns SocketError.
+                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(IpAddress), Port);
+                socket.Bind(ipEndPoint);
+            }
+            catch
+            {
+                return ResultCode.SocketError;
+            }
+            return ResultCode.Success;
+        }
+
+        /// <summary>
+        /// 接続解除.
+        /// </summary>
+        /// <returns></returns>
+        internal override ResultCode Close()
+        {
+            try
+            {
+                socket.Close();
+                socket.Dispose();
+            }
+            catch
+            {
+                return ResultCode.SocketError;
+            }
+            return ResultCode.Success;
+        }
+
+        /// <summary>
+        /// 送信処理.
+        /// </summary>
+        /// <param name="sendBuf"></param>
+        /// <param name="sendSize"></param>
+        /// <param name="timeout"></param>
+        /// <returns></returns>
+        internal override ResultCode Send(byte[] sendBuf, int sendSize, int? timeout = null)
+        {
+            try
+            {
+                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Broadcast, RFIDPortNo);
+                // The whole sendBuf is sent; sendSize and timeout are not used.
+                socket.SendTo(sendBuf, ipEndPoint);
+                // Set after sending, so the following Receive waits up to the session Timeout, not
+                // the timeout argument.
+                socket.ReceiveTimeout = Timeout;
+
+            }
+            catch
+            {
+                return ResultCode.SocketError;
+            }
+            return ResultCode.Success;
+        }
+
+        /// <summary>
+        /// 受信処理.
+        /// </summary>
+        /// <param name="receiveBuf"></param>
+        /// <param name="receiveSize"></param>
+        /// <param name="timeout"></param>
+        /// <returns></returns>
+        internal override ResultCode Receive(ref byte[] receiveBuf, int receiveSize, int? timeout = null)
+        {
+            ResultCode result = ResultCode.Success;
+            try
+            {
+                EndPoint endPoint = new IPEndPoint(IPAddress.Any, Port);
+                // The caller's array is replaced by a fresh 69-byte buffer whatever receiveSize
+                // is; a larger datagram makes ReceiveFrom throw, which ends in SocketError.
+                receiveBuf = new byte[69];
+                // 受信できた場合
+                result = socket.ReceiveFrom(receiveBuf, ref endPoint) > 0 ? ResultCode.Success : ResultCode.Recieving;
+
+            }
+            catch (SocketException ex)
+            {
+                // Kept apart from other errors so a caller can tell "no more replies" from a
+                // socket failure.
+                if (ex.SocketErrorCode == SocketError.TimedOut)
+                {
+                    // タイムアウト
+                    result = ResultCode.TimeOut;
+                }
+                else
+                {
+                    result = ResultCode.SocketError;
+                }
+            }
+            catch
+            {
+                return ResultCode.SocketError;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// オープンチェック.
+        /// </summary>
+        /// <returns></returns>
+        internal override bool IsOpen()
+        {
+            if (socket == null)
+            {
+                return false;
+            }
+            return socket.Connected;
+        }
+    }
+}
