@@ -5,7 +5,7 @@ namespace CommonLibrary.Common
     /// <summary>
     /// Enums
     /// </summary>
-    public class Enums
+    namespace Enums
     {
 
         #region For structure

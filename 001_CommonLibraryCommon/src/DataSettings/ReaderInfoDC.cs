@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using static CommonLibrary.Common.Common.Enums;
+using CommonLibrary.Common.Enums;
 
 namespace CommonLibrary.Common.DataSettings
 {
