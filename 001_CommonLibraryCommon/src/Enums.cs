@@ -170,6 +170,22 @@ namespace CommonLibrary.Common
             /// It has no project data.
             /// </summary>
             NoProgram = 0x09,
+            /// <summary>
+            /// Writing the received data failed.
+            /// </summary>
+            WriteError = 0x0A,
+            /// <summary>
+            /// Not enough memory for the data.
+            /// </summary>
+            MemoryInsufficient = 0x0B,
+            /// <summary>
+            /// More data was written than announced.
+            /// </summary>
+            WriteSizeOver = 0x0C,
+            /// <summary>
+            /// The announced size is bigger than the memory.
+            /// </summary>
+            SizeBiggerThanMemory = 0x0D,
         }
 
         /// <summary>
@@ -590,6 +606,21 @@ namespace CommonLibrary.Common
             /// Sending response junk code
             /// </summary>
             Continue = 5,
+
+            /// <summary>
+            /// No reply came in time
+            /// </summary>
+            Timeout = 6,
+
+            /// <summary>
+            /// The reader refused the password
+            /// </summary>
+            Reject = 7,
+
+            /// <summary>
+            /// Cancelled, or a search that ended with its list
+            /// </summary>
+            Cancel = 8,
         }
 
         /// <summary>
@@ -631,6 +662,31 @@ namespace CommonLibrary.Common
             /// Search Device Command.
             /// </summary>
             SearchRFIDCommand,
+
+            /// <summary>
+            /// Download packets (before the last).
+            /// </summary>
+            DownloadReq2,
+
+            /// <summary>
+            /// Last firmware image packet, answered once the reader stored it.
+            /// </summary>
+            DownloadRes2Binary,
+
+            /// <summary>
+            /// Last settings or tag list packet, answered once the reader stored it.
+            /// </summary>
+            DownloadRes2DatSetting,
+
+            /// <summary>
+            /// Upload packet request.
+            /// </summary>
+            UploadReq,
+
+            /// <summary>
+            /// Upload packet reply.
+            /// </summary>
+            UploadRes,
         }
 
         /// <summary>
@@ -769,7 +825,12 @@ namespace CommonLibrary.Common
             /// <summary>
             /// Failure
             /// </summary>
-            Failure = 3
+            Failure = 3,
+
+            /// <summary>
+            /// The helper program could not be run
+            /// </summary>
+            Not_Executed = 4
         }
 
         /// <summary>

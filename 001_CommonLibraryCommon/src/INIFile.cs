@@ -88,6 +88,11 @@ namespace CommonLibrary.Common
         public const string OptionMaxTagListBatchCount = "MaxTagListBatchCount";
 
         /// <summary>
+        /// Key Search Address: where the UDP reader search is sent (default 255.255.255.255)
+        /// </summary>
+        public const string OptionSearchAddress = "SearchAddress";
+
+        /// <summary>
         /// Key Project Created
         /// </summary>
         public const string DebugSubFileCreated = "SubFileCreated";

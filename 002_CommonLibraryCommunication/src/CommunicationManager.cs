@@ -130,11 +130,11 @@ namespace CommonLibrary.Communication
                                                                 MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                         {
                             doSystemDownload = true;
-                            isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.Binary, out reply), reply);
+                            isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.Other, out reply), reply);
                             this.ProgressbarChange(isContinue, 25);
                             if (isContinue)
                             {
-                                isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.Binary, out reply, progress, new object[] { 25, 100 }), reply);
+                                isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.Other, out reply, progress, new object[] { 25, 100 }), reply);
                             }
                             if (isContinue)
                             {
@@ -189,23 +189,23 @@ namespace CommonLibrary.Communication
                 this.ProgressbarChange(isContinue, doSystemDownload ? 0 : 40);
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.DataSetting, out reply), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.RFR, out reply), reply);
                 }
                 this.ProgressbarChange(isContinue, doSystemDownload ? 10 : 50);
                 if (isContinue)
                 {
                     // The DataSetting transfer fills 10→50 after a flash and 50→80 otherwise.
-                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.DataSetting, out reply, progress, new object[] { doSystemDownload ? 10 : 50, doSystemDownload ? 50 : 80 }), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.RFR, out reply, progress, new object[] { doSystemDownload ? 10 : 50, doSystemDownload ? 50 : 80 }), reply);
                 }
                 // datファイルダウンロード
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.Tag, out reply), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.TAG, out reply), reply);
                 }
                 this.ProgressbarChange(isContinue, doSystemDownload ? 60 : 90);
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.Tag, out reply, progress, new object[] { doSystemDownload ? 60 : 90, 100 }), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.TAG, out reply, progress, new object[] { doSystemDownload ? 60 : 90, 100 }), reply);
                 }
                 // Newer firmware waits 10 s after a flashed binary and all data are sent.
                 if (isContinue && doSystemDownload && string.Compare(firmwareVersion, "1.0.0") > 0)
@@ -267,8 +267,8 @@ namespace CommonLibrary.Communication
         }
 
         /// <summary>
-        /// Prompts until unlocked. Every failed attempt opens the dialog again, also when the
-        /// failure is not a Reject. Only success, a null password (dialog cancelled) or a missing
+        /// Prompts until unlocked. Only a Reject (wrong password) opens the dialog again; success,
+        /// any other failure, a null password (dialog cancelled) or a missing
         /// ShowPasswordDialog handler leaves the loop. On success the password is kept in
         /// downloadPassword.
         /// </summary>
@@ -300,6 +300,7 @@ namespace CommonLibrary.Communication
                     {
                         continue;
                     }
+                    break;
                 }
                 else
                 {
@@ -311,7 +312,7 @@ namespace CommonLibrary.Communication
         }
 
         /// <summary>
-        /// Sends the data-setting file to each reader in turn. ipAddressList, portNoList and
+        /// Sends the tag list file to each reader in turn. ipAddressList, portNoList and
         /// indexList are parallel, indexed by i. indexList holds the UI row for each reader. A port
         /// that is not an integer throws, which ends the loop through the catch.
         /// </summary>
@@ -342,12 +343,12 @@ namespace CommonLibrary.Communication
                 this.TagListProgressbarChange(isContinue, i, 20);
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.DataSetting, out reply), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest1(FileType.TAG, out reply), reply);
                 }
                 this.TagListProgressbarChange(isContinue, i, 30);
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.DataSetting, out reply, progress, new object[] { 30, 100, i }), reply);
+                    isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.TAG, out reply, progress, new object[] { 30, 100, i }), reply);
                 }
 
                 // A per-reader cancel or error is reported from inside the session. The loop below
@@ -476,25 +477,25 @@ namespace CommonLibrary.Communication
                 // datファイルアップロード
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.UploadRequest1(FileType.DataSetting, out reply), reply);
+                    isContinue = this.MessageOperation(protocol.UploadRequest1(FileType.RFR, out reply), reply);
                 }
                 this.ProgressbarChange(isContinue, 30);
                 if (isContinue)
                 {
                     // rfrファイルのデータを生成
                     SerializationManager.Instance.PrepareDataUpload();
-                    isContinue = this.MessageOperation(protocol.UploadRequest2(FileType.DataSetting, out reply, progress, 30, 50), reply);
+                    isContinue = this.MessageOperation(protocol.UploadRequest2(FileType.RFR, out reply, progress, 30, 50), reply);
                 }
 
                 // datファイルアップロード
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.UploadRequest1(FileType.Tag, out reply), reply);
+                    isContinue = this.MessageOperation(protocol.UploadRequest1(FileType.TAG, out reply), reply);
                 }
                 this.ProgressbarChange(isContinue, 60);
                 if (isContinue)
                 {
-                    isContinue = this.MessageOperation(protocol.UploadRequest2(FileType.Tag, out reply, progress, 60, 80), reply);
+                    isContinue = this.MessageOperation(protocol.UploadRequest2(FileType.TAG, out reply, progress, 60, 80), reply);
                 }
 
                 byte readerSoftwareVersion = 0, tagListSoftwareVersion = 0;
@@ -621,8 +622,8 @@ namespace CommonLibrary.Communication
                     // 通信成功時はリストに追加
                     if (isSuccess)
                     {
-                        // ValidUidSize is text. An empty or non-numeric value throws here.
-                        if (reply.CardInfomation != null && int.Parse(reply.CardInfomation.ValidUidSize) > 0 && this.AddCardInfomation != null)
+                        // ValidUidSize is the UID byte count as two hex digits.
+                        if (reply.CardInfomation != null && int.Parse(reply.CardInfomation.ValidUidSize, System.Globalization.NumberStyles.HexNumber) > 0 && this.AddCardInfomation != null)
                         {
                             this.AddCardInfomation(reply.CardInfomation);
                         }
@@ -675,7 +676,7 @@ namespace CommonLibrary.Communication
             bool result = false;
             switch (resultCode)
             {
-                case ResultCode.General:
+                case ResultCode.OK:
                     result = true;
                     GlobalVariable.IsReplied = true;
                     break;
@@ -684,7 +685,7 @@ namespace CommonLibrary.Communication
                     this.ShowNGMessage(reply);
                     result = false;
                     break;
-                case ResultCode.WrongReply:
+                case ResultCode.BCCError:
                     GlobalVariable.IsReplied = false;
                     this.ShowSystemErrorMessage(reply, string.Empty);
                     result = false;
@@ -723,23 +724,23 @@ namespace CommonLibrary.Communication
                 string formatMessage = string.Empty;
                 switch (reply.NGCode)
                 {
-                    case NGCode.SendInterval:
+                    case NGCode.InvalidRequest:
                         this.ShowSystemErrorMessage(reply, displayCode);
                         return;
-                    case NGCode.DownloadSizeWrong:
+                    case NGCode.DataMisMatch:
                         if (reply.CommandType == CommandType.DownloadRes2Binary || reply.CommandType == CommandType.DownloadRes2DatSetting)
                         {
                             formatMessage = MultiLanguage.Instance.GetText("MESSAGE_52");
                         }
                         break;
-                    case NGCode.BinaryNumWrong:
+                    case NGCode.TypeMismatch:
                         if (reply.CommandType == CommandType.DownloadReq2)
                         {
                             formatMessage = MultiLanguage.Instance.GetText("MESSAGE_55");
                         }
                         break;
-                    case NGCode.DataSizeWrong:
-                        if (reply.CommandType == CommandType.ApplyDownload)
+                    case NGCode.ProjectSizeError:
+                        if (reply.CommandType == CommandType.DownloadCommand)
                         {
                             formatMessage = MultiLanguage.Instance.GetText("MESSAGE_31");
                         }
@@ -780,7 +781,7 @@ namespace CommonLibrary.Communication
                             formatMessage = MultiLanguage.Instance.GetText("MESSAGE_53");
                         }
                         break;
-                    case NGCode.NumberNone:
+                    case NGCode.NoProgram:
                         if (reply.CommandType == CommandType.DownloadRes2DatSetting)
                         {
                             formatMessage = MultiLanguage.Instance.GetText("MESSAGE_53");
@@ -821,7 +822,7 @@ namespace CommonLibrary.Communication
                     case CommandType.DownloadReq2:
                         formatMessage = MultiLanguage.Instance.GetText("MESSAGE_54");
                         break;
-                    case CommandType.ApplyUpload:
+                    case CommandType.UploadCommand:
                         formatMessage = MultiLanguage.Instance.GetText("MESSAGE_56");
                         break;
                     case CommandType.UploadReq:
@@ -829,7 +830,7 @@ namespace CommonLibrary.Communication
                         break;
                     case CommandType.UploadRes:
                         break;
-                    case CommandType.ApplyDownload:
+                    case CommandType.DownloadCommand:
                         formatMessage = MultiLanguage.Instance.GetText("MESSAGE_58");
                         break;
                 }
@@ -872,7 +873,7 @@ namespace CommonLibrary.Communication
                 CommunicationReply reply;
                 ResultCode sendStatus = this.protocol.ResetFactory1Send(out reply);
                 if (sendStatus == ResultCode.Cancel ||
-                    (sendStatus == ResultCode.NG && reply.NGCode != NGCode.SendInterval))
+                    (sendStatus == ResultCode.NG && reply.NGCode != NGCode.InvalidRequest))
                 {
                     result = 2;
                 }
@@ -1063,14 +1064,14 @@ namespace CommonLibrary.Communication
                             {
                                 result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipAddress);
                                 // Can't find the ipaddress in current subnetmask
-                                if (result == NetworkAdapterConfigResult.Found)
+                                if (result == NetworkAdapterConfigResult.Success)
                                 {
                                     // That's assigned can be addable
                                     isSuccessIPAddress = true;
                                     break;
                                 }
                                 // wrong of hardware or other reason
-                                else if (result == NetworkAdapterConfigResult.Wrong || result == NetworkAdapterConfigResult.Not_Executed)
+                                else if (result == NetworkAdapterConfigResult.ConnectionError || result == NetworkAdapterConfigResult.Not_Executed)
                                 {
                                     isSuccessIPAddress = false;
                                     break;
@@ -1093,7 +1094,7 @@ namespace CommonLibrary.Communication
                             }
                             // The subnet mask is tried once, on the first free address. Its
                             // failure marks the reader as failed.
-                            isSuccessSubnetMask = this.ExecuteNetworkAdapterConfig(false, macAddress, ipAddress, keyValuePair.Key.Item2) == NetworkAdapterConfigResult.Found;
+                            isSuccessSubnetMask = this.ExecuteNetworkAdapterConfig(false, macAddress, ipAddress, keyValuePair.Key.Item2) == NetworkAdapterConfigResult.Success;
                             // Add successfully
                             // 割り当て成功したものであれば、結果を画面に表示するためのデータを抽出、互いに被らないように、別のListにデータを生成
                             if (isSuccessSubnetMask)
@@ -1200,9 +1201,9 @@ namespace CommonLibrary.Communication
         /// </summary>
         private Dictionary<Tuple<string, string>, Tuple<uint, uint>> GetRFIDAccessRange(List<string> addressList)
         {
-            // Picks a free search port from CommunicationConstants.UDPPort. Ports taken are
-            // removed from that list.
-            int portNo = this.GetAvailableUDPPort(CommunicationConstants.UDPPort);
+            // Picks a free search port from a copy of CommunicationConstants.UDPPort, so the
+            // shared list keeps every port.
+            int portNo = this.GetAvailableUDPPort(new List<int>(CommunicationConstants.UDPPort));
             if (portNo < 0)
             {
                 return null;
@@ -1263,7 +1264,7 @@ namespace CommonLibrary.Communication
             if (currentAdapter != null && (bool)currentAdapter["IPEnabled"])
             {
                 string macAddress = (string)this.currentAdapter["MACAddress"];
-                result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipaddress) == NetworkAdapterConfigResult.Found;
+                result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipaddress) == NetworkAdapterConfigResult.Success;
             }
 
             return result;
@@ -1277,7 +1278,7 @@ namespace CommonLibrary.Communication
         /// </summary>
         public NetworkAdapterConfigResult ExecuteNetworkAdapterConfig(bool checkOrAdd, string macAddress, string ipAddress, string subnetMask = "")
         {
-            NetworkAdapterConfigResult returnValue = NetworkAdapterConfigResult.General;
+            NetworkAdapterConfigResult returnValue = NetworkAdapterConfigResult.Failure;
             try
             {
                 // 別のプロセスで下記のコマンドを実行する

@@ -46,7 +46,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetRFIDInformation(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -102,18 +102,18 @@ namespace CommonLibrary.Communication
                     bcc = Encoding.ASCII.GetString(info.BCC);
                     // An NG reply with a good checksum returns Error. A bad checksum replaces that
                     // with BccError.
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -127,7 +127,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetUnlockProtection(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -157,18 +157,18 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -186,8 +186,8 @@ namespace CommonLibrary.Communication
             // Only this handler replaces the caller's reply object, so fields set on it before
             // this call are lost. The others write into the object they are given.
             info = new CommunicationReply();
-            info.CommandType = CommandType.Upload;
-            var ret = ResultCode.Ok;
+            info.CommandType = CommandType.UploadCommand;
+            var ret = ResultCode.OK;
             try
             {
                 var bcc = string.Empty;
@@ -208,7 +208,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 9, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -219,17 +219,17 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -243,7 +243,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetUploadReply2(byte[] reply, int realSize, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -268,7 +268,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + size - 10, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -279,18 +279,18 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -319,7 +319,7 @@ namespace CommonLibrary.Communication
 
         private ResultCode SetDownloadReply(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
             try
             {
                 var bcc = string.Empty;
@@ -338,7 +338,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 1, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -349,18 +349,18 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -378,7 +378,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetResetReply1(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -398,7 +398,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 1 + 5, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -409,18 +409,18 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
             return ret;
         }
@@ -430,7 +430,7 @@ namespace CommonLibrary.Communication
         /// </summary>
         protected override ResultCode SetResetReply2(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -449,7 +449,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 1, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -460,17 +460,17 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -488,7 +488,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetMonitorReply(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -553,7 +553,7 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 28, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Ok;
+                    ret = ResultCode.OK;
                 }
                 //【50】 異常(NGコード返信)
                 else if (info.Command == 50)
@@ -564,18 +564,18 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    ret = ResultCode.Error;
+                    ret = ResultCode.NG;
                 }
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, size - nonBCC))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -593,7 +593,7 @@ namespace CommonLibrary.Communication
         /// <returns>处理结果</returns>
         protected override ResultCode SetSearchReply(byte[] reply, ref CommunicationReply info)
         {
-            var ret = ResultCode.Ok;
+            var ret = ResultCode.OK;
 
             try
             {
@@ -624,17 +624,17 @@ namespace CommonLibrary.Communication
                 // layout and not by a size field.
                 eindex = index + 59;
 
-                ret = ResultCode.Ok;
+                ret = ResultCode.OK;
 
                 //BCCエラー判定
                 if (!string.Equals(bcc, string.Format("{0:X2}", CalcBCC(reply, 0, eindex))))
                 {
-                    ret = ResultCode.BccError;
+                    ret = ResultCode.BCCError;
                 }
             }
             catch (Exception)
             {
-                ret = ResultCode.BccError;
+                ret = ResultCode.BCCError;
             }
 
             return ret;
@@ -658,12 +658,8 @@ namespace CommonLibrary.Communication
                 case FileType.TAG:
                     filePath = GlobalVariable.OrginTagFile;
                     break;
-                // INI and RETURN have no path here and give an empty string. Any other file type
-                // also gives an empty string.
-                case FileType.INI:
-                    break;
-                case FileType.RETURN:
-                    break;
+                // Any other file type (the firmware image) has no path here and gives an empty
+                // string.
             }
             return filePath;
         }

@@ -32,13 +32,13 @@ namespace CommonLibrary.Communication
         /// 接続.
         /// </summary>
         /// <returns></returns>
-        internal virtual ResultCode Open() { return ResultCode.Success; }
+        internal virtual ResultCode Open() { return ResultCode.OK; }
 
         /// <summary>
         /// 接続解除.
         /// </summary>
         /// <returns></returns>
-        internal virtual ResultCode Close() { return ResultCode.Success; }
+        internal virtual ResultCode Close() { return ResultCode.OK; }
 
         /// <summary>
         /// オープンチェック.
@@ -53,7 +53,7 @@ namespace CommonLibrary.Communication
         /// <param name="sendSize"></param>
         /// <param name="timeout"></param>
         /// <returns></returns>
-        internal virtual ResultCode Send(byte[] sendBuf, int sendSize, int? timeout = null) { return ResultCode.Success; }
+        internal virtual ResultCode Send(byte[] sendBuf, int sendSize, int? timeout = null) { return ResultCode.OK; }
 
         /// <summary>
         /// 受信処理.
@@ -62,7 +62,7 @@ namespace CommonLibrary.Communication
         /// <param name="receiveSize"></param>
         /// <param name="timeout"></param>
         /// <returns></returns>
-        internal virtual ResultCode Receive(ref byte[] receiveBuf, int receiveSize, int? timeout = null) { return ResultCode.Success; }
+        internal virtual ResultCode Receive(ref byte[] receiveBuf, int receiveSize, int? timeout = null) { return ResultCode.OK; }
 
         /// <summary>
         /// 接続設定.

@@ -43,7 +43,7 @@ namespace CommonLibrary.Communication
                     {
                         // Cancellation is reported as SocketError, the same code as a connect
                         // timeout.
-                        return ResultCode.SocketError;
+                        return ResultCode.SystemError;
                     }
                     // ストップウォッチで経過時間を確認してタイムアウト後にCloseして抜ける
                     int restTimeForOpen = (int)(Timeout - sw.ElapsedMilliseconds);
@@ -58,16 +58,16 @@ namespace CommonLibrary.Communication
                     if (isTimeOut)
                     {
                         Close();
-                        return ResultCode.SocketError;
+                        return ResultCode.SystemError;
                     }
                 } while (!tcpClient.Connected);
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
 
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -94,10 +94,10 @@ namespace CommonLibrary.Communication
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
 
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -124,13 +124,13 @@ namespace CommonLibrary.Communication
             {
                 // IOException, including a read timeout, maps to Recieving, which Receive treats
                 // as "try again" until its own deadline.
-                return ResultCode.Recieving;
+                return ResultCode.Continue;
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -168,13 +168,13 @@ namespace CommonLibrary.Communication
             }
             catch (System.IO.IOException)
             {
-                return ResultCode.Recieving;
+                return ResultCode.Continue;
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -201,19 +201,19 @@ namespace CommonLibrary.Communication
                     // ストップウォッチで経過時間を確認してタイムアウト後に抜ける
                     if (timer.ElapsedMilliseconds > shortTimeout)
                     {
-                        return ResultCode.Recieving;
+                        return ResultCode.Continue;
                     }
 
                     int readsize = 0;
                     // Asks for at most 256 bytes or what remains. For example, receiveSize 600
                     // reads 256, 256, then 88.
                     ResultCode result = Read(ref readBuf, readBuf.Length < receiveSize - totalSize ? readBuf.Length : receiveSize - totalSize, ref readsize, shortTimeout);
-                    if (result == ResultCode.Recieving)
+                    if (result == ResultCode.Continue)
                     {
                         // 受信中
                         continue;
                     }
-                    else if (result != ResultCode.Success)
+                    else if (result != ResultCode.OK)
                     {
                         return result;
                     }
@@ -227,9 +227,9 @@ namespace CommonLibrary.Communication
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>

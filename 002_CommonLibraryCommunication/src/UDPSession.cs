@@ -1,4 +1,6 @@
+using CommonLibrary.Common;
 using CommonLibrary.Common.Enums;
+using CommonLibrary.GlobalHelper.Configuration;
 using System.Net;
 using System.Net.Sockets;
 
@@ -37,9 +39,9 @@ namespace CommonLibrary.Communication
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -55,9 +57,9 @@ namespace CommonLibrary.Communication
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -71,7 +73,8 @@ namespace CommonLibrary.Communication
         {
             try
             {
-                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Broadcast, RFIDPortNo);
+                // The destination is kwrc.ini's [Option] SearchAddress, the broadcast address by default.
+                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(ConfigurationData.Default.GetValue(INIFile.SectionOption, INIFile.OptionSearchAddress, IPAddress.Broadcast.ToString())), RFIDPortNo);
                 // The whole sendBuf is sent; sendSize and timeout are not used.
                 socket.SendTo(sendBuf, ipEndPoint);
                 // Set after sending, so the following Receive waits up to the session Timeout, not
@@ -81,9 +84,9 @@ namespace CommonLibrary.Communication
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
-            return ResultCode.Success;
+            return ResultCode.OK;
         }
 
         /// <summary>
@@ -95,7 +98,7 @@ namespace CommonLibrary.Communication
         /// <returns></returns>
         internal override ResultCode Receive(ref byte[] receiveBuf, int receiveSize, int? timeout = null)
         {
-            ResultCode result = ResultCode.Success;
+            ResultCode result = ResultCode.OK;
             try
             {
                 EndPoint endPoint = new IPEndPoint(IPAddress.Any, Port);
@@ -103,7 +106,7 @@ namespace CommonLibrary.Communication
                 // is; a larger datagram makes ReceiveFrom throw, which ends in SocketError.
                 receiveBuf = new byte[69];
                 // 受信できた場合
-                result = socket.ReceiveFrom(receiveBuf, ref endPoint) > 0 ? ResultCode.Success : ResultCode.Recieving;
+                result = socket.ReceiveFrom(receiveBuf, ref endPoint) > 0 ? ResultCode.OK : ResultCode.Continue;
 
             }
             catch (SocketException ex)
@@ -113,16 +116,16 @@ namespace CommonLibrary.Communication
                 if (ex.SocketErrorCode == SocketError.TimedOut)
                 {
                     // タイムアウト
-                    result = ResultCode.TimeOut;
+                    result = ResultCode.Timeout;
                 }
                 else
                 {
-                    result = ResultCode.SocketError;
+                    result = ResultCode.SystemError;
                 }
             }
             catch
             {
-                return ResultCode.SocketError;
+                return ResultCode.SystemError;
             }
             return result;
         }
