@@ -102,11 +102,11 @@ namespace CommonLibrary.Serialization
                 this.so.SetData(projectDC);
                 // The reader and tag files go to fixed paths in the working folder, so no file
                 // name is passed; the package written last is the only one that uses fileName.
-                this.so.WriteData(string.Empty, FileType.RfrFile);
-                this.so.WriteData(string.Empty, FileType.TagFile);              
+                this.so.WriteData(string.Empty, FileType.RFR);
+                this.so.WriteData(string.Empty, FileType.TAG);              
                 // Written last because the package is built from the reader and tag files produced
                 // just above.
-                this.so.WriteData(fileName, FileType.KWRCFile);
+                this.so.WriteData(fileName, FileType.KWRC);
 
                 // Not reached when a write throws, so IsDownloading can stay true after a failed
                 // save.
@@ -247,7 +247,7 @@ namespace CommonLibrary.Serialization
             // data.
             this.so.SetKWRCDataOnly(rfrVersion, tagVersion);
             // Uses KWRC package writing, like the last step of SaveProject.
-            this.so.WriteData(fileName, FileType.KWRCFile);            
+            this.so.WriteData(fileName, FileType.KWRC);            
             // With default arguments the working folder and both compressed files are always
             // removed once the package is written.
             this.DeleteProjectFile();
@@ -295,7 +295,7 @@ namespace CommonLibrary.Serialization
             this.InitializeGlobalVariable();
             // Only the package is read here; the reader and tag parts are read later in
             // OpenProject.
-            this.so.ReadData(fileName, FileType.KWRCFile);
+            this.so.ReadData(fileName, FileType.KWRC);
         }
 
         /// <summary>
@@ -315,8 +315,8 @@ namespace CommonLibrary.Serialization
         {
             // Needs PrepareDataOpen to have run first, so that the package has been split into the
             // working-folder files.
-            this.so.ReadData(string.Empty, FileType.RfrFile);
-            this.so.ReadData(string.Empty, FileType.TagFile);
+            this.so.ReadData(string.Empty, FileType.RFR);
+            this.so.ReadData(string.Empty, FileType.TAG);
             // Fills projectDC only after both parts have been read.
             this.so.GetData(projectDC);
         }

@@ -40,7 +40,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// </summary> 
         /// <param name="fileName">Name of the file.</param>
         /// <param name="fileType">Type of the file.</param>
-        internal virtual void ReadData(string fileName, FileType fileType = FileType.None)
+        internal virtual void ReadData(string fileName, FileType fileType = FileType.Other)
         {
         }
 
@@ -49,7 +49,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// </summary>
         /// <param name="fileName">Name of the file.</param>
         /// <param name="fileType">Type of the file.</param>
-        internal virtual void WriteData(string fileName, FileType fileType = FileType.None)
+        internal virtual void WriteData(string fileName, FileType fileType = FileType.Other)
         {
         }  
 
@@ -263,34 +263,34 @@ namespace CommonLibrary.Serialization.SerializationObject
 
             switch (type)
             {
-                case CommunicationType.Undefined:
+                case CommunicationType.NotUse:
                 case CommunicationType.Invalid:
-                case CommunicationType.Off:
+                case CommunicationType.NotUseForDemo:
                     bResult = 0x0f;
                     break;
 
-                case CommunicationType.On:
-                case CommunicationType.Maintenance:
+                case CommunicationType.ModbusTCPServer:
+                case CommunicationType.ModbusTCPServerMaintenance:
                     bResult = 0x09;
                     break;
 
-                case CommunicationType.Always:
+                case CommunicationType.MaintenanceServer:
                     bResult = 0x00;
                     break;
                     
-                case CommunicationType.Command:
+                case CommunicationType.EtherNetIP:
                     bResult = 0x0A;
                     break;
 
-                case CommunicationType.Continuous:
+                case CommunicationType.CCLinkSlave:
                     bResult = 0x0b;
                     break;
 
-                case CommunicationType.FeliCaCard:
+                case CommunicationType.TCPEventTransmission:
                     bResult = 0x07;
                     break;
 
-                case CommunicationType.SerialCard:
+                case CommunicationType.UDPEventTransmission:
                     bResult = 0x06;
                     break;
 
@@ -318,25 +318,25 @@ namespace CommonLibrary.Serialization.SerializationObject
                 case 0x0f:
                     // 0x0f stands for both Invalid and Undefined; the caller's isValid chooses
                     // between them.
-                    eResult = isValid ? CommunicationType.Invalid : CommunicationType.Undefined;                    
+                    eResult = isValid ? CommunicationType.Invalid : CommunicationType.NotUse;                    
                     break;
                 case 0x09:
-                    eResult = isMaintenance ? CommunicationType.Maintenance : CommunicationType.On;                                        
+                    eResult = isMaintenance ? CommunicationType.ModbusTCPServerMaintenance : CommunicationType.ModbusTCPServer;                                        
                     break;
                 case 0x00:
-                    eResult = CommunicationType.Always;                    
+                    eResult = CommunicationType.MaintenanceServer;                    
                     break;
                 case 0x0A:
-                    eResult = CommunicationType.Command;                   
+                    eResult = CommunicationType.EtherNetIP;                   
                     break;
                 case 0x0b:
-                    eResult = CommunicationType.Continuous;                    
+                    eResult = CommunicationType.CCLinkSlave;                    
                     break;
                 case 0x07:
-                    eResult = CommunicationType.FeliCaCard;                    
+                    eResult = CommunicationType.TCPEventTransmission;                    
                     break;
                 case 0x06:
-                    eResult = CommunicationType.SerialCard;                    
+                    eResult = CommunicationType.UDPEventTransmission;                    
                     break;
                 default:
                     break;

@@ -2,7 +2,7 @@ using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
 using CommonLibrary.GlobalHelper.Global;
-using CommonLibrary.Serialization.Structure.KW2DStruct;
+using static CommonLibrary.Serialization.Structure.KW2DStruct;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -71,7 +71,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// </summary>
         /// <param name="fileName">File name</param>
         /// <param name="fileType">File type</param>
-        internal override void ReadData(string fileName, FileType fileType = FileType.ALL)
+        internal override void ReadData(string fileName, FileType fileType = FileType.Other)
         {
             switch (fileType)
             {
@@ -79,11 +79,11 @@ namespace CommonLibrary.Serialization.SerializationObject
                     this.UnzipFile(GlobalVariable.CompressedRfrFile, GlobalVariable.OrginRfrFile);
                     this.ReadReaderSetting(GlobalVariable.OrginRfrFile);
                     break;
-                case FileType.Tag:
+                case FileType.TAG:
                     this.UnzipFile(GlobalVariable.CompressedTagFile, GlobalVariable.OrginTagFile);
                     this.ReadTagList(GlobalVariable.OrginTagFile);
                     break;
-                case FileType.KW:
+                case FileType.KWRC:
                     this.ReadKWRCProject(fileName);
                     break;
             }
@@ -94,7 +94,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// </summary>
         /// <param name="fileName">File name</param>
         /// <param name="fileType">File type</param>
-        internal override void WriteData(string fileName, FileType fileType = FileType.ALL)
+        internal override void WriteData(string fileName, FileType fileType = FileType.Other)
         {
             switch (fileType)
             {
@@ -105,14 +105,14 @@ namespace CommonLibrary.Serialization.SerializationObject
                         this.ZipFile(GlobalVariable.OrginRfrFile, GlobalVariable.CompressedRfrFile);
                     }
                     break;
-                case FileType.Tag:
+                case FileType.TAG:
                     this.WriteTagList(GlobalVariable.OrginTagFile);
                     if (!this.IsDownloading)
                     {
                         this.ZipFile(GlobalVariable.OrginTagFile, GlobalVariable.CompressedTagFile);
                     }
                     break;
-                case FileType.KW:
+                case FileType.KWRC:
                     if (!this.IsDownloading)
                     {
                         this.WriteKWRCProject(fileName);
@@ -240,13 +240,13 @@ namespace CommonLibrary.Serialization.SerializationObject
             // struct starts fresh, so no earlier bits are left behind.
             switch (masterTag)
             {
-                case MasterTagItem.Common:
+                case MasterTagItem.None:
                     GlobalFunction.SetBitAtPosition(ref tagInfoStruct.Setting, 2, false);
                     break;
-                case MasterTagItem.Master:
+                case MasterTagItem.Register:
                     GlobalFunction.SetBitAtPosition(ref tagInfoStruct.Setting, 2, true);
                     break;
-                case MasterTagItem.Monitor:
+                case MasterTagItem.Delete:
                     GlobalFunction.SetBitAtPosition(ref tagInfoStruct.Setting, 3, true);
                     break;
             }
@@ -395,11 +395,11 @@ namespace CommonLibrary.Serialization.SerializationObject
             this.readerSetting.Protocol502 = this.SetProtocol(projectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode);
             // Only the function-added TCP mode uses the whole 16-bit option: bit 0 access control,
             // bit 7 RYRWw setting, and bits 8 to 15 the low eight bits of the send wait time.
-            if (projectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCP_FunctionAdded)
+            if (projectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
             {
                 short option = 0;
                 GlobalFunction.SetBitAtPosition(ref option, 0, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].AccessControl);
-                GlobalFunction.SetBitAtPosition(ref option, 7, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue != RYRWwValueType.NO ? true : false);
+                GlobalFunction.SetBitAtPosition(ref option, 7, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue != RYRWwValueType.Keep ? true : false);
                 var sendWaitTime = projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SendWaitTime;
                 // Send wait time is truncated to its low byte, so for example 300 is stored as 44.
                 for (int i = 0; i < 8; i++)
@@ -498,15 +498,13 @@ namespace CommonLibrary.Serialization.SerializationObject
             // Connection settings
             this.SetTransmissionData(ref this.readerSetting, projectDC.ReaderSettingDC);
 
-            // The CRCs are computed here, before the FeliCa name bytes are set below, so those two
-            // bytes are not covered by the stored CRC for any value other than their defaults.
-            this.readerHeaderArea.CRCRFIDReaderSettings = GlobalFunction.CalculateCRCC(this.GetReaderSettingDataCRC());
-            // The header CRC includes CRCRFIDReaderSettings, so it must follow it.
-            this.readerHeaderArea.CRCHeaderArea = GlobalFunction.CalculateCRCC(this.GetReaderSettingHeaderCRC());
-
             // Load TAG display setting
             this.readerSetting.FeliCaName1 = (byte)projectDC.ReaderSettingDC.FeliCaName1;
             this.readerSetting.FeliCaName2 = (byte)projectDC.ReaderSettingDC.FeliCaName2;
+
+            this.readerHeaderArea.CRCRFIDReaderSettings = GlobalFunction.CalculateCRCC(this.GetReaderSettingDataCRC());
+            // The header CRC includes CRCRFIDReaderSettings, so it must follow it.
+            this.readerHeaderArea.CRCHeaderArea = GlobalFunction.CalculateCRCC(this.GetReaderSettingHeaderCRC());
         }
 
         /// <summary>
@@ -519,10 +517,10 @@ namespace CommonLibrary.Serialization.SerializationObject
             // The transmission block is filled only when port 502 or 504 uses a transmission mode;
             // otherwise the defaults are kept. The first matching branch below wins, with port 502
             // checked first.
-            if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.RS232C_Transmission ||
-                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCP_Transmission ||
-                readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCP_Transmission ||
-                readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.RS232C_Transmission)
+            if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission ||
+                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission ||
+                readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission ||
+                readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission)
             {
                 var communicationIP = GlobalFunction.IP2Bytes(readerSettingDC.TransmissionSetting.IpAddress);
                 if (communicationIP != null)
@@ -541,24 +539,24 @@ namespace CommonLibrary.Serialization.SerializationObject
                 var secondPeriod = readerSettingDC.TransmissionSetting.SecondPeriod;
                 var cutOffMoreOneMin = readerSettingDC.TransmissionSetting.CutOffMoreOneMin;
 
-                if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.RS232C_Transmission)
+                if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission)
                 {
                     // Without a ping send the period is forced to 5 seconds.
                     secondPeriod = chkPingSend ? secondPeriod : (byte)5;
                     chkMaintainConnection = false;
                     cutOffMoreOneMin = true;
                 }
-                else if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCP_Transmission)
+                else if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission)
                 {
                     secondPeriod = chkPingSend ? secondPeriod : (byte)5;
                 }
-                else if (readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCP_Transmission)
+                else if (readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission)
                 {
                     chkPingSend = false;
                     secondPeriod = 5;
                     chkResponsedData = false;
                 }
-                else if (readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.RS232C_Transmission)
+                else if (readerSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission)
                 {
                     chkPingSend = false;
                     secondPeriod = 5;
@@ -588,15 +586,15 @@ namespace CommonLibrary.Serialization.SerializationObject
             byte lockModeValue = 0;
             switch (lockModeDC)
             {
-                // Input sets bit 0, Request sets bit 1, and Timer leaves 0. GetLockMode checks bit
-                // 1 first, so a byte with both bits reads as Request.
-                case LockModeType.Input:
+                // Disabled sets bit 0, Holding sets bit 1, and Time leaves 0. GetLockMode checks bit
+                // 1 first, so a byte with both bits reads as Holding.
+                case LockModeType.Disabled:
                     GlobalFunction.SetBitAtPosition(ref lockModeValue, 0, true);
                     break;
-                case LockModeType.Request:
+                case LockModeType.Holding:
                     GlobalFunction.SetBitAtPosition(ref lockModeValue, 1, true);
                     break;
-                case LockModeType.Timer:
+                case LockModeType.Time:
                     break;
             }
 
@@ -691,9 +689,7 @@ namespace CommonLibrary.Serialization.SerializationObject
             exPointer += this.readerSetting.TransIpAddress.Length;
             Array.Copy(BitConverter.GetBytes(this.readerSetting.TransPortNumber), 0, workData, exPointer, Marshal.SizeOf(this.readerSetting.TransPortNumber));
             exPointer += Marshal.SizeOf(this.readerSetting.TransPortNumber);
-            // Array.Copy without an offset writes TransDummy1 over the start of workData instead
-            // of at exPointer.
-            Array.Copy(this.readerSetting.TransDummy1, workData, this.readerSetting.TransDummy1.Length);
+            Array.Copy(this.readerSetting.TransDummy1, 0, workData, exPointer, this.readerSetting.TransDummy1.Length);
             exPointer += this.readerSetting.TransDummy1.Length;
             workData[exPointer] = this.readerSetting.TopSize;
             exPointer += Marshal.SizeOf(this.readerSetting.TopSize);
@@ -709,9 +705,7 @@ namespace CommonLibrary.Serialization.SerializationObject
             exPointer += this.readerSetting.EndCode.Length;
             Array.Copy(BitConverter.GetBytes(this.readerSetting.TransOption), 0, workData, exPointer, Marshal.SizeOf(this.readerSetting.TransOption));
             exPointer += Marshal.SizeOf(this.readerSetting.TransOption);
-            // Array.Copy without an offset writes TransDummy2 over the start of workData instead
-            // of at exPointer.
-            Array.Copy(this.readerSetting.TransDummy2, workData, this.readerSetting.TransDummy2.Length);
+            Array.Copy(this.readerSetting.TransDummy2, 0, workData, exPointer, this.readerSetting.TransDummy2.Length);
             exPointer += this.readerSetting.TransDummy2.Length;
             workData[exPointer] = this.readerSetting.FeliCaName1;
             exPointer += Marshal.SizeOf(this.readerSetting.FeliCaName1);
@@ -805,7 +799,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <returns>Master tag data</returns>
         private MasterTagItem GetMasterTagFromSo(byte value)
         {
-            var masterTagValue = MasterTagItem.Common;
+            var masterTagValue = MasterTagItem.None;
 
             var bolValue1 = GlobalFunction.GetBitAtPosition(value, 2);
             var bolValue2 = GlobalFunction.GetBitAtPosition(value, 3);
@@ -813,15 +807,15 @@ namespace CommonLibrary.Serialization.SerializationObject
             // Any combination of bits 2 to 4 other than the three shown keeps the Common default.
             if (bolValue1 && !bolValue2 && !bolValue3)
             {
-                masterTagValue = MasterTagItem.Master;
+                masterTagValue = MasterTagItem.Register;
             }
             else if (bolValue2 && !bolValue1 && !bolValue3)
             {
-                masterTagValue = MasterTagItem.Monitor;
+                masterTagValue = MasterTagItem.Delete;
             }
             else if (!bolValue1 && !bolValue2 && !bolValue3)
             {
-                masterTagValue = MasterTagItem.Common;
+                masterTagValue = MasterTagItem.None;
             }
 
             return masterTagValue;
@@ -841,14 +835,14 @@ namespace CommonLibrary.Serialization.SerializationObject
             // A protocol byte of 15 on port 502 means UDP and is decoded without GetProtocol.
             if (this.readerSetting.Protocol502 == 15)
             {
-                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode = CommunicationType.UDP;
+                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode = CommunicationType.NotUseForDemo;
             }
             else
             {
-                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol502, isExcludeTCPServer: false, isExcludeTransmission: true);
+                readerSettingDC.ConnectionSettingDCList[0].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol502, isMaintenance: false, isValid: false);
             }
 
-            if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCP_FunctionAdded)
+            if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
             {
                 byte byte1 = 0;
                 byte byte2 = 0;
@@ -856,7 +850,7 @@ namespace CommonLibrary.Serialization.SerializationObject
                 // holds the send wait time, matching what SetReaderSettingData writes.
                 GlobalFunction.GetBytesFromShort(this.readerSetting.Option502, out byte1, out byte2);
                 readerSettingDC.ConnectionSettingDCList[0].AccessControl = GlobalFunction.GetBitAtPosition(byte2, 0);
-                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(byte2, 7) ? RYRWwValueType.YES : RYRWwValueType.NO;
+                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(byte2, 7) ? RYRWwValueType.Reset : RYRWwValueType.Keep;
                 readerSettingDC.ConnectionSettingDCList[0].SendWaitTime = Convert.ToInt32(byte1);
             }
             else
@@ -869,13 +863,13 @@ namespace CommonLibrary.Serialization.SerializationObject
             {
                 readerSettingDC.ConnectionSettingDCList[0].AccessIPAddress = GlobalFunction.Bytes2IP(this.readerSetting.IPAddressFilter502);
             }
-            readerSettingDC.ConnectionSettingDCList[1].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol503, isExcludeTCPServer: true);
+            readerSettingDC.ConnectionSettingDCList[1].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol503, isMaintenance: true);
             readerSettingDC.ConnectionSettingDCList[1].AccessControl = GlobalFunction.GetBitAtPosition(this.readerSetting.Option503, 0);
             if (readerSettingDC.ConnectionSettingDCList[1].AccessControl)
             {
                 readerSettingDC.ConnectionSettingDCList[1].AccessIPAddress = GlobalFunction.Bytes2IP(this.readerSetting.IPAddressFilter503);
             }
-            readerSettingDC.ConnectionSettingDCList[2].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol504, isExcludeTCPServer: true, isExcludeTransmission: true);
+            readerSettingDC.ConnectionSettingDCList[2].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol504, isMaintenance: true, isValid: false);
             readerSettingDC.ConnectionSettingDCList[2].AccessControl = GlobalFunction.GetBitAtPosition(this.readerSetting.Option504, 0);
             if (readerSettingDC.ConnectionSettingDCList[2].AccessControl)
             {
@@ -886,7 +880,7 @@ namespace CommonLibrary.Serialization.SerializationObject
             {
                 readerSettingDC.ConnectionSettingDCList[3].AccessIPAddress = GlobalFunction.Bytes2IP(this.readerSetting.IPAddressFilter2101);
             }
-            readerSettingDC.ConnectionSettingDCList[4].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol2102, isExcludeTCPServer: false, isExcludeTransmission: true);
+            readerSettingDC.ConnectionSettingDCList[4].CommunicationMode = this.GetProtocol(this.readerSetting.Protocol2102, isMaintenance: false, isValid: false);
             readerSettingDC.ConnectionSettingDCList[4].AccessControl = GlobalFunction.GetBitAtPosition(this.readerSetting.Option2102, 0);
             if (readerSettingDC.ConnectionSettingDCList[4].AccessControl)
             {
@@ -937,18 +931,18 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <returns>Lock mode setting</returns>
         private LockModeType GetLockMode(byte lockModeValue)
         {
-            var lockModeDC = LockModeType.Timer;
+            var lockModeDC = LockModeType.Time;
             if (GlobalFunction.GetBitAtPosition(lockModeValue, 1))
             {
-                lockModeDC = LockModeType.Request;
+                lockModeDC = LockModeType.Holding;
             }
             else if (GlobalFunction.GetBitAtPosition(lockModeValue, 0))
             {
-                lockModeDC = LockModeType.Input;
+                lockModeDC = LockModeType.Disabled;
             }
             else
             {
-                lockModeDC = LockModeType.Timer;
+                lockModeDC = LockModeType.Time;
             }
 
             return lockModeDC;
