@@ -3,9 +3,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CommonLibrary.Common;
 using CommonLibrary.Common.Enums;
-using CommonLibrary.Communication.Device;
 using CommonLibrary.GlobalHelper.Global;
-using CommonLibrary.GlobalHelper.LicenseHelper;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using RFID.Dialog;
@@ -171,7 +169,7 @@ namespace RFID
                 // Avoid exception that the cell is invalid in the Disposed event.
                 if (dgvTagList.CurrentCell.RowIndex >= 0 && dgvTagList.CurrentCell.ColumnIndex >= 0)
                 {
-                    if (dgvTagList.CurrentCell.ColumnIndex == (int)TAGLIST_COLUMNS.UID)
+                    if (dgvTagList.CurrentCell.ColumnIndex == (int)TagListColumn.UID)
                     {
                         if (e.Control is DataGridViewTextBoxEditingControl tb)
                         {
@@ -182,7 +180,7 @@ namespace RFID
                             tb.TextChanged += colUID_TextChanged;
                         }
                     }
-                    else if (dgvTagList.CurrentCell.ColumnIndex == (int)TAGLIST_COLUMNS.MASTERTAG)
+                    else if (dgvTagList.CurrentCell.ColumnIndex == (int)TagListColumn.MasterTag)
                     {
                         if (e.Control is DataGridViewComboBoxExEditingControl cmbExEditControl)
                         {
@@ -220,7 +218,7 @@ namespace RFID
         {
             try
             {
-                if (e.ColumnIndex == (int)TAGLIST_COLUMNS.MASTERTAG)
+                if (e.ColumnIndex == (int)TagListColumn.MasterTag)
                 {
                     // Null when no MASTERTAG editing control was captured in
                     // EditingControlShowing. In that case nothing is detached.
@@ -249,7 +247,7 @@ namespace RFID
             {
                 // The handler can still be attached while the text box edits another cell, so the
                 // byte check only runs when the current cell is the UID column.
-                if (dgvTagList.CurrentCell.ColumnIndex == (int)TAGLIST_COLUMNS.UID)
+                if (dgvTagList.CurrentCell.ColumnIndex == (int)TagListColumn.UID)
                 {
                     DialogHelper.Instance.TextBoxChanged(sender, false);
                 }
@@ -321,9 +319,12 @@ namespace RFID
                     return;
                 }
 
-                // If EndEdit returns false, e.Cancel stays false. The form then closes without
-                // MainClose, without storing its position and without writing the ini file.
-                if (MainControl.EndEdit(true))
+                // A failed edit cancels the close, so the edit can be corrected or saved first.
+                if (!MainControl.EndEdit(true))
+                {
+                    e.Cancel = true;
+                }
+                else
                 {
                     // A false result from MainClose cancels the close and leaves the form open.
                     if (!MainControl.MainClose())
@@ -333,7 +334,7 @@ namespace RFID
                     }
 
                     // Save the position and size of Main Form
-                    DialogInfo curDialogInfo = GlobalFunction.HoldPositionSize(this, true);
+                    string curDialogInfo = GlobalFunction.HoldPositionSize(this, true);
                     // Stored under the key "MainForm". An existing entry is overwritten and a
                     // missing one is added.
                     DialogHelper.Instance.MainSettingDC.DialogInfoList["MainForm"] = curDialogInfo;
@@ -361,7 +362,7 @@ namespace RFID
             {
                 if (MainControl.EndEdit(false))
                 {
-                    DialogHelper.Instance.ShowDialog(DialogType.RFIDReset, null, null);
+                    DialogHelper.Instance.ShowDialog(DialogType.Reset, null, null);
                 }
             }
             catch (Exception ex)
@@ -491,7 +492,7 @@ namespace RFID
                     return;
                 }
 
-                if (e.ColumnIndex == (int)TAGLIST_COLUMNS.ENABLEDISABLE)
+                if (e.ColumnIndex == (int)TagListColumn.Enable)
                 {
                     // A change in the ENABLEDISABLE column affects how rows are painted, so the
                     // whole grid is invalidated to raise CellPainting again.
@@ -619,7 +620,7 @@ namespace RFID
                         cmb.SelectedIndexChanged += colCommunicationMode_SelectedIndexChanged;
                     }
                 }
-                else if (currentPort == (int)RFID_COLUMNS.PARTNO && !MainControl.IsRefreshCommunicationType(selectedItem, currentPort))
+                else if (currentPort == (int)ConnectionColumn.PortNo && !MainControl.IsRefreshCommunicationType(selectedItem, currentPort))
                 {
                     // For a PARTNO cell that does not refresh the communication type, the handler
                     // is detached so a combo box reused from another cell stops triggering it.
@@ -722,7 +723,7 @@ namespace RFID
                 MainControl.EnableDisableUpDown();
 
                 // IME Mode is restored if leave but is disable when enter, because the current cell is not editing state.
-                dgvTagList.ImeMode = e.ColumnIndex == (int)TAGLIST_COLUMNS.UID ? ImeMode.Disable : ImeMode.NoControl;
+                dgvTagList.ImeMode = e.ColumnIndex == (int)TagListColumn.UID ? ImeMode.Disable : ImeMode.NoControl;
             }
             catch (Exception ex)
             {
@@ -935,7 +936,7 @@ namespace RFID
                 if (MainControl.EndEdit(false))
                 {
                     // The dialog returned by ShowDialog is disposed as soon as it closes.
-                    DialogHelper.Instance.ShowDialog(DialogType.FeliCaLiteSetting, null, null).Dispose();
+                    DialogHelper.Instance.ShowDialog(DialogType.FelicaLiteSettings, null, null).Dispose();
                 }
             }
             catch (Exception ex)
@@ -950,14 +951,14 @@ namespace RFID
             this.btnFelicaLiteSettings.Enabled = cbxICTagTypeF.Checked;
 
             // Every time the box is checked, the FeliCa settings are reset: block data storage is
-            // turned off, name 1 is set to PortableReaderWriter1 and name 2 to NotUse. Values
+            // turned off, name 1 is set to ID and name 2 to S_PAD0. Values
             // chosen earlier are overwritten.
             if (cbxICTagTypeF.Checked)
             {
                 var readerDC = DialogHelper.Instance.ProjectDC.ReaderSettingDC;
                 readerDC.UseStoreFeliCaBlockData = false;
-                readerDC.FeliCaName1 = FeliCaName.PortableReaderWriter1;
-                readerDC.FeliCaName2 = FeliCaName.NotUse;
+                readerDC.FeliCaName1 = FeliCaName.ID;
+                readerDC.FeliCaName2 = FeliCaName.S_PAD0;
             }
         }
 

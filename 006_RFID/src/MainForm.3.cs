@@ -2,7 +2,6 @@ using System.Drawing;
 using System.IO.Ports;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using RFID.Properties;
 using System.Windows.Forms;
 
 namespace RFID

@@ -151,6 +151,10 @@ namespace RFID
             // only logged here and the process then ends because Main returns.
             try
             {
+                // Logging works from here on: the handlers are registered and the log file name is
+                // set before anything else runs.
+                ExceptionManager.Instance.RegisterErrorLogDelegate();
+                ExceptionManager.Instance.ReadValuesFromIniFile();
                 // Stored before the form is created, so the form and anything it constructs can
                 // read the arguments from its first line on; element 0 is the application path.
                 commandLineArguments = Environment.GetCommandLineArgs();
@@ -261,7 +265,7 @@ namespace RFID
                     {
                             ((DevComponents.DotNetBar.Controls.DataGridViewCheckBoxXCell)dgv.CurrentCell).Value = !((bool)dgv.CurrentCell.Value);
                     }
-                    else if (dgv == this.dgvTagList && dgv.CurrentCell.ColumnIndex == ((int)EnumTagListColumn.Button))
+                    else if (dgv == this.dgvTagList && dgv.CurrentCell.ColumnIndex == ((int)TagListColumn.AuthorityButton))
                     {
                         // DataGridViewButtonColumnは専用のDataGridViewButtonCellをもっている筈だが、ボタンの標準イベントを簡単に使う方法が分からず、ボタンが表示された時に押しボタンをクリックすると
                         // セル内にFocusが行くのでその時に標準イベントか再度の表示ボタンが押された時に反応させる
@@ -292,7 +296,7 @@ namespace RFID
                 // Both the enable flag of the current row and the monitor-dialog flag are checked;
                 // the cast requires the EnableDisable cell to hold a bool, and a null value throws
                 // and is only logged.
-                if (!((bool)this.dgvTagList[((int)EnumTagListColumn.EnableDisable), this.dgvTagList.CurrentCell.RowIndex].Value) ||
+                if (!((bool)this.dgvTagList[((int)TagListColumn.Enable), this.dgvTagList.CurrentCell.RowIndex].Value) ||
                     GlobalVariable.IsMonitorDialogOpend == true)
                 {
                     // 有効になっていない、または送信数値待受ダイアログが表示されている場合は処理しない
@@ -300,7 +304,7 @@ namespace RFID
                 }
 
                 // 認証で使用するタグを変更するダイアログを開く。
-                this.MainControl.OpenAuthority(this.dgvTagList.CurrentCell.RowIndex, this.dgvTagList[((int)EnumTagListColumn.Authority), this.dgvTagList.CurrentCell.RowIndex].Value);
+                this.MainControl.OpenAuthority(this.dgvTagList.CurrentCell.RowIndex, this.dgvTagList[((int)TagListColumn.Authority), this.dgvTagList.CurrentCell.RowIndex].Value);
             }
             catch (Exception ex)
             {
@@ -630,7 +634,7 @@ namespace RFID
             {
                 if (this.MainControl.EndEdit(false))
                 {
-                    RFID.Dialog.DownUploadProgress dialog = (RFID.Dialog.DownUploadProgress)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.DownUploadProgress, null, null);
+                    RFID.Dialog.DownUploadProgress dialog = (RFID.Dialog.DownUploadProgress)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Upload, null, null);
                     // The uploaded project is opened only after a completed upload; a cancelled or
                     // failed transfer leaves the current project as it is.
                     if (dialog.IsUploadCompleted)
@@ -680,7 +684,7 @@ namespace RFID
                 {
                     // The single false argument is passed to the communication-setting dialog; the
                     // other two dialogs here pass no arguments.
-                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.CommunicationSetting, new object[] { false }, null);
+                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Setting, new object[] { false }, null);
                 }
             }
             catch (Exception ex)
@@ -729,14 +733,14 @@ namespace RFID
                     // any added later, falls to the default file.
                     switch (CommonLibrary.Common.GlobalVariable.SelectedLanguage)
                     {
-                        case CommonLibrary.Common.Enums.Language.english:
-                            path += "KW9Y-B2162.pdf";
+                        case CommonLibrary.Common.Enums.Language.English:
+                            path += CommonConstants.ManualEnglish;
                             break;
-                        case CommonLibrary.Common.Enums.Language.chinese:
+                        case CommonLibrary.Common.Enums.Language.Chinese:
                             path += "KW9Y-B2214.pdf";
                             break;
                         default:
-                            path += "KW9Y-B2163.pdf";
+                            path += CommonConstants.ManualJapanese;
                             break;
                     }
 

@@ -138,7 +138,7 @@ namespace RFID
             DataTable dt = new DataTable("MasterTagTb") { Columns = { "MtDisplay", "MtValue" } };
             DataRow dr = dt.NewRow();
             dr["MtDisplay"] = MultiLanguage.MultiLanguage.Instance.GetText("TAGLIST_MASTER_TAG_REGISTER");
-            dr["MtValue"] = MasterTagItem.Add;
+            dr["MtValue"] = MasterTagItem.Register;
             dt.Rows.Add(dr);
 
             dr = dt.NewRow();
@@ -326,7 +326,7 @@ namespace RFID
                 mainform.DgvConnectSettings[5, i].Value = settings[i].AccessControl ? settings[i].AccessIPAddress : string.Empty;
 
                 // cell color
-                SetCommunicationModeColor(i, DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[i].CommunicationMode != CommunicationType.None);
+                SetCommunicationModeColor(i, DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[i].CommunicationMode != CommunicationType.Invalid);
 
                 SetConnectionSettingsColor(i);
             }
@@ -465,9 +465,9 @@ namespace RFID
             Color color = paramCell.Style.BackColor;
             if (rowIndex == 0)
             {
-                if ((DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.CCLink) ||
-                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.ActiveTCPTrans) ||
-                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.ActiveUDPTrans))
+                if ((DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.CCLinkSlave) ||
+                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.TCPEventTransmission) ||
+                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.UDPEventTransmission))
                 {
                     color = System.Drawing.SystemColors.Window;
                 }
@@ -479,7 +479,7 @@ namespace RFID
             else if (rowIndex == 2)
             {
                 if ((DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.NotUse) ||
-                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.ModbusTCPMaintenance))
+                    (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode == CommunicationType.ModbusTCPServerMaintenance))
                 {
                     color = System.Drawing.Color.Gray;
                 }
@@ -554,7 +554,7 @@ namespace RFID
                 {
                     // firstrowport is 0502
 
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode != CommunicationType.ModbusTCPSet)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode != CommunicationType.ModbusTCPServer)
                     {
                         rfidSetting = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[1];
                         this.SetCommunication(rfidSetting, rowIndex, true);
@@ -567,16 +567,16 @@ namespace RFID
                         // Both get fresh objects, which drops their previous access control and IP
                         // settings.
                         ConnectionSettingDC setting = new ConnectionSettingDC();
-                        setting.CommunicationMode = CommunicationType.ModbusTCPMaintenance;
+                        setting.CommunicationMode = CommunicationType.ModbusTCPServerMaintenance;
 
                         DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[1] = setting;
-                        this.SetCommunication(setting, rowIndex + 1, true);
+                        this.SetCommunication(setting, rowIndex, true);
 
                         setting = new ConnectionSettingDC();
                         setting.CommunicationMode = CommunicationType.NotUse;
 
                         DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2] = setting;
-                        this.SetCommunication(setting, rowIndex + 2, false);
+                        this.SetCommunication(setting, rowIndex, false);
                     }
                 }
             }
@@ -618,11 +618,11 @@ namespace RFID
         /// <param name="isPort503"> is port 503 row</param>
         private void SetCommunication(ConnectionSettingDC setting, int rowIndex, bool isPort503)
         {
-            RowIndex rowType = isPort503 ? RowIndex.Port503 : RowIndex.Port504;
+            RowIndex rowType = isPort503 ? RowIndex.RowNo2 : RowIndex.RowNo3;
             // rowIndex comes in as row 0's index. Adding 1 or 2 turns it into the target row.
             rowIndex = isPort503 ? rowIndex + 1 : rowIndex + 2;
 
-            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ModbusTCPSet)
+            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ModbusTCPServer)
             {
                 this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
 
@@ -632,10 +632,10 @@ namespace RFID
             else if (!isPort503)
             {
                 // 同时 active TCP
-                if ((DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveTCPTrans ||
-                     DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveUDPTrans) &&
-                     (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveTCPTrans ||
-                     DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveUDPTrans))
+                if ((DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission ||
+                     DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission) &&
+                     (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission ||
+                     DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission))
                 {
                     setting.CommunicationMode = CommunicationType.NotUse;
 
@@ -652,7 +652,7 @@ namespace RFID
             {
                 // Outside Modbus TCP, row 1 has no mode. Its port shows empty and its mode cell is
                 // locked.
-                setting.CommunicationMode = CommunicationType.None;
+                setting.CommunicationMode = CommunicationType.Invalid;
                 this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
                 // Settings for all the cells of "Communication Mode" column
                 this.SetCommunicationModeColor(rowIndex, false);
@@ -674,31 +674,31 @@ namespace RFID
 
             switch (communicationType)
             {
-                case CommunicationType.None:
+                case CommunicationType.Invalid:
                     result = string.Empty;
                     break;
                 case CommunicationType.NotUse:
-                case CommunicationType.ActiveTCPTrans:
-                case CommunicationType.ActiveUDPTrans:
-                case CommunicationType.ActiveTCPSet:
+                case CommunicationType.TCPEventTransmission:
+                case CommunicationType.UDPEventTransmission:
+                case CommunicationType.NotUseForDemo:
                     result = "-";
                     break;
-                case CommunicationType.ModbusTCPSet:
+                case CommunicationType.ModbusTCPServer:
                     result = "502";
                     break;
-                case CommunicationType.ModbusTCPMaintenance:
+                case CommunicationType.ModbusTCPServerMaintenance:
                     // One maintenance mode maps to two ports by row: row 1 is 503 and any other
                     // row is 504. Likewise, the maintenance server is 2101 on row 3 and 2102
                     // otherwise.
                     result = rowIndex == 1 ? "503" : "504";
                     break;
-                case CommunicationType.InmaintenanceServer:
+                case CommunicationType.MaintenanceServer:
                     result = rowIndex == 3 ? "2101" : "2102";
                     break;
-                case CommunicationType.EthernetIP:
+                case CommunicationType.EtherNetIP:
                     result = "2222/44818";
                     break;
-                case CommunicationType.CCLink:
+                case CommunicationType.CCLinkSlave:
                     result = "61450/61451";
                     break;
                 default:
@@ -722,28 +722,28 @@ namespace RFID
                 case CommunicationType.NotUse:                    
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_NOT_USE");
                     break;
-                case CommunicationType.ModbusTCPSet:              
+                case CommunicationType.ModbusTCPServer:              
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_MODBUS_TCP");                    
                     break;
-                case CommunicationType.ModbusTCPMaintenance:                    
+                case CommunicationType.ModbusTCPServerMaintenance:                    
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_MODBUS_TCP_MAINTENANCE");
                     break;
-                case CommunicationType.InmaintenanceServer:
+                case CommunicationType.MaintenanceServer:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_MAINTENANCE_SERVER");
                     break;
-                case CommunicationType.EthernetIP:
+                case CommunicationType.EtherNetIP:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_ETHERNET_ADAPTER");
                     break;
-                case CommunicationType.CCLink:
+                case CommunicationType.CCLinkSlave:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_CCLINK_BASIC_SLAVE");
                     break;
-                case CommunicationType.ActiveTCPTrans:
+                case CommunicationType.TCPEventTransmission:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_TCP_TRANSMISSION");
                     break;
-                case CommunicationType.ActiveUDPTrans:
+                case CommunicationType.UDPEventTransmission:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_UDP_TRANSMISSION");
                     break;
-                case CommunicationType.ActiveTCPSet:
+                case CommunicationType.NotUseForDemo:
                     result = MultiLanguage.MultiLanguage.Instance.GetText("RFID_TCP_UNUSED_DEMO");
                     break;
                 default:
@@ -760,28 +760,28 @@ namespace RFID
         /// <returns></returns>
         internal CommunicationType GetSelectedCommunicationType(string type)
         {
-            CommunicationType result = CommunicationType.None;
+            CommunicationType result = CommunicationType.Invalid;
             // Matching uses the translated text for the current language. Text that matches
             // nothing, including an empty cell, gives None.
             if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_MODBUS_TCP")))
             {
-                result = CommunicationType.ModbusTCPSet;
+                result = CommunicationType.ModbusTCPServer;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_MODBUS_TCP_MAINTENANCE")))
             {
-                result = CommunicationType.ModbusTCPMaintenance;
+                result = CommunicationType.ModbusTCPServerMaintenance;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_MAINTENANCE_SERVER")))
             {
-                result = CommunicationType.InmaintenanceServer;
+                result = CommunicationType.MaintenanceServer;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_ETHERNET_ADAPTER")))
             {
-                result = CommunicationType.EthernetIP;
+                result = CommunicationType.EtherNetIP;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_CCLINK_BASIC_SLAVE")))
             {
-                result = CommunicationType.CCLink;
+                result = CommunicationType.CCLinkSlave;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_NOT_USE")))
             {
@@ -789,15 +789,15 @@ namespace RFID
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_TCP_UNUSED_DEMO")))
             {
-                result = CommunicationType.ActiveTCPSet;
+                result = CommunicationType.NotUseForDemo;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_UDP_TRANSMISSION")))
             {
-                result = CommunicationType.ActiveUDPTrans;
+                result = CommunicationType.UDPEventTransmission;
             }
             else if (string.Equals(type, MultiLanguage.MultiLanguage.Instance.GetText("RFID_TCP_TRANSMISSION")))
             {
-                result = CommunicationType.ActiveTCPTrans;
+                result = CommunicationType.TCPEventTransmission;
             }
 
             return result;
@@ -1576,7 +1576,7 @@ namespace RFID
             switch (selectedIndex)
             {
                 case 0:
-                    result = MasterTagItem.Add;
+                    result = MasterTagItem.Register;
                     break;
                 case 1:
                     result = MasterTagItem.Delete;
@@ -1677,39 +1677,39 @@ namespace RFID
                 if (rowIndex == 0)
                 {
                     // CCLink
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLink)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.HandShake, null, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.SlaveSetting, null, null);
                         return;
                     }
 
                     // TCP active
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveTCPTrans)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.CasSetting, new object[] { true, true }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, true }, null);
                         return;
                     }
 
                     // UDP active
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveUDPTrans)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.CasSetting, new object[] { false, true }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, true }, null);
                         return;
                     }
                 }
                 else if (rowIndex == 2)
                 {
                     // TCP active
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveTCPTrans)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.CasSetting, new object[] { true, false }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, false }, null);
                         return;
                     }
 
                     // UDP active
-                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveUDPTrans)
+                    if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.CasSetting, new object[] { false, false }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, false }, null);
                         return;
                     }
                 }
@@ -1763,8 +1763,8 @@ namespace RFID
                     case 2:
                         mainform.ColCommunicationMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_NOT_USE"));
                         mainform.ColCommunicationMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_MODBUS_TCP_MAINTENANCE"));
-                        if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ActiveTCPTrans
-                                && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ActiveUDPTrans)
+                        if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission
+                                && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission)
                         {
                             mainform.ColCommunicationMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_TCP_TRANSMISSION"));
                             mainform.ColCommunicationMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_UDP_TRANSMISSION"));
@@ -1906,7 +1906,7 @@ namespace RFID
                 case MasterTagItem.Delete:
                     result = GlobalFunction.GetStringWithCharacter("DELETE", false);
                     break;
-                case MasterTagItem.Add:
+                case MasterTagItem.Register:
                     result = GlobalFunction.GetStringWithCharacter("ADD", false);
                     break;
                 case MasterTagItem.None:
@@ -2286,7 +2286,7 @@ namespace RFID
             switch (csvMasteType)
             {
                 case "ADD":
-                    result = MasterTagItem.Add;
+                    result = MasterTagItem.Register;
                     break;
                 case "DELETE":
                     result = MasterTagItem.Delete;
@@ -2411,45 +2411,45 @@ namespace RFID
                 NetworkError networkError = NetworkConfirm(ref firstBit);
                 switch (networkError)
                 {
-                    case NetworkError.IpLoopback:
+                    case NetworkError.IpAddressInvalid127:
                         MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_72"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mainform.SuperTabControl.SelectedTab = mainform.RfidReaderTab;
                         mainform.IpAddressInput.Focus();
                         break;
-                    case NetworkError.IpFirstBitError:
+                    case NetworkError.IpAddressInvalidElse:
                         MessageBox.Show(string.Format(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_71"), firstBit), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mainform.SuperTabControl.SelectedTab = mainform.RfidReaderTab;
                         mainform.IpAddressInput.Focus();
                         break;
-                    case NetworkError.SubnetBitsError:
+                    case NetworkError.SubnetMaskInvalid:
                         MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_73"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mainform.SuperTabControl.SelectedTab = mainform.RfidReaderTab;
                         mainform.IpSubNetMask.Focus();
                         break;
-                    case NetworkError.IpConfigError:
+                    case NetworkError.CombineError:
                         MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_67"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mainform.SuperTabControl.SelectedTab = mainform.RfidReaderTab;
                         mainform.IpAddressInput.Focus();
                         break;
-                    case NetworkError.GatewayBitError:
+                    case NetworkError.DefaultGatewayError:
                         MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_74"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mainform.SuperTabControl.SelectedTab = mainform.RfidReaderTab;
                         mainform.IpDefaultGateway.Focus();
                         break;
-                    case NetworkError.Success:
+                    case NetworkError.NoError:
                         break;
                 }
 
-                if (networkError != NetworkError.Success)
+                if (networkError != NetworkError.NoError)
                 {
                     return false;
                 }
 
                 // TCP/UDP transmission needs the transmission ip address
-                if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveTCPTrans
-                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveUDPTrans
-                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveTCPTrans
-                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveUDPTrans)
+                if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission
+                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission
+                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission
+                            || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission)
                 {
                     if (string.IsNullOrEmpty(DialogHelper.Instance.ProjectDC.ReaderSettingDC.TransmissionSetting.IpAddress))
                     {
@@ -2475,7 +2475,7 @@ namespace RFID
         /// <returns></returns>
         private NetworkError NetworkConfirm(ref string firstBitIpAddress)
         {
-            NetworkError result = NetworkError.Success;
+            NetworkError result = NetworkError.NoError;
             try
             {
                 // Change IP Address and Subset Mask from string about array to uint.
@@ -2488,12 +2488,12 @@ namespace RFID
                     if (int.Parse(ipAddress[0]) < 1 || int.Parse(ipAddress[0]) > 223)
                     {
                         firstBitIpAddress = ipAddress[0];
-                        return NetworkError.IpFirstBitError;
+                        return NetworkError.IpAddressInvalidElse;
                     }
                     // Confirm the subset of the 1st bit of 127
                     else if (int.Parse(ipAddress[0]) == 127)
                     {
-                        return NetworkError.IpLoopback;
+                        return NetworkError.IpAddressInvalid127;
                     }
 
                     uint uint_subnetMask = 0;
@@ -2507,28 +2507,28 @@ namespace RFID
                     //Confirm whether the subset of the significance of the bits in sequence from 0 ~ 31 of 01 or 10 types of sequence
                     if (GlobalFunction.GetBitAtPosition(uint_subnetMask, 0) || (GlobalFunction.GetBitAtPosition(uint_subnetMask, 1) && !GlobalFunction.GetBitAtPosition(uint_subnetMask, 0)) || (uint_inverseSubnetMask & (uint_inverseSubnetMask + 1)) != 0)
                     {
-                        return NetworkError.SubnetBitsError;
+                        return NetworkError.SubnetMaskInvalid;
                     }
 
                     if (int.Parse(ipAddress[0]) >= 1 && int.Parse(ipAddress[0]) < 128)
                     {
                         if (int.Parse(subsetMask[0]) < 128)
                         {
-                            return NetworkError.IpConfigError;
+                            return NetworkError.CombineError;
                         }
                     }
                     else if (int.Parse(ipAddress[0]) >= 128 && int.Parse(ipAddress[0]) < 192)
                     {
                         if (int.Parse(subsetMask[0]) < 192)
                         {
-                            return NetworkError.IpConfigError;
+                            return NetworkError.CombineError;
                         }
                     }
                     else if (int.Parse(ipAddress[0]) >= 192 && int.Parse(ipAddress[0]) < 224)
                     {
                         if (int.Parse(subsetMask[0]) < 224)
                         {
-                            return NetworkError.IpConfigError;
+                            return NetworkError.CombineError;
                         }
                     }
 
@@ -2539,14 +2539,14 @@ namespace RFID
                     // refused.
                     if (uint_netAddress == 0)
                     {
-                        return NetworkError.IpConfigError;
+                        return NetworkError.CombineError;
                     }
 
                     uint_maxIpAddress = GlobalFunction.GetMaxIpAddress(uint_netAddress, uint_subnetMask);
                     if (uint_ip < uint_netAddress + 1 || uint_ip > uint_maxIpAddress - 1)
                     {
                         // Confirm whether the IP address is [maximum network address +1] or smaller than [maximum IP address - 1] or larger
-                        return NetworkError.IpConfigError;
+                        return NetworkError.CombineError;
                     }
 
                     // Change default gateway into uint
@@ -2558,18 +2558,18 @@ namespace RFID
                         // check whether Default Gateway is smaller than [network address +1] or bigger to than[maximum IP address -1]
                         if (uint_gateway < uint_netAddress + 1 || uint_gateway > uint_maxIpAddress - 1)
                         {
-                            result = NetworkError.GatewayBitError;
+                            result = NetworkError.DefaultGatewayError;
                         }
                     }
                 }
                 else
                 {
-                    result = NetworkError.IpConfigError;
+                    result = NetworkError.CombineError;
                 }
             }
             catch
             {
-                result = NetworkError.IpConfigError;
+                result = NetworkError.CombineError;
             }
 
             return result;
@@ -2715,8 +2715,8 @@ namespace RFID
             if (columnIndex == 4)
             {   // Access Control Cell 
                 if(rowIndex > 2 
-                    || (rowIndex < 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPSet)
-                    || (rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.ModbusTCPMaintenance))
+                    || (rowIndex < 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPServer)
+                    || (rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.ModbusTCPServerMaintenance))
                 {
                     result = true;
                 }
@@ -2735,8 +2735,8 @@ namespace RFID
         {
             bool result = false;
             if ((columnIndex == 2 && rowIndex != 0 && rowIndex != 2)
-                || (columnIndex == 2 && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.ActiveUDPTrans && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.ActiveTCPTrans)
-                || (columnIndex == 2 && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLink && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ActiveTCPTrans && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ActiveUDPTrans))
+                || (columnIndex == 2 && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.UDPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.TCPEventTransmission)
+                || (columnIndex == 2 && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLinkSlave && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission))
             {
                 result = true;
             }
@@ -2813,7 +2813,7 @@ namespace RFID
         {
             if (ErrorCheckBeforeSave(true, false, false))
             {
-                DialogHelper.Instance.ShowDialog(DialogType.DownloadAll, null, null);
+                DialogHelper.Instance.ShowDialog(DialogType.Download, null, null);
             }
         }
 
@@ -2836,7 +2836,7 @@ namespace RFID
         {
             bool isOpenProject = true;
 
-            DownUploadProgress dialog = (DownUploadProgress)DialogHelper.Instance.ShowDialog(DialogType.UploadAll, paraments, null);
+            DownUploadProgress dialog = (DownUploadProgress)DialogHelper.Instance.ShowDialog(DialogType.Upload, paraments, null);
             isOpenProject = dialog.IsUploadCompleted;
             if (isOpenProject)
             {
@@ -3108,7 +3108,7 @@ namespace RFID
             {
                 // The tooltip is hidden on the greyed access-control cells. That covers rows above
                 // 2, and rows 0–2 unless row 0 is Modbus TCP.
-                if (e.RowIndex > 2 || (e.RowIndex <= 2 && e.RowIndex >= 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPSet))
+                if (e.RowIndex > 2 || (e.RowIndex <= 2 && e.RowIndex >= 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPServer))
                 {
                     mainform.DgvConnectSettings.ShowCellToolTips = false;
                 }
@@ -3146,7 +3146,7 @@ namespace RFID
         internal bool IsShowParameter(CommunicationType communicationType)
         {
             bool isShow = false;
-            if (CommunicationType.CCLink.Equals(communicationType) || CommunicationType.ActiveTCPTrans.Equals(communicationType) || CommunicationType.ActiveUDPTrans.Equals(communicationType))
+            if (CommunicationType.CCLinkSlave.Equals(communicationType) || CommunicationType.TCPEventTransmission.Equals(communicationType) || CommunicationType.UDPEventTransmission.Equals(communicationType))
             {
                 isShow = true;
             }
@@ -3198,11 +3198,11 @@ namespace RFID
         {
             bool isFocus = false;
 
-            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveTCPTrans
-                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.ActiveUDPTrans
-                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLink
-                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveTCPTrans
-                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ActiveUDPTrans)
+            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission
+                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission
+                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave
+                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission
+                || DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission)
             {
                 isFocus = true;
             }

@@ -110,13 +110,13 @@ namespace RFID.Dialog
                         break;
                     }
 
-                case DialogType.TagList:
+                case DialogType.DownloadTagList:
                     {
                         dialog = new TagListDownload();
                         break;
                     }
 
-                case DialogType.Unit:
+                case DialogType.RFIDUnitList:
                     {
                         // Cases that read parameters need a non-null array of the expected types.
                         // A wrong type throws InvalidCastException.
@@ -130,7 +130,7 @@ namespace RFID.Dialog
                         break;
                     }
 
-                case DialogType.Settings:
+                case DialogType.Setting:
                     {
                         dialog = new Settings((bool)parameters[0]);
                         break;
@@ -446,7 +446,7 @@ namespace RFID.Dialog
             // as success and the adapter is not queried again.
             if (!result)
             {
-                result = ((Settings)DialogHelper.Instance.ShowDialog(DialogType.Settings, new object[] { true })).DialogResult == DialogResult.OK;
+                result = ((Settings)DialogHelper.Instance.ShowDialog(DialogType.Setting, new object[] { true })).DialogResult == DialogResult.OK;
             }
 
             return result;

@@ -10,7 +10,6 @@ using CommonLibrary.Communication;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.MultiLanguage;
-using CommonLibrary.MultiLanguage.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
@@ -102,7 +101,7 @@ namespace RFID.Dialog
             {
                 // Only the first selected reader is used. An empty selection leaves the address
                 // and port unchanged.
-                UnitList dlgList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.UnitList, new object[ConstantTexts.ONE], null);
+                UnitList dlgList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[ConstantTexts.ONE], null);
                 CommonLibrary.Common.DataSettings.ReaderInfoDC rDC = dlgList.SelectedReaderList.Count == ConstantTexts.ZERO ? null : dlgList.SelectedReaderList[ConstantTexts.ZERO];
                 if (rDC != null)
                 {

@@ -2,7 +2,6 @@ using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
-using CommonLibrary.GlobalHelper.OperationalLog;
 using CommonLibrary.MultiLanguage;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -190,7 +190,7 @@ namespace RFID.Dialog
         {
             try
             {
-                UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.UnitListDialog, new object[1], null);
+                UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[1], null);
                 // Only the first selected reader is used. An empty selection leaves the fields
                 // unchanged.
                 ReaderInfoDC infoDC = unitList.SelectedReaderList.Count == 0 ? null : unitList.SelectedReaderList[0];
@@ -302,7 +302,7 @@ namespace RFID.Dialog
                                     info.Name1 = dgvMonitorList[3, i].Value.ToString();
                                     info.Name2 = dgvMonitorList[4, i].Value.ToString();
 
-                                    info.MasterTag = MasterTagItem.Former;
+                                    info.MasterTag = MasterTagItem.None;
                                     info.IsProtected = true;
 
                                     DialogHelper.Instance.ProjectDC.TagInfoDCList.Add(info);
@@ -494,7 +494,7 @@ namespace RFID.Dialog
         {
             try
             {
-                DialogHelper.Instance.ShowDialog(DialogType.ErrorDetailDialog, null, null);
+                DialogHelper.Instance.ShowDialog(DialogType.ErrorStatus, null, null);
             }
             catch (Exception ex)
             {
@@ -1097,7 +1097,7 @@ namespace RFID.Dialog
                         if (needToShowWarning)
                         {
                             // ポップアップの事前警告画面
-                            using (Form dialog = DialogHelper.Instance.ShowDialog(DialogType.InfoMessageType3, null, null))
+                            using (Form dialog = DialogHelper.Instance.ShowDialog(DialogType.RememberInfoMessage, null, null))
                             {
                                 // On refusal the combo returns to text with the handler detached,
                                 // so this method does not rerun. lastDisplayFormatIndex stays

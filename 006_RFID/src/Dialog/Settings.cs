@@ -3,7 +3,6 @@ using CommonLibrary.Communication;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.MultiLanguage;
-using CommonLibrary.Serialization.SerializeObjectDataContract;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;

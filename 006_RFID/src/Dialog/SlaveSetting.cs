@@ -1,7 +1,5 @@
 using CommonLibrary.Common.Enums;
-using CommonLibrary.GlobalHelper.ErrorMessage;
 using CommonLibrary.GlobalHelper.ExceptionManager;
-using CommonLibrary.GlobalHelper.OperationalLog;
 using CommonLibrary.MultiLanguage;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
@@ -47,11 +45,11 @@ namespace RFID.Dialog
                 if (rdbKeep.Checked)
                 {
                     // If neither button is checked, SetRYRWwValue keeps its previous value.
-                    DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = RYRWwValueType.Hold;
+                    DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = RYRWwValueType.Keep;
                 }
                 else if (rdbReset.Checked)
                 {
-                    DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = RYRWwValueType.DefaultValue;
+                    DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = RYRWwValueType.Reset;
                 }
 
                 //OKを返す
@@ -150,7 +148,7 @@ namespace RFID.Dialog
             itiSendWaitTime.Value = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SendWaitTime;
 
             //サイクリック伝送停止時の設定
-            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue == RYRWwValueType.Hold)
+            if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue == RYRWwValueType.Keep)
             {
                 // Each assignment also runs rdb_CheckedChanged. The pair still ends in the same
                 // state whichever event fires first.

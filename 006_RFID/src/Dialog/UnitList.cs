@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
-using CommonLibrary.Common.SerializationData;
 using CommonLibrary.GlobalHelper;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
