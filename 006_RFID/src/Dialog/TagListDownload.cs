@@ -225,14 +225,14 @@ namespace RFID.Dialog
                         if (cancelList.Contains(ipAddress))
                         {
                             progressbar.Text = MultiLanguage.Instance.GetText("DOWNLOAD_TAG_CANCEL");
-                            // A cancelled row is drawn with the Error colour and a failed row with
-                            // the Paused colour.
-                            progressbar.ColorTable = DevComponents.DotNetBar.eProgressBarItemColor.Error;
+                            // A cancelled row is drawn with the Paused colour and a failed row with
+                            // the Error colour.
+                            progressbar.ColorTable = DevComponents.DotNetBar.eProgressBarItemColor.Paused;
                         }
                         else if (errorList.Contains(ipAddress))
                         {
                             progressbar.Text = MultiLanguage.Instance.GetText("DOWNLOAD_TAG_FAIL");
-                            progressbar.ColorTable = DevComponents.DotNetBar.eProgressBarItemColor.Paused;
+                            progressbar.ColorTable = DevComponents.DotNetBar.eProgressBarItemColor.Error;
                         }
                     }
                 }
