@@ -834,7 +834,7 @@ namespace RFID.Dialog
                     else
                     {
                         // Check Monitor counter mở rộng
-                        if (!string.Equals(previousCounter, info.Counter) && int.Parse(info.ValidUidSize) > 0)
+                        if (!string.Equals(previousCounter, info.Counter) && int.Parse(info.ValidUidSize, System.Globalization.NumberStyles.AllowHexSpecifier) > 0)
                         {
                             // The grid holds at most 50 rows. The counter is still advanced, so
                             // each new read past the limit warns once rather than on every repeat.
