@@ -99,10 +99,11 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
                 var fileInfo = new FileInfo(logFileName);
                 if (fileInfo.Length > maxLogFileSize)
                 {
-                    // Takes the lowest number in the run of existing files, in the order they are
-                    // returned, that is not yet used: with files 0001, 0002 and 0004 it gives 3,
-                    // and with 0001 to 0003 it gives 4.
+                    // Takes the lowest number in the run of existing files, in name order, that
+                    // is not yet used: with files 0001, 0002 and 0004 it gives 3, and with 0001 to
+                    // 0003 it gives 4.
                     var files = Directory.GetFiles(GetFolder(), logFileNameSeach + "*");
+                    Array.Sort(files, StringComparer.OrdinalIgnoreCase);
                     var max = 1;
                     foreach (var file in files)
                     {
@@ -153,9 +154,9 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
         private void LogFileHeader()
         {
             var swLog = File.AppendText(logFileName);
-            swLog.WriteLine(GlobalFunction.GetStringPattern('*', 120));
-            swLog.WriteLine(GlobalFunction.GetStringPattern(' ', 50) + "Log File for TELRINIA RFID Configurator");
-            swLog.WriteLine(GlobalFunction.GetStringPattern('*', 120));
+            swLog.WriteLine(GetStringPattern('*', 120));
+            swLog.WriteLine(GetStringPattern(' ', 50) + "Log File for TELRINIA RFID Configurator");
+            swLog.WriteLine(GetStringPattern('*', 120));
             swLog.Close();
         }
 
