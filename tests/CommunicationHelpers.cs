@@ -43,10 +43,21 @@ namespace RFID.Tests
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
+        /// <summary>
+        /// Stops the reader (it stops answering); its files stay until Dispose.
+        /// </summary>
+        public void Stop()
+        {
+            if (!this.process.HasExited)
+            {
+                this.process.Kill();
+                this.process.WaitForExit();
+            }
+        }
+
         public void Dispose()
         {
-            this.process.Kill();
-            this.process.WaitForExit();
+            this.Stop();
             Directory.Delete(this.folder, true);
         }
     }

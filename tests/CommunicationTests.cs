@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,6 +12,7 @@ using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Communication;
 using CommonLibrary.GlobalHelper.Configuration;
+using CommonLibrary.MultiLanguage;
 using CommonLibrary.Serialization;
 using CommonLibrary.SystemSoftware;
 using Xunit;
@@ -108,7 +111,12 @@ namespace RFID.Tests
                 List<int> failed = new List<int>();
                 this.manager.DownloadErrorEvent += index => failed.Add(index);
                 this.CheckAdapter();
-                this.manager.DownloadOnlyTag(Project(), new List<string>() { "127.0.0.1", "127.0.0.2" }, new List<string>() { "2101", "2101" }, new List<int>() { 0, 1 }, this.Answer);
+                // A busy search port is skipped, and stays in the shared list for later searches.
+                using (UdpClient busy = new UdpClient(new IPEndPoint(IPAddress.Loopback, CommunicationConstants.UDPPort[0])))
+                {
+                    this.manager.DownloadOnlyTag(Project(), new List<string>() { "127.0.0.1", "127.0.0.2" }, new List<string>() { "2101", "2101" }, new List<int>() { 0, 1 }, this.Answer);
+                }
+                Assert.Equal(5, CommunicationConstants.UDPPort.Count);
                 Assert.Empty(failed);
                 Assert.Equal(36 + (2 * 56), first.Stored("KWRC.tag").Length);
                 Assert.Equal(first.Stored("KWRC.tag"), second.Stored("KWRC.tag"));
@@ -168,9 +176,14 @@ namespace RFID.Tests
         {
             using (ReaderStandIn reader = new ReaderStandIn("127.0.0.1"))
             {
-                Assert.True(this.Download(Project()));
+                ProjectDC project = Project();
+                project.TagInfoDCList[1].CanReset = true;
+                Assert.True(this.Download(project));
                 this.CheckAdapter();
-                Assert.Equal(1, this.manager.ResetSend(new List<object>() { "127.0.0.1", 2101 }));
+                // No resettable tag held over the reader yet: the dialog goes on asking.
+                Assert.Equal(2, this.manager.ResetSend(new List<object>() { "127.0.0.1", 2101 }));
+                File.WriteAllText(reader.TagsFile, "E0040150AABBCCDD 30");
+                Assert.Equal(1, this.manager.ResetReply(this.Answer));
                 Assert.True(this.manager.ResetExecute(true));
                 Assert.Null(reader.Stored("KWRC.rfr"));
                 Assert.Null(reader.Stored("KWRC.tag"));
@@ -195,13 +208,23 @@ namespace RFID.Tests
             using (ReaderStandIn reader = new ReaderStandIn("127.0.0.1"))
             {
                 Assert.True(this.Download(Project(downloadPassword: "dl1")));
+                // The wrong password is refused and asked again; then the reader stops answering,
+                // which is no reason to ask again.
                 int asked = 0;
-                this.manager.ShowPasswordDialog += password => ++asked == 1 ? "wrong" : null;
+                this.manager.ShowPasswordDialog += password =>
+                {
+                    if (++asked == 2)
+                    {
+                        reader.Stop();
+                    }
+                    return asked == 1 ? "wrong" : asked == 2 ? "dl1" : null;
+                };
                 List<int> failed = new List<int>();
                 this.manager.DownloadErrorEvent += index => failed.Add(index);
                 this.CheckAdapter();
                 this.manager.DownloadOnlyTag(Project(1, "dl1"), new List<string>() { "127.0.0.1" }, new List<string>() { "2101" }, new List<int>() { 0 }, this.Answer);
                 Assert.Equal(2, asked);
+                Assert.Equal(new[] { MultiLanguage.Instance.GetText("MESSAGE_62"), MultiLanguage.Instance.GetText("MESSAGE_41") }, this.messages.Take(2));
                 Assert.Contains(0, failed);
                 Assert.Equal(36 + (2 * 56), reader.Stored("KWRC.tag").Length);
             }

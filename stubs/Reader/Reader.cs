@@ -16,7 +16,7 @@ namespace ReaderStandIn
     /// The reader: keeps the downloaded settings (KWRC.rfr), tag list (KWRC.tag) and firmware
     /// image, hands them back on upload, guards them with the passwords in the stored settings,
     /// reports the tags "in front of it" from a text file (UID and card type in hex, one tag a
-    /// line) and performs the factory reset.
+    /// line) and performs the factory reset once a resettable tag of its tag list is held over it.
     /// Usage: mono Reader.exe [--ip 127.0.0.1] [--port 2101 ...] [--tags tags.txt] [--state dir]
     /// [--mac 12 hex digits] [--fw 1.5.0]. Without --port it listens on 2101 and 2102; with
     /// --state it keeps its files in that folder across runs.
@@ -232,6 +232,9 @@ namespace ReaderStandIn
                         {
                             return Ng(code, type == 0 || type == 1 || type == 3 ? ProjectSizeError : InvalidRequest);
                         }
+                        // A download once allowed stays allowed until the tag list ends the flow,
+                        // even when the settings it brings switch protection on.
+                        this.unlockedDownload = true;
                         transfer[0] = new Transfer() { Type = type, Size = size };
                         return Ok(code, new byte[0]);
                     }
@@ -273,6 +276,7 @@ namespace ReaderStandIn
                         {
                             return Ng(code, NoProgram);
                         }
+                        this.unlockedUpload = true;
                         transfer[1] = new Transfer() { Type = type, Size = data.Length };
                         transfer[1].Data.Write(data, 0, data.Length);
                         return Ok(code, Encoding.ASCII.GetBytes(data.Length.ToString("D8")));
@@ -298,6 +302,12 @@ namespace ReaderStandIn
                 case "RN":
                     return Ok(code, this.MonitorAnswer(code == "RN"));
                 case "R1":
+                    // The reset is taken once a tag marked resettable (setting bit 1) in the
+                    // stored tag list is held over the reader.
+                    if (!this.ReadTagsFile().Any(tag => this.FindTag(tag[0]) >= 0 && (this.tagList[this.FindTag(tag[0])] & 2) != 0))
+                    {
+                        return Ng(code, ResetNotAccepted);
+                    }
                     this.resetPending = true;
                     return Ok(code, Encoding.ASCII.GetBytes("00000"));
                 case "R2":
@@ -375,6 +385,25 @@ namespace ReaderStandIn
         /// </summary>
         private string[] Poll()
         {
+            List<string[]> now = this.ReadTagsFile();
+            foreach (string[] tag in now.Where(t => !this.present.Contains(t[0])))
+            {
+                this.newReads.Enqueue(tag);
+            }
+            this.present = new HashSet<string>(now.Select(t => t[0]));
+            if (this.newReads.Count > 0)
+            {
+                this.lastRead = this.newReads.Dequeue();
+                this.counter = (this.counter + 1) % 256;
+            }
+            return this.lastRead;
+        }
+
+        /// <summary>
+        /// The tags in front of the reader now: UID and card type, from the tags file.
+        /// </summary>
+        private List<string[]> ReadTagsFile()
+        {
             List<string[]> now = new List<string[]>();
             if (this.tagsPath != null && File.Exists(this.tagsPath))
             {
@@ -387,17 +416,7 @@ namespace ReaderStandIn
                     }
                 }
             }
-            foreach (string[] tag in now.Where(t => !this.present.Contains(t[0])))
-            {
-                this.newReads.Enqueue(tag);
-            }
-            this.present = new HashSet<string>(now.Select(t => t[0]));
-            if (this.newReads.Count > 0)
-            {
-                this.lastRead = this.newReads.Dequeue();
-                this.counter = (this.counter + 1) % 256;
-            }
-            return this.lastRead;
+            return now;
         }
 
         /// <summary>
