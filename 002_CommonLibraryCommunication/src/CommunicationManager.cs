@@ -194,7 +194,7 @@ namespace CommonLibrary.Communication
                 this.ProgressbarChange(isContinue, doSystemDownload ? 10 : 50);
                 if (isContinue)
                 {
-                    // The DataSetting transfer fills 10→50 after a flash and 50→80 otherwise.
+                    // The settings (RFR) transfer fills 10→50 after a flash and 50→80 otherwise.
                     isContinue = this.MessageOperation(protocol.DownloadRequest2(FileType.RFR, out reply, progress, new object[] { doSystemDownload ? 10 : 50, doSystemDownload ? 50 : 80 }), reply);
                 }
                 // datファイルダウンロード

@@ -100,8 +100,8 @@ namespace CommonLibrary.Communication
                     Array.Copy(reply, index + 3, info.BCC, 0, 2);
 
                     bcc = Encoding.ASCII.GetString(info.BCC);
-                    // An NG reply with a good checksum returns Error. A bad checksum replaces that
-                    // with BccError.
+                    // An NG reply with a good checksum returns NG. A bad checksum replaces that
+                    // with BCCError.
                     ret = ResultCode.NG;
                 }
 
@@ -521,7 +521,7 @@ namespace CommonLibrary.Communication
                     // Only when IsMonitorName accepts FWVersion does the reply carry character
                     // code, two names and a dummy area. That block moves every later offset, so a
                     // wrong version check makes the BCC read from the wrong bytes and the reply is
-                    // reported as BccError.
+                    // reported as BCCError.
                     if (GlobalFunction.IsMonitorName(FWVersion))
                     {
                         //Character Code
@@ -530,7 +530,7 @@ namespace CommonLibrary.Communication
 
                         // The character code is read as one ASCII hex digit, and that value
                         // selects the encoding that decodes both names. A byte that is not a hex
-                        // digit throws and ends up as BccError.
+                        // digit throws and ends up as BCCError.
                         var codePage = GlobalFunction.GetEncoding((CharCode)short.Parse(Encoding.ASCII.GetString(tempArray), System.Globalization.NumberStyles.HexNumber));
                         //Name1
                         info.CardInfomation.BinaryName1 = GetDataWithSpecifiedIndex(reply, index + 29, 18);

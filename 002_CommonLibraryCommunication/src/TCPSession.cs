@@ -41,7 +41,7 @@ namespace CommonLibrary.Communication
                 {
                     if (DoCancel)
                     {
-                        // Cancellation is reported as SocketError, the same code as a connect
+                        // Cancellation is reported as SystemError, the same code as a connect
                         // timeout.
                         return ResultCode.SystemError;
                     }
@@ -87,7 +87,7 @@ namespace CommonLibrary.Communication
 
                     tcpClient.Close();
                     // After this, IsOpen returns false and a second Close does nothing; Read or
-                    // Write then fail into the SocketError branch.
+                    // Write then fail into the SystemError branch.
                     tcpClient = null;
                     System.Threading.Thread.Sleep(100);
                 }
@@ -122,7 +122,7 @@ namespace CommonLibrary.Communication
             }
             catch (System.IO.IOException)
             {
-                // IOException, including a read timeout, maps to Recieving, which Receive treats
+                // IOException, including a read timeout, maps to Continue, which Receive treats
                 // as "try again" until its own deadline.
                 return ResultCode.Continue;
             }

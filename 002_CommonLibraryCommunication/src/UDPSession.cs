@@ -33,7 +33,7 @@ namespace CommonLibrary.Communication
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 // IpAddress must parse as an IPv4 address usable for binding; a parse or bind
-                // failure returns SocketError.
+                // failure returns SystemError.
                 IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(IpAddress), Port);
                 socket.Bind(ipEndPoint);
             }
@@ -103,7 +103,7 @@ namespace CommonLibrary.Communication
             {
                 EndPoint endPoint = new IPEndPoint(IPAddress.Any, Port);
                 // The caller's array is replaced by a fresh 69-byte buffer whatever receiveSize
-                // is; a larger datagram makes ReceiveFrom throw, which ends in SocketError.
+                // is; a larger datagram makes ReceiveFrom throw, which ends in SystemError.
                 receiveBuf = new byte[69];
                 // 受信できた場合
                 result = socket.ReceiveFrom(receiveBuf, ref endPoint) > 0 ? ResultCode.OK : ResultCode.Continue;
