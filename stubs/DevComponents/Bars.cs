@@ -1,0 +1,180 @@
+// Stand-in for the DotNetBar library's bars and their items (Bar, BaseItem, ButtonItem): a bar is a tool strip and
+// its items are menu items, so menus drop down, items raise Click and shortcut keys reach them. Only the members the
+// program uses.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>
+    /// A menu bar or toolbar on the tool strip. Items are BaseItems in Items; controls may be placed on it with
+    /// Controls.Add. On a toolbar (MenuBar false) items that have an icon show only the icon.
+    /// </summary>
+    public class Bar : ToolStrip, ISupportInitialize
+    {
+        /// <summary>Creates a bar without the tool strip's move grip.</summary>
+        public Bar()
+        {
+            this.GripStyle = ToolStripGripStyle.Hidden;
+        }
+
+        /// <summary>True for the form's menu bar, false for a toolbar.</summary>
+        public bool MenuBar { get; set; }
+
+        public bool AntiAlias { get; set; }
+
+        public bool AutoHide { get; set; }
+
+        public bool IsMaximized { get; set; }
+
+        public bool ThemeAware { get; set; }
+
+        public eDockSide DockSide { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Called by the designer before it sets the properties and adds the items.</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>
+        /// Called by the designer once the items and their icons are set: a toolbar's items with an icon show only
+        /// the icon (their text is the tool tip's business).
+        /// </summary>
+        public void EndInit()
+        {
+            if (!this.MenuBar)
+            {
+                foreach (ToolStripItem item in this.Items)
+                {
+                    if (item.Image != null)
+                    {
+                        item.DisplayStyle = ToolStripItemDisplayStyle.Image;
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Base of the items on bars, in menus and on tab strips: a menu item, so it has Text, Name, Tag, ToolTipText and
+    /// Click.
+    /// </summary>
+    public class BaseItem : ToolStripMenuItem
+    {
+    }
+
+    /// <summary>
+    /// A menu or toolbar button. SubItems are its drop-down items; the first of its Shortcuts is its shortcut key.
+    /// </summary>
+    public class ButtonItem : BaseItem
+    {
+        private Icon icon;
+
+        /// <summary>Creates an item without shortcuts or sub items.</summary>
+        public ButtonItem()
+        {
+            this.Shortcuts = new ShortcutsCollection(this);
+        }
+
+        /// <summary>The item's icon, shown as its image.</summary>
+        public Icon Icon
+        {
+            get { return this.icon; }
+            set
+            {
+                this.icon = value;
+                this.Image = value?.ToBitmap();
+            }
+        }
+
+        /// <summary>The shortcut keys; the first one added becomes the item's shortcut.</summary>
+        public ShortcutsCollection Shortcuts { get; }
+
+        /// <summary>The items of the item's drop-down menu.</summary>
+        public ToolStripItemCollection SubItems
+        {
+            get { return this.DropDownItems; }
+        }
+
+        /// <summary>True when a separator line is drawn above the item (it starts a group).</summary>
+        public bool BeginGroup { get; set; }
+
+        public bool GlobalItem { get; set; }
+
+        public string GlobalName { get; set; }
+
+        public ePopupAnimation PopupAnimation { get; set; }
+
+        public Color SymbolColor { get; set; }
+
+        public bool ThemeAware { get; set; }
+
+        /// <summary>Paints the item, then the group separator line above it when it starts a group in a menu.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (this.BeginGroup && this.IsOnDropDown)
+            {
+                e.Graphics.DrawLine(SystemPens.ControlDark, 28, 0, this.Width - 2, 0);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Shortcut keys of a button. For a menu item the first key added becomes its ShortcutKeys, so the menu raises the
+    /// item's Click when the key is pressed in its form (once, whatever else shows the same key). F10 is only shown:
+    /// it is the key that opens a window's menu bar, and a form that wants F10 handles it itself.
+    /// </summary>
+    public class ShortcutsCollection : Collection<eShortcut>
+    {
+        private readonly ToolStripMenuItem item;
+
+        internal ShortcutsCollection(ToolStripMenuItem item)
+        {
+            this.item = item;
+        }
+
+        /// <summary>Adds the shortcut; the first one becomes the menu item's shortcut key.</summary>
+        protected override void InsertItem(int index, eShortcut shortcut)
+        {
+            base.InsertItem(index, shortcut);
+            if (this.item != null && this.Count == 1)
+            {
+                Keys keys = ToKeys(shortcut);
+                if (keys == Keys.F10)
+                {
+                    this.item.ShortcutKeyDisplayString = "F10";
+                }
+                else
+                {
+                    this.item.ShortcutKeys = keys;
+                }
+            }
+        }
+
+        /// <summary>Reads the keys from the shortcut's name: optional Ctrl and Shift, then the key (CtrlShiftS).</summary>
+        internal static Keys ToKeys(eShortcut shortcut)
+        {
+            string name = shortcut.ToString();
+            Keys keys = Keys.None;
+            if (name.StartsWith("Ctrl", StringComparison.Ordinal))
+            {
+                keys |= Keys.Control;
+                name = name.Substring(4);
+            }
+
+            if (name.StartsWith("Shift", StringComparison.Ordinal))
+            {
+                keys |= Keys.Shift;
+                name = name.Substring(5);
+            }
+
+            return keys | (Keys)Enum.Parse(typeof(Keys), name);
+        }
+    }
+}
