@@ -5,6 +5,7 @@ using System.Windows.Forms;
 // DotNetBar
 using DevComponents.DotNetBar;
 using CommonLibrary.Common;
+using CommonLibrary.Common.Enums;
 
 using CommonLibrary.MultiLanguage;
 using CommonLibrary.GlobalHelper.ExceptionManager;

@@ -157,7 +157,7 @@ namespace RFID.Dialog
                 cmbCharCode.SelectedIndex = (int)projectData.CharacterCode;
                 // Falls back to an empty string when no size or position was saved under
                 // "Property". Property_FormClosed writes that key.
-                GlobalFunction.SetSizePosition(this, RFID.DialogHelper.Instance.MainSettingDC.DialogInfoList.ContainsKey("Property") ? RFID.DialogHelper.Instance.MainSettingDC.DialogInfoList["Property"] : String.Empty);
+                GlobalFunction.SetSizePosition(this, RFID.Dialog.DialogHelper.Instance.MainSettingDC.DialogInfoList.ContainsKey("Property") ? RFID.Dialog.DialogHelper.Instance.MainSettingDC.DialogInfoList["Property"] : String.Empty);
             }
             catch (Exception ex)
             {
@@ -169,7 +169,7 @@ namespace RFID.Dialog
         {
             try
             {
-                RFID.DialogHelper.Instance.MainSettingDC.DialogInfoList["Property"] = GlobalFunction.HoldPositionSize(this);
+                RFID.Dialog.DialogHelper.Instance.MainSettingDC.DialogInfoList["Property"] = GlobalFunction.HoldPositionSize(this);
             }
             catch (Exception ex)
             {
@@ -182,7 +182,7 @@ namespace RFID.Dialog
             try
             {
                 ComboBox comboBox = (ComboBox)sender;
-                RFID.DialogHelper.Instance.SetDropDownWidth(comboBox);
+                RFID.Dialog.DialogHelper.Instance.SetDropDownWidth(comboBox);
             }
             catch (Exception ex)
             {
@@ -194,7 +194,7 @@ namespace RFID.Dialog
         {
             try
             {
-                RFID.DialogHelper.Instance.TextBoxChanged(sender, true);
+                RFID.Dialog.DialogHelper.Instance.TextBoxChanged(sender, true);
             }
             catch (Exception ex)
             {
@@ -206,7 +206,7 @@ namespace RFID.Dialog
         {
             try
             {
-                RFID.DialogHelper.Instance.TextBoxChanged(sender, true);
+                RFID.Dialog.DialogHelper.Instance.TextBoxChanged(sender, true);
             }
             catch (Exception ex)
             {
