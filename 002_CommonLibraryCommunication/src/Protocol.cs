@@ -137,13 +137,13 @@ namespace CommonLibrary.Communication
         }
 
         /// <summary>
-        /// Opens the UDP session, runs the search and closes. Null when the socket could not be
-        /// opened.
+        /// Opens the UDP session, runs the search and closes. Null, with no message, when the
+        /// socket could not be opened.
         /// </summary>
         public List<ReaderInfoDC> ConnectionWrapperUDP(Func<List<ReaderInfoDC>> func)
         {
             List<ReaderInfoDC> result = null;
-            if (this.OpenSession())
+            if (this.sessionObject.Open() == ResultCode.OK)
             {
                 try
                 {
