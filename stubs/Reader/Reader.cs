@@ -113,6 +113,8 @@ namespace ReaderStandIn
             foreach (int port in this.ports)
             {
                 TcpListener listener = new TcpListener(IPAddress.Parse(this.ip), port);
+                // A restart may find connections of the last run still closing on this port.
+                listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 listener.Start();
                 new Thread(() =>
                 {
