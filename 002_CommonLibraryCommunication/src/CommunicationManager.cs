@@ -1285,7 +1285,7 @@ namespace CommonLibrary.Communication
                 ProcessStartInfo startInfo = new ProcessStartInfo();
                 startInfo.CreateNoWindow = true; // 窓口を隠す
                 startInfo.UseShellExecute = !checkOrAdd;
-                startInfo.FileName = "NetworkAdapterConfig.exe";
+                startInfo.FileName = Path.Combine(Application.StartupPath, "NetworkAdapterConfig.exe");
                 startInfo.WorkingDirectory = Application.StartupPath;
                 if (checkOrAdd)
                 {

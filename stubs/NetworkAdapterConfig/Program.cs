@@ -18,10 +18,10 @@ namespace NetworkAdapterConfig
         /// <summary>NetworkAdapterConfigResult.ArgumentError: the arguments are not understood.</summary>
         private const int ArgumentError = 1;
 
-        /// <summary>NetworkAdapterConfigResult.ConnectionError: no enabled adapter has the MAC address.</summary>
+        /// <summary>NetworkAdapterConfigResult.ConnectionError (the program's "Wrong"): no enabled adapter has the MAC address, or an Add was refused.</summary>
         private const int ConnectionError = 2;
 
-        /// <summary>NetworkAdapterConfigResult.Failure: the adapter lacks the address, or an Add was refused.</summary>
+        /// <summary>NetworkAdapterConfigResult.Failure: the adapter lacks the address.</summary>
         private const int Failure = 3;
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace NetworkAdapterConfig
             if (string.Equals(args[0], "/Add", StringComparison.OrdinalIgnoreCase) && args.Length == 4)
             {
                 Console.Error.WriteLine("Refused: this stand-in does not change the network configuration.");
-                return Failure;
+                return ConnectionError;
             }
             if (!string.Equals(args[0], "/Check", StringComparison.OrdinalIgnoreCase) || args.Length != 3)
             {
