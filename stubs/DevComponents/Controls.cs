@@ -16,6 +16,8 @@ namespace DevComponents.DotNetBar
     {
         private ContextMenuStrip popup;
 
+        private bool paintingFace;
+
         /// <summary>Creates a button without shortcuts or sub items.</summary>
         public ButtonX()
         {
@@ -60,11 +62,33 @@ namespace DevComponents.DotNetBar
             base.OnClick(e);
         }
 
-        /// <summary>Paints the button and, when it has sub items, a drop-down arrow at its right.</summary>
+        /// <summary>The caption; empty while the base button paints its face, as OnPaint draws the caption itself.</summary>
+        public override string Text
+        {
+            get { return this.paintingFace ? string.Empty : base.Text; }
+            set { base.Text = value; }
+        }
+
+        /// <summary>
+        /// Paints the button's face, then the caption on one line (Mono's button leaves out a line taller than its text
+        /// area, as Japanese text in a fallback font is) and, when it has sub items, a drop-down arrow at its right.
+        /// </summary>
         protected override void OnPaint(PaintEventArgs pevent)
         {
-            base.OnPaint(pevent);
-            if (this.popup != null && this.popup.Items.Count > 0)
+            this.paintingFace = true;
+            try
+            {
+                base.OnPaint(pevent);
+            }
+            finally
+            {
+                this.paintingFace = false;
+            }
+
+            bool hasSubItems = this.popup != null && this.popup.Items.Count > 0;
+            var bounds = new Rectangle(2, 2, this.Width - (hasSubItems ? 16 : 4), this.Height - 4);
+            TextRenderer.DrawText(pevent.Graphics, this.Text, this.Font, bounds, this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            if (hasSubItems)
             {
                 int x = this.Width - 12;
                 int y = this.Height / 2 - 1;
@@ -141,7 +165,7 @@ namespace DevComponents.DotNetBar.Controls
             {
                 using (Graphics graphics = Graphics.FromHwnd(this.Handle))
                 {
-                    TextRenderer.DrawText(graphics, this.watermarkText, this.Font, new Rectangle(1, 1, this.ClientSize.Width - 1, this.ClientSize.Height - 1), Color.Gray, TextFormatFlags.Left);
+                    TextRenderer.DrawText(graphics, this.watermarkText, this.Font, new Rectangle(1, 1, this.ClientSize.Width - 1, this.ClientSize.Height - 1), Color.Gray, TextFormatFlags.Left | TextFormatFlags.SingleLine);
                 }
             }
         }
@@ -193,7 +217,7 @@ namespace DevComponents.DotNetBar.Controls
             e.DrawBackground();
             if (e.Index >= 0 && e.Index < this.Items.Count)
             {
-                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font ?? this.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font ?? this.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
 
             e.DrawFocusRectangle();
@@ -255,7 +279,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(3, 0, this.Width - 6, this.TitleHeight), this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(3, 0, this.Width - 6, this.TitleHeight), this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, this.TitleHeight - 1, this.Width - 1, this.Height - this.TitleHeight);
         }
 
@@ -339,7 +363,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(0, 0, this.labelWidth, this.Height), this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(0, 0, this.labelWidth, this.Height), this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>Repaints the caption when the text changes.</summary>
@@ -365,10 +389,10 @@ namespace DevComponents.DotNetBar.Controls
 
         private int value;
 
-        /// <summary>Creates an indicator with Maximum 100.</summary>
+        /// <summary>Creates an indicator with Maximum 100 that may have a transparent background.</summary>
         public CircularProgress()
         {
-            this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
         /// <summary>The progress, 0..Maximum.</summary>

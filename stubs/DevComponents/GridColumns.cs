@@ -62,8 +62,9 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>
-    /// A button column: raises Click when a button cell is clicked (the clicked cell is then the grid's current cell)
-    /// and BeforeCellPaint before each cell paints; a cell painted while Enabled is false is drawn disabled.
+    /// A button column: raises Click when a button cell is clicked with the mouse (the clicked cell is then the grid's
+    /// current cell; Space is left to the program) and BeforeCellPaint before each cell paints; a cell painted while
+    /// Enabled is false is drawn disabled.
     /// </summary>
     public class DataGridViewButtonXColumn : DataGridViewButtonColumn
     {
@@ -98,21 +99,35 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A button cell of a DataGridViewButtonXColumn.</summary>
     public class DataGridViewButtonXCell : DataGridViewButtonCell
     {
-        /// <summary>Raises the column's BeforeCellPaint, then paints the button, greyed when the column is disabled.</summary>
+        /// <summary>
+        /// Raises the column's BeforeCellPaint, then paints the button with its caption on one line (Mono's button cell
+        /// leaves out a caption that is not sure to fit), greyed when the column is disabled. An empty cell shows the
+        /// column's Text.
+        /// </summary>
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             var column = this.OwningColumn as DataGridViewButtonXColumn;
             column?.OnBeforeCellPaint(rowIndex);
-            if (column == null || column.Enabled)
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~(DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground));
+            if ((paintParts & DataGridViewPaintParts.ContentForeground) == 0)
             {
-                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 return;
             }
 
-            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~(DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground));
+            bool enabled = column == null || column.Enabled;
             var button = new Rectangle(cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
-            ControlPaint.DrawButton(graphics, button, ButtonState.Inactive);
-            TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            if (enabled)
+            {
+                ControlPaint.DrawButton(graphics, button, ButtonState.Normal);
+            }
+            else
+            {
+                graphics.FillRectangle(SystemBrushes.Control, button);
+                graphics.DrawRectangle(SystemPens.ControlDark, button);
+            }
+
+            string caption = Convert.ToString(formattedValue);
+            TextRenderer.DrawText(graphics, caption.Length > 0 ? caption : column?.Text, cellStyle.Font, button, enabled ? cellStyle.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>Raises the column's Click for a left click.</summary>
@@ -216,7 +231,7 @@ namespace DevComponents.DotNetBar.Controls
             var box = new Rectangle(cellBounds.X + 4, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
             ControlPaint.DrawCheckBox(graphics, box, (isChecked ? ButtonState.Checked : ButtonState.Normal) | (this.ReadOnly ? ButtonState.Inactive : ButtonState.Flat));
             var textBounds = new Rectangle(box.Right + 3, cellBounds.Y, cellBounds.Right - box.Right - 4, cellBounds.Height);
-            TextRenderer.DrawText(graphics, text, cellStyle.Font, textBounds, this.ReadOnly ? SystemColors.GrayText : cellStyle.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            TextRenderer.DrawText(graphics, text, cellStyle.Font, textBounds, this.ReadOnly ? SystemColors.GrayText : cellStyle.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
         }
     }
 
@@ -393,7 +408,7 @@ namespace DevComponents.DotNetBar.Controls
             graphics.DrawRectangle(SystemPens.ControlDark, bar);
             if (column.TextVisible)
             {
-                TextRenderer.DrawText(graphics, string.IsNullOrEmpty(column.Text) ? column.Value + "%" : column.Text, cellStyle.Font, bar, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(graphics, string.IsNullOrEmpty(column.Text) ? column.Value + "%" : column.Text, cellStyle.Font, bar, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
 
             column.Text = text;

@@ -27,8 +27,13 @@ namespace DevComponents.DotNetBar
         /// <summary>Creates an empty tab control.</summary>
         public SuperTabControl()
         {
-            this.Padding = new Padding(0, StripHeight, 0, 0);
             this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        /// <summary>The area below the strip, which the docked panels fill.</summary>
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, StripHeight, this.ClientSize.Width, Math.Max(0, this.ClientSize.Height - StripHeight)); }
         }
 
         /// <summary>Raised before the selected tab changes; setting Cancel keeps the current tab.</summary>
@@ -108,7 +113,7 @@ namespace DevComponents.DotNetBar
 
                 e.Graphics.DrawRectangle(SystemPens.ControlDarkDark, tab.Value.X, tab.Value.Y, tab.Value.Width - 1, tab.Value.Height);
                 Color text = colors == null || colors.Text.IsEmpty ? SystemColors.ControlText : colors.Text;
-                TextRenderer.DrawText(e.Graphics, tab.Key.Text, this.GetTabFont(selected), tab.Value, text, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(e.Graphics, tab.Key.Text, this.GetTabFont(selected), tab.Value, text, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
 
             base.OnPaint(e);
@@ -211,9 +216,24 @@ namespace DevComponents.DotNetBar
     /// <summary>The panel of a tab: a panel in the SuperTabControl's Controls, linked to its tab by TabItem.</summary>
     public class SuperTabControlPanel : Panel
     {
+        private SuperTabPanelColorTable panelColor;
+
         public SuperTabItem TabItem { get; set; }
 
-        public SuperTabPanelColorTable PanelColor { get; set; }
+        /// <summary>Colours of the panel; the first colour of its Default background becomes the BackColor.</summary>
+        public SuperTabPanelColorTable PanelColor
+        {
+            get { return this.panelColor; }
+            set
+            {
+                this.panelColor = value;
+                Color[] colors = value?.Default?.Background?.Colors;
+                if (colors != null && colors.Length > 0)
+                {
+                    this.BackColor = colors[0];
+                }
+            }
+        }
 
         public Color CanvasColor { get; set; }
 
