@@ -114,6 +114,23 @@ namespace DevComponents.DotNetBar
 
         public bool ThemeAware { get; set; }
 
+        /// <summary>
+        /// Takes the item's shortcut key only when the item sits on an enabled bar, itself and each menu above it enabled
+        /// (items popped up by a ButtonX show their keys, which the bar's items take).
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message m, Keys keyData)
+        {
+            bool enabled = this.Enabled;
+            ToolStripItem top = this;
+            while (top.OwnerItem != null)
+            {
+                top = top.OwnerItem;
+                enabled &= top.Enabled;
+            }
+
+            return enabled && top.Owner is Bar bar && bar.Enabled && base.ProcessCmdKey(ref m, keyData);
+        }
+
         /// <summary>Paints the item, then the group separator line above it when it starts a group in a menu.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -126,9 +143,9 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>
-    /// Shortcut keys of a button. For a menu item the first key added becomes its ShortcutKeys, so the menu raises the
-    /// item's Click when the key is pressed in its form (once, whatever else shows the same key). F10 is only shown:
-    /// it is the key that opens a window's menu bar, and a form that wants F10 handles it itself.
+    /// Shortcut keys of a button. For a menu item the first key added becomes its ShortcutKeys, so the item's Click is
+    /// raised when the key is pressed in its form while its bar is enabled (once, whatever else shows the same key).
+    /// F10 is only shown: it is the key that opens a window's menu bar, and a form that wants F10 handles it itself.
     /// </summary>
     public class ShortcutsCollection : Collection<eShortcut>
     {

@@ -214,14 +214,20 @@ namespace DevComponents.DotNetBar.Controls
         /// <summary>Draws the item's display text (DisplayMember applied), then raises DrawItem.</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            DrawItemText(this, e);
+            base.OnDrawItem(e);
+        }
+
+        /// <summary>Draws an item of the combo box: its background, display text on one line and focus.</summary>
+        internal static void DrawItemText(ComboBox comboBox, DrawItemEventArgs e)
+        {
             e.DrawBackground();
-            if (e.Index >= 0 && e.Index < this.Items.Count)
+            if (e.Index >= 0 && e.Index < comboBox.Items.Count)
             {
-                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font ?? this.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(e.Graphics, comboBox.GetItemText(comboBox.Items[e.Index]), e.Font ?? comboBox.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
 
             e.DrawFocusRectangle();
-            base.OnDrawItem(e);
         }
     }
 

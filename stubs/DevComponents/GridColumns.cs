@@ -202,18 +202,45 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
+        /// <summary>
+        /// Stores the value; while the cell is being edited the edit takes the new value too, so ending the edit keeps
+        /// a value set from code (as the program does on Space) instead of the one the edit began with.
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            bool stored = base.SetValue(rowIndex, value);
+            if (this.IsInEditMode && value is bool)
+            {
+                this.EditingCellFormattedValue = value;
+                this.EditingCellValueChanged = false;
+            }
+
+            return stored;
+        }
+
         private bool ChangedByKeyHandler(DataGridViewX grid)
         {
             return !object.Equals(grid.ValueBeforeKeyDown, this.Value);
         }
 
-        /// <summary>Ends the edit the toggle began, which stores the value.</summary>
+        /// <summary>Ends the edit once the toggle changed the value, which stores it.</summary>
         private void Commit()
         {
-            if (this.IsInEditMode)
+            if (this.IsInEditMode && this.EditingCellValueChanged)
             {
                 this.DataGridView.EndEdit();
             }
+        }
+
+        /// <summary>With the column's Text shown, the whole cell (box and text) takes the click.</summary>
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            if (this.DataGridView == null || rowIndex < 0 || string.IsNullOrEmpty((this.OwningColumn as DataGridViewCheckBoxXColumn)?.Text))
+            {
+                return base.GetContentBounds(graphics, cellStyle, rowIndex);
+            }
+
+            return new Rectangle(Point.Empty, this.DataGridView.GetCellDisplayRectangle(this.ColumnIndex, rowIndex, false).Size);
         }
 
         /// <summary>Paints the check box, with the column's Text right of it when set.</summary>
@@ -260,7 +287,8 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>
     /// A combo box cell. It shows the display text of the item whose value matches the cell's value, matching values
     /// also by their text (a list of strings serves enum values), and shows the value's own text when no item matches
-    /// (the column's items may be refilled for another row). A chosen item's value is converted to the cell's value type.
+    /// (the column's items may be refilled for another row). A chosen item's value is converted to the type of the value
+    /// the cell holds (or its ValueType).
     /// </summary>
     public class DataGridViewComboBoxExCell : DataGridViewComboBoxCell
     {
@@ -268,6 +296,16 @@ namespace DevComponents.DotNetBar.Controls
         public override Type EditType
         {
             get { return typeof(DataGridViewComboBoxExEditingControl); }
+        }
+
+        /// <summary>Sets up the editing control with the item that shows the cell's text selected.</summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (this.DataGridView.EditingControl is ComboBox comboBox)
+            {
+                comboBox.SelectedIndex = comboBox.FindStringExact(Convert.ToString(initialFormattedValue));
+            }
         }
 
         /// <summary>The display text of the item matching the value, or the value's text.</summary>
@@ -290,7 +328,7 @@ namespace DevComponents.DotNetBar.Controls
             return Convert.ToString(value);
         }
 
-        /// <summary>The value of the item whose display text was chosen, converted to the cell's value type.</summary>
+        /// <summary>The value of the item whose display text was chosen, converted to the held value's type.</summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             object result = formattedValue;
@@ -303,7 +341,7 @@ namespace DevComponents.DotNetBar.Controls
                 }
             }
 
-            Type valueType = this.ValueType;
+            Type valueType = this.RowIndex >= 0 && this.Value != null && this.Value != DBNull.Value ? this.Value.GetType() : this.ValueType;
             if (result != null && valueType != null && valueType != typeof(object) && !valueType.IsInstanceOfType(result))
             {
                 TypeConverter converter = TypeDescriptor.GetConverter(valueType);
@@ -341,9 +379,24 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>The editing control of a DataGridViewComboBoxExCell: a combo box.</summary>
+    /// <summary>
+    /// The editing control of a DataGridViewComboBoxExCell: a combo box that draws its items' texts itself (on one line,
+    /// which Mono's own item drawing leaves out for Japanese text in a fallback font).
+    /// </summary>
     public class DataGridViewComboBoxExEditingControl : DataGridViewComboBoxEditingControl
     {
+        /// <summary>Creates the control with owner-drawn items.</summary>
+        public DataGridViewComboBoxExEditingControl()
+        {
+            this.DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        /// <summary>Draws the item's display text, then raises DrawItem.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            ComboBoxEx.DrawItemText(this, e);
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
