@@ -4,7 +4,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 
 namespace DevComponents.DotNetBar
 {
@@ -387,7 +386,8 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>
-    /// A circular progress indicator: a ring of dots, of which the share Value / Maximum is drawn in ProgressColor.
+    /// A circular progress indicator: a ring of dots (at most 48 pixels across) in the middle of the control, of which the
+    /// share Value / Maximum is drawn in ProgressColor.
     /// </summary>
     public class CircularProgress : Control
     {
@@ -429,7 +429,7 @@ namespace DevComponents.DotNetBar.Controls
         {
             base.OnPaint(e);
             int lit = this.Maximum > 0 ? Math.Min(Dots, this.value * Dots / this.Maximum) : 0;
-            float radius = Math.Min(this.Width, this.Height) / 2f;
+            float radius = Math.Min(24f, Math.Min(this.Width, this.Height) / 2f);
             float dot = Math.Max(2f, radius / 4f);
             using (var on = new SolidBrush(this.ProgressColor))
             {

@@ -400,7 +400,7 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>
-    /// A column of progress bars: cell values are 0..100. Before each cell paints, Value is set to the cell's value and
+    /// A column of progress bars: cell values are numbers 0..100. Before each cell paints, Value is set to the cell's value and
     /// BeforeCellPaint is raised; the Text and ColorTable a handler then sets are used for that cell only (empty Text
     /// shows the percentage).
     /// </summary>
@@ -448,7 +448,7 @@ namespace DevComponents.DotNetBar.Controls
 
             string text = column.Text;
             eProgressBarItemColor color = column.ColorTable;
-            column.Value = Math.Max(0, Math.Min(100, value is int number ? number : 0));
+            column.Value = Math.Max(0, Math.Min(100, value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value)));
             column.OnBeforeCellPaint(rowIndex);
             var bar = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 5, cellBounds.Height - 5);
             graphics.FillRectangle(SystemBrushes.Window, bar);
