@@ -62,8 +62,9 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>
-    /// A button column: raises Click when a button cell is clicked (the clicked cell is then the grid's current cell)
-    /// and BeforeCellPaint before each cell paints; a cell painted while Enabled is false is drawn disabled.
+    /// A button column: raises Click when a button cell is clicked with the mouse (the clicked cell is then the grid's
+    /// current cell; Space is left to the program) and BeforeCellPaint before each cell paints; a cell painted while
+    /// Enabled is false is drawn disabled.
     /// </summary>
     public class DataGridViewButtonXColumn : DataGridViewButtonColumn
     {
@@ -98,21 +99,35 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A button cell of a DataGridViewButtonXColumn.</summary>
     public class DataGridViewButtonXCell : DataGridViewButtonCell
     {
-        /// <summary>Raises the column's BeforeCellPaint, then paints the button, greyed when the column is disabled.</summary>
+        /// <summary>
+        /// Raises the column's BeforeCellPaint, then paints the button with its caption on one line (Mono's button cell
+        /// leaves out a caption that is not sure to fit), greyed when the column is disabled. An empty cell shows the
+        /// column's Text.
+        /// </summary>
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             var column = this.OwningColumn as DataGridViewButtonXColumn;
             column?.OnBeforeCellPaint(rowIndex);
-            if (column == null || column.Enabled)
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~(DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground));
+            if ((paintParts & DataGridViewPaintParts.ContentForeground) == 0)
             {
-                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 return;
             }
 
-            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~(DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ContentForeground));
+            bool enabled = column == null || column.Enabled;
             var button = new Rectangle(cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
-            ControlPaint.DrawButton(graphics, button, ButtonState.Inactive);
-            TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            if (enabled)
+            {
+                ControlPaint.DrawButton(graphics, button, ButtonState.Normal);
+            }
+            else
+            {
+                graphics.FillRectangle(SystemBrushes.Control, button);
+                graphics.DrawRectangle(SystemPens.ControlDark, button);
+            }
+
+            string caption = Convert.ToString(formattedValue);
+            TextRenderer.DrawText(graphics, caption.Length > 0 ? caption : column?.Text, cellStyle.Font, button, enabled ? cellStyle.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>Raises the column's Click for a left click.</summary>
@@ -187,18 +202,45 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
+        /// <summary>
+        /// Stores the value; while the cell is being edited the edit takes the new value too, so ending the edit keeps
+        /// a value set from code (as the program does on Space) instead of the one the edit began with.
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            bool stored = base.SetValue(rowIndex, value);
+            if (this.IsInEditMode && value is bool)
+            {
+                this.EditingCellFormattedValue = value;
+                this.EditingCellValueChanged = false;
+            }
+
+            return stored;
+        }
+
         private bool ChangedByKeyHandler(DataGridViewX grid)
         {
             return !object.Equals(grid.ValueBeforeKeyDown, this.Value);
         }
 
-        /// <summary>Ends the edit the toggle began, which stores the value.</summary>
+        /// <summary>Ends the edit once the toggle changed the value, which stores it.</summary>
         private void Commit()
         {
-            if (this.IsInEditMode)
+            if (this.IsInEditMode && this.EditingCellValueChanged)
             {
                 this.DataGridView.EndEdit();
             }
+        }
+
+        /// <summary>With the column's Text shown, the whole cell (box and text) takes the click.</summary>
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            if (this.DataGridView == null || rowIndex < 0 || string.IsNullOrEmpty((this.OwningColumn as DataGridViewCheckBoxXColumn)?.Text))
+            {
+                return base.GetContentBounds(graphics, cellStyle, rowIndex);
+            }
+
+            return new Rectangle(Point.Empty, this.DataGridView.GetCellDisplayRectangle(this.ColumnIndex, rowIndex, false).Size);
         }
 
         /// <summary>Paints the check box, with the column's Text right of it when set.</summary>
@@ -216,7 +258,7 @@ namespace DevComponents.DotNetBar.Controls
             var box = new Rectangle(cellBounds.X + 4, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
             ControlPaint.DrawCheckBox(graphics, box, (isChecked ? ButtonState.Checked : ButtonState.Normal) | (this.ReadOnly ? ButtonState.Inactive : ButtonState.Flat));
             var textBounds = new Rectangle(box.Right + 3, cellBounds.Y, cellBounds.Right - box.Right - 4, cellBounds.Height);
-            TextRenderer.DrawText(graphics, text, cellStyle.Font, textBounds, this.ReadOnly ? SystemColors.GrayText : cellStyle.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            TextRenderer.DrawText(graphics, text, cellStyle.Font, textBounds, this.ReadOnly ? SystemColors.GrayText : cellStyle.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
         }
     }
 
@@ -245,7 +287,8 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>
     /// A combo box cell. It shows the display text of the item whose value matches the cell's value, matching values
     /// also by their text (a list of strings serves enum values), and shows the value's own text when no item matches
-    /// (the column's items may be refilled for another row). A chosen item's value is converted to the cell's value type.
+    /// (the column's items may be refilled for another row). A chosen item's value is converted to the type of the value
+    /// the cell holds (or its ValueType).
     /// </summary>
     public class DataGridViewComboBoxExCell : DataGridViewComboBoxCell
     {
@@ -253,6 +296,16 @@ namespace DevComponents.DotNetBar.Controls
         public override Type EditType
         {
             get { return typeof(DataGridViewComboBoxExEditingControl); }
+        }
+
+        /// <summary>Sets up the editing control with the item that shows the cell's text selected.</summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (this.DataGridView.EditingControl is ComboBox comboBox)
+            {
+                comboBox.SelectedIndex = comboBox.FindStringExact(Convert.ToString(initialFormattedValue));
+            }
         }
 
         /// <summary>The display text of the item matching the value, or the value's text.</summary>
@@ -275,7 +328,7 @@ namespace DevComponents.DotNetBar.Controls
             return Convert.ToString(value);
         }
 
-        /// <summary>The value of the item whose display text was chosen, converted to the cell's value type.</summary>
+        /// <summary>The value of the item whose display text was chosen, converted to the held value's type.</summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             object result = formattedValue;
@@ -288,7 +341,7 @@ namespace DevComponents.DotNetBar.Controls
                 }
             }
 
-            Type valueType = this.ValueType;
+            Type valueType = this.RowIndex >= 0 && this.Value != null && this.Value != DBNull.Value ? this.Value.GetType() : this.ValueType;
             if (result != null && valueType != null && valueType != typeof(object) && !valueType.IsInstanceOfType(result))
             {
                 TypeConverter converter = TypeDescriptor.GetConverter(valueType);
@@ -326,13 +379,28 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>The editing control of a DataGridViewComboBoxExCell: a combo box.</summary>
+    /// <summary>
+    /// The editing control of a DataGridViewComboBoxExCell: a combo box that draws its items' texts itself (on one line,
+    /// which Mono's own item drawing leaves out for Japanese text in a fallback font).
+    /// </summary>
     public class DataGridViewComboBoxExEditingControl : DataGridViewComboBoxEditingControl
     {
+        /// <summary>Creates the control with owner-drawn items.</summary>
+        public DataGridViewComboBoxExEditingControl()
+        {
+            this.DrawMode = DrawMode.OwnerDrawFixed;
+        }
+
+        /// <summary>Draws the item's display text, then raises DrawItem.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            ComboBoxEx.DrawItemText(this, e);
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
-    /// A column of progress bars: cell values are 0..100. Before each cell paints, Value is set to the cell's value and
+    /// A column of progress bars: cell values are numbers 0..100. Before each cell paints, Value is set to the cell's value and
     /// BeforeCellPaint is raised; the Text and ColorTable a handler then sets are used for that cell only (empty Text
     /// shows the percentage).
     /// </summary>
@@ -380,7 +448,7 @@ namespace DevComponents.DotNetBar.Controls
 
             string text = column.Text;
             eProgressBarItemColor color = column.ColorTable;
-            column.Value = Math.Max(0, Math.Min(100, value is int number ? number : 0));
+            column.Value = Math.Max(0, Math.Min(100, value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value)));
             column.OnBeforeCellPaint(rowIndex);
             var bar = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 5, cellBounds.Height - 5);
             graphics.FillRectangle(SystemBrushes.Window, bar);
@@ -393,7 +461,7 @@ namespace DevComponents.DotNetBar.Controls
             graphics.DrawRectangle(SystemPens.ControlDark, bar);
             if (column.TextVisible)
             {
-                TextRenderer.DrawText(graphics, string.IsNullOrEmpty(column.Text) ? column.Value + "%" : column.Text, cellStyle.Font, bar, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(graphics, string.IsNullOrEmpty(column.Text) ? column.Value + "%" : column.Text, cellStyle.Font, bar, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
 
             column.Text = text;
