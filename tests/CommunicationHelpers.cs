@@ -63,15 +63,16 @@ namespace RFID.Tests
     }
 
     /// <summary>
-    /// Answers every MessageBox the code under test shows, as a user would: Yes (the first
-    /// button), and counts them.
+    /// Answers the modal windows the code under test opens, as a user would. Each new modal window
+    /// is handed to the given answer on its own thread; a MessageBox the answer doesn't take is
+    /// answered Yes (the first button). Keeps the MessageBoxes' texts.
     /// </summary>
     internal sealed class MessageBoxAnswerer : IDisposable
     {
         private readonly Thread thread;
         private volatile bool stop;
 
-        public MessageBoxAnswerer()
+        public MessageBoxAnswerer(Func<Form, bool> answer = null)
         {
             this.thread = new Thread(() =>
             {
@@ -79,18 +80,33 @@ namespace RFID.Tests
                 while (!this.stop)
                 {
                     Thread.Sleep(100);
-                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible && !answered.Contains(form));
-                    if (box != null && answered.Add(box))
+                    Form form = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.Modal && !answered.Contains(f));
+                    if (form != null && answered.Add(form))
                     {
-                        box.Invoke((Action)(() => box.DialogResult = DialogResult.Yes));
-                        this.Count++;
+                        form.Invoke((Action)(() =>
+                        {
+                            bool isBox = form.GetType().Name == "MessageBoxForm";
+                            if (isBox)
+                            {
+                                this.Texts.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
+                            }
+                            if (!(answer != null && answer(form)) && isBox)
+                            {
+                                form.DialogResult = DialogResult.Yes;
+                            }
+                        }));
                     }
                 }
             }) { IsBackground = true };
             this.thread.Start();
         }
 
-        public int Count { get; private set; }
+        /// <summary>
+        /// The texts of the MessageBoxes shown, in order.
+        /// </summary>
+        public System.Collections.Generic.List<string> Texts { get; } = new System.Collections.Generic.List<string>();
+
+        public int Count => this.Texts.Count;
 
         public void Dispose()
         {

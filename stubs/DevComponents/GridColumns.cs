@@ -204,10 +204,17 @@ namespace DevComponents.DotNetBar.Controls
 
         /// <summary>
         /// Stores the value; while the cell is being edited the edit takes the new value too, so ending the edit keeps
-        /// a value set from code (as the program does on Space) instead of the one the edit began with.
+        /// a value set from code (as the program does on Space) instead of the one the edit began with. The value the
+        /// cell already holds is not stored again, so, as on .NET, it raises no CellValueChanged (Mono raises it each
+        /// time, and the program's handler sets a read-only cell back to false from within that event).
         /// </summary>
         protected override bool SetValue(int rowIndex, object value)
         {
+            if (object.Equals(this.GetValue(rowIndex), value))
+            {
+                return true;
+            }
+
             bool stored = base.SetValue(rowIndex, value);
             if (this.IsInEditMode && value is bool)
             {
