@@ -450,7 +450,39 @@ namespace DevComponents.DotNetBar.Controls
     /// </summary>
     public class DataGridViewX : DataGridView
     {
+        private System.ComponentModel.IBindingList boundList;
+
         public eScrollBarAppearance ScrollBarAppearance { get; set; }
+
+        /// <summary>
+        /// Binds the new data source. As on .NET, the rows made for it raise RowsAdded, and so do the rows remade when
+        /// the list is reset (Mono raises none for bound rows).
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (this.boundList != null)
+            {
+                this.boundList.ListChanged -= this.BoundListChanged;
+            }
+
+            this.boundList = this.DataSource as System.ComponentModel.IBindingList;
+            if (this.boundList != null)
+            {
+                this.boundList.ListChanged += this.BoundListChanged;
+            }
+
+            this.BoundListChanged(this, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
+        }
+
+        /// <summary>Raises RowsAdded for the rows remade after a reset of the bound list.</summary>
+        private void BoundListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && this.RowCount > 0)
+            {
+                this.OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, this.RowCount));
+            }
+        }
 
         /// <summary>The current cell's value when the last key went down.</summary>
         internal object ValueBeforeKeyDown { get; private set; }

@@ -444,6 +444,22 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A cell of a DataGridViewProgressBarXColumn, painted as a progress bar.</summary>
     public class DataGridViewProgressBarXCell : DataGridViewTextBoxCell
     {
+        /// <summary>
+        /// Sets the value. As on .NET, a number set into a cell bound to a property of another number type is converted
+        /// to that type (Mono hands it on unconverted, and the property refuses it).
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            object item = rowIndex < 0 || this.DataGridView == null ? null : this.DataGridView.Rows[rowIndex].DataBoundItem;
+            PropertyDescriptor property = item == null ? null : TypeDescriptor.GetProperties(item)[this.OwningColumn.DataPropertyName];
+            if (property != null && value is IConvertible && !property.PropertyType.IsInstanceOfType(value))
+            {
+                value = Convert.ChangeType(value, property.PropertyType);
+            }
+
+            return base.SetValue(rowIndex, value);
+        }
+
         /// <summary>Raises the column's BeforeCellPaint for this cell, then paints the bar with its Text and ColorTable.</summary>
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
