@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
@@ -15,7 +16,7 @@ namespace RFID.Tests
         [Fact]
         public void ProjectNamedOnTheCommandLineOpens()
         {
-            string file = Path.Combine(Path.GetTempPath(), "ProgramTests-start.kwrc");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "-start.kwrc");
             ProjectDC project = new ProjectDC();
             project.ReaderSettingDC.Name = "GATE-S";
             project.TagInfoDCList.Add(new TagInfoDC() { UID = "04A1B2C3", Name1 = "DOOR" });
@@ -25,7 +26,7 @@ namespace RFID.Tests
             using (MainForm form = ProgramWindow.Start(file))
             {
                 Assert.Equal(file, GlobalVariable.ProjectPath);
-                Assert.StartsWith("ProgramTests-start.kwrc - ", form.Text);
+                Assert.StartsWith(Path.GetFileName(file) + " - ", form.Text);
                 Assert.Equal("GATE-S", DialogHelper.Instance.ProjectDC.ReaderSettingDC.Name);
                 Assert.Equal(1, form.DgvTagList.RowCount);
             }
