@@ -446,7 +446,7 @@ namespace DevComponents.DotNetBar.Controls
 
     /// <summary>
     /// A data grid view. It notes the current cell's value before its KeyDown handlers run, so a check box cell can tell
-    /// whether a handler already toggled it on Space.
+    /// whether a handler already toggled it on Space. A cell made writable in a read-only column can be edited, as on .NET.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -471,6 +471,71 @@ namespace DevComponents.DotNetBar.Controls
             {
                 this.InKeyDown = false;
             }
+        }
+
+        /// <summary>
+        /// Begins editing the current cell. As on .NET, a cell set writable in a read-only column makes the column
+        /// writable and its other cells read-only (Mono keeps every cell of a read-only column from editing).
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            DataGridViewCell cell = this.CurrentCell;
+            if (cell != null && cell.OwningColumn.ReadOnly && !cell.ReadOnly)
+            {
+                foreach (DataGridViewRow row in this.Rows)
+                {
+                    row.Cells[cell.ColumnIndex].ReadOnly = row.Cells[cell.ColumnIndex].ReadOnly;
+                }
+
+                cell.OwningColumn.ReadOnly = false;
+            }
+
+            return base.BeginEdit(selectAll);
+        }
+
+        /// <summary>The rows, a DataGridViewXRowCollection.</summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new DataGridViewXRowCollection(this);
+        }
+    }
+
+    /// <summary>
+    /// The rows of a DataGridViewX. As on .NET, removing a row of a grid bound to a list removes its item from the list
+    /// (Mono removes only the row, and the item's row comes back at the next refresh).
+    /// </summary>
+    internal class DataGridViewXRowCollection : DataGridViewRowCollection
+    {
+        private bool removing;
+
+        public DataGridViewXRowCollection(DataGridView dataGridView)
+            : base(dataGridView)
+        {
+        }
+
+        /// <summary>Removes the row, and on a bound grid its item from the data source.</summary>
+        public override void Remove(DataGridViewRow dataGridViewRow)
+        {
+            DataGridView grid = this.DataGridView;
+            if (!this.removing && grid.DataSource != null && dataGridViewRow.Index >= 0)
+            {
+                this.removing = true;
+                try
+                {
+                    ((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).RemoveAt(dataGridViewRow.Index);
+                }
+                finally
+                {
+                    this.removing = false;
+                }
+
+                if (dataGridViewRow.DataGridView == null)
+                {
+                    return;
+                }
+            }
+
+            base.Remove(dataGridViewRow);
         }
     }
 }
