@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
+using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.Serialization;
 using RFID.Dialog;
 using Xunit;
@@ -23,7 +24,10 @@ namespace RFID.Tests
 
         private static string Text(string key) => Texts.Instance.GetText(key);
 
-        /// <summary>Runs the test with kwrc.ini beside the tests holding the text (none when null), then removes it.</summary>
+        /// <summary>
+        /// Runs the test with kwrc.ini beside the tests holding the text (none when null), then removes it and sets
+        /// back the language and software version that no INI gives.
+        /// </summary>
         private static void WithIni(string ini, Action test)
         {
             try
@@ -38,6 +42,8 @@ namespace RFID.Tests
             finally
             {
                 File.Delete(Ini);
+                GlobalVariable.SelectedLanguage = Language.English;
+                GlobalVariable.SoftwareVersion = "1.0.0";
             }
         }
 
@@ -164,6 +170,116 @@ namespace RFID.Tests
                 Assert.Equal(new[] { "ABC0", "0A" }, tags.Select(t => t.UID));
                 Assert.Equal(string.Format(Text("TAGLIST_TOTAL"), 2), form.LblTotal.Text);
                 Assert.Empty(answers.Texts);
+            }
+        }
+
+        [Fact]
+        public void TagListsOfFileVersions1And2AreImportedAndExportedAgain()
+        {
+            string v2 = Path.Combine(Path.GetTempPath(), "ProgramTests-v2.csv");
+            string v1 = Path.Combine(Path.GetTempPath(), "ProgramTests-v1.txt");
+            string export = Path.Combine(Path.GetTempPath(), "ProgramTests-export.csv");
+            File.WriteAllText(v2, "FileVersion=2.0\r\nheader\r\nTrue,11223344,\"ALPHA\",\"B\",3,True,delete,False\r\n");
+            File.WriteAllText(v1, "FileVersion=1.0\r\nheader\r\nFalse\tabcdef\t\"T1\"\t\"T2\"\t255\tFalse\r\n", System.Text.Encoding.Unicode);
+            string chosen = null;
+            WithIni("[Option]\nVersion=1.5.0\n", () =>
+            {
+                using (new MessageBoxAnswerer(window => ProgramWindow.ChooseFile(window, chosen)))
+                using (MainForm form = ProgramWindow.Start())
+                {
+                    foreach (string file in new[] { v2, v1, export })
+                    {
+                        chosen = file;
+                        if (file == export)
+                        {
+                            form.MainControl.ExportTagInfo();
+                        }
+                        else
+                        {
+                            form.MainControl.ImportTagInfo();
+                        }
+                    }
+
+                    Assert.Equal(2, form.DgvTagList.RowCount);
+                }
+            });
+            Assert.Equal(new[] { "FileVersion=2.0", "Enable/Disable,UID,Name 1,Name 2,Authority,Factory Reset Authority,Master Tag,Protect", "True,11223344,\"ALPHA\",\"B\",3,True,DELETE,True", "False,ABCDEF,\"T1\",\"T2\",255,False,,True" }, File.ReadAllLines(export));
+        }
+
+        [Fact]
+        public void ReaderSettingsAreSavedIntoTheProjectAndBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ProgramTests-reader.kwrc");
+            File.Delete(file);
+            using (new MessageBoxAnswerer(window =>
+                window is SlaveSetting ? (window.Find<NumericUpDown>("itiSendWaitTime").Value = 50) > 0 && (window.Find<CheckBox>("rdbReset").Checked = true) && window.Press("btnOK")
+                : window is FelicaLiteSettings && (window.Find<CheckBox>("chkStoreFeliCaData").Checked = true) && (window.Find<ComboBox>("cmbName1").SelectedIndex = 3) > 0 && window.Press("btnOK")))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                form.TxtRFIDName.Text = "GATE-7";
+                form.IpAddressInput.Value = "127.0.0.5";
+                form.ChkSubNetMask.Checked = true;
+                form.IpSubNetMask.Value = "255.0.0.0";
+                form.MainControl.UpdateConnectionSetting(1, 0, Text("RFID_CCLINK_BASIC_SLAVE"));
+                form.MainControl.ShowCommunicationMode(2, 0);
+                form.MainControl.UpdateConnectionSetting(1, 2, Text("RFID_TCP_TRANSMISSION"));
+                form.CbxDownloadPassword.Checked = true;
+                form.TxtDownloadPassword.Text = form.TxtDownloadPasswordConfirm.Text = "gate1234";
+                form.CbxICTagTypeV.Checked = false;
+                DialogHelper.Instance.ShowDialog(DialogType.FelicaLiteSettings);
+                form.CmbLockMode.SelectedIndex = (int)LockModeType.Time;
+                ((NumericUpDown)form.ItiReadTimeLock).Value = 30;
+                form.SldRange.Value = 2;
+                form.SldReadTime.Value = 4;
+                form.ChkBuzzer.Checked = false;
+                GlobalVariable.ProjectPath = file;
+                Assert.True(form.MainControl.SaveProject(false));
+            }
+
+            using (MainForm form = ProgramWindow.Start(file))
+            {
+                ReaderSettingDC reader = DialogHelper.Instance.ProjectDC.ReaderSettingDC;
+                ConnectionSettingDC[] ports = reader.ConnectionSettingDCList.ToArray();
+                Assert.Equal(("GATE-7", "127.0.0.5", true, "255.0.0.0"), (reader.Name, reader.IpAddress, reader.IsSubnetChecked, reader.SubnetMask));
+                Assert.Equal((CommunicationType.CCLinkSlave, 50, RYRWwValueType.Reset, CommunicationType.TCPEventTransmission), (ports[0].CommunicationMode, ports[0].SendWaitTime, ports[0].SetRYRWwValue, ports[2].CommunicationMode));
+                Assert.Equal((true, "gate1234", false, true, FeliCaName.S_PAD3), (reader.UseDownloadPassword, reader.DownloadPassword, reader.UseICTypeV, reader.UseStoreFeliCaBlockData, reader.FeliCaName1));
+                Assert.Equal((LockModeType.Time, 30, 5, false), (reader.LockModeSetting, reader.LockingSecond, reader.ReadingDistance, reader.UseTriggerBuzzer));
+                Assert.Equal((int)GlobalFunction.GetReadTime(4), reader.ReadTime);
+
+                // With Modbus/TCP on port 1, its access control takes an address.
+                form.MainControl.UpdateConnectionSetting(1, 0, Text("RFID_MODBUS_TCP"));
+                form.DgvConnectSettings[4, 0].Value = true;
+                form.DgvConnectSettings[5, 0].Value = "127.0.0.10";
+                Assert.Equal((CommunicationType.ModbusTCPServer, true, "127.0.0.10"), (reader.ConnectionSettingDCList[0].CommunicationMode, reader.ConnectionSettingDCList[0].AccessControl, reader.ConnectionSettingDCList[0].AccessIPAddress));
+            }
+        }
+
+        [Fact]
+        public void TheLanguageComboSwitchesEveryTextOfTheWindow()
+        {
+            using (MainForm form = ProgramWindow.Start())
+            {
+                Func<string[]> texts = () => new[] { form.Mainmenu.Items[0].Text, form.TagListTab.Text, form.DgvTagList.Columns[2].HeaderText, form.TxtDownloadPassword.WaterMarkTextCustomize, form.LblTotal.Text, form.Text };
+                Func<string[]> expected = () => new[] { Text("MENU_FILE"), Text("TAB_TAG_LIST"), Text("TAGLIST_FIELD1"), Text("RFID_DOWNLOAD_PASSWORD"), string.Format(Text("TAGLIST_TOTAL"), 0), Text("PROJECT_NAME") + " - " + Text("MAIN_FORM") };
+                string[] english = texts();
+                foreach (int index in new[] { 0, 2, 1 })
+                {
+                    form.CmbLanguage.SelectedIndex = index;
+                    Assert.Equal(expected(), texts());
+                    Assert.Equal(index == 1 ? 6 : 0, texts().Intersect(english).Count());
+                }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheSoftwareVersion()
+        {
+            string shown = null;
+            using (new MessageBoxAnswerer(window => window is About && (shown = window.Find<Control>("lblVersion").Text) != null && window.Press("btnOK")))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                DialogHelper.Instance.ShowDialog(DialogType.About);
+                Assert.Equal(string.Format(Text("ABOUT_VERSION"), "1.0.0"), shown);
             }
         }
     }
