@@ -282,5 +282,110 @@ namespace RFID.Tests
                 Assert.Equal(string.Format(Text("ABOUT_VERSION"), "1.0.0"), shown);
             }
         }
+
+        [Fact]
+        public void AWrongPasswordOrAnAlteredFileIsRefused()
+        {
+            string file = ProgramWindow.SaveProject("locked", new ProjectDC { IsPasswordChecked = true, Password = "proj1234" });
+            string altered = ProgramWindow.SaveProject("altered", new ProjectDC { ReaderSettingDC = { Name = "GATE-A" } });
+            byte[] bytes = File.ReadAllBytes(altered);
+            bytes[bytes.Length - 1] ^= 0x55;
+            File.WriteAllBytes(altered, bytes);
+            Form password = null;
+            using (var answers = new MessageBoxAnswerer(window => window is ConfirmPassword
+                ? (password = window).Find<TextBox>("txtPassword").Text != (window.Find<TextBox>("txtPassword").Text = "wrong1234") && window.Press("btnOK")
+                : password != null && password.Press("btnCancel") && (password = null) != null))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                Assert.False(form.MainControl.OpenProject(file));
+                Assert.False(form.MainControl.OpenProject(altered));
+                Assert.Equal(new[] { Text("MESSAGE_16"), Text("MESSAGE_24") }, answers.Texts);
+                Assert.Equal(string.Empty, GlobalVariable.ProjectPath);
+            }
+        }
+
+        [Fact]
+        public void AProjectOpenElsewhereOrReadOnlyOpensReadOnlyAndIsSavedUnderAnotherName()
+        {
+            string file = ProgramWindow.SaveProject("shared", new ProjectDC());
+            string copy = Path.Combine(Path.GetTempPath(), "ProgramTests-copy.kwrc");
+            File.Delete(copy);
+            using (var answers = new MessageBoxAnswerer(window => ProgramWindow.ChooseFile(window, copy)))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                // Process 1 always runs: the list says it has the project open.
+                File.AppendAllText(GlobalFunction.GetWorkingFolder() + "OpenProjectList.txt", "1," + file + Environment.NewLine);
+                Assert.True(form.MainControl.OpenProject(file));
+                Assert.Equal(new[] { Text("MESSAGE_25") }, answers.Texts);
+                Assert.True(DialogHelper.Instance.ProjectDC.IsReadOnly);
+                Assert.True(form.MainControl.SaveProject(false));
+                Assert.Equal((copy, false), (GlobalVariable.ProjectPath, DialogHelper.Instance.ProjectDC.IsReadOnly));
+
+                File.SetAttributes(copy, FileAttributes.ReadOnly);
+                Assert.True(form.MainControl.OpenProject(copy));
+                Assert.True(DialogHelper.Instance.ProjectDC.IsReadOnly);
+                File.SetAttributes(copy, FileAttributes.Normal);
+            }
+        }
+
+        [Fact]
+        public void AUidThatIsNotHexOrTakenIsRefusedInTheGrid()
+        {
+            using (var answers = new MessageBoxAnswerer())
+            using (MainForm form = ProgramWindow.Start())
+            {
+                form.SuperTabControl.SelectedTab = form.TagListTab;
+                form.MainControl.AddTagInfo();
+                form.MainControl.AddTagInfo();
+                Assert.True(ProgramWindow.Type(form.DgvTagList, 1, 0, "0a"));
+                Assert.False(ProgramWindow.Type(form.DgvTagList, 1, 1, "0G"));
+                form.DgvTagList.CancelEdit();
+                Assert.False(ProgramWindow.Type(form.DgvTagList, 1, 1, "0A"));
+                form.DgvTagList.CancelEdit();
+                Assert.Equal(new[] { Text("MESSAGE_60"), Text("MESSAGE_1") }, answers.Texts);
+                Assert.Equal(new[] { "0A", string.Empty }, DialogHelper.Instance.ProjectDC.TagInfoDCList.Select(t => t.UID ?? string.Empty));
+            }
+        }
+
+        [Fact]
+        public void BadCsvRowsAreRefusedAndListedAndANewerFileVersionIsRefused()
+        {
+            string newer = Path.Combine(Path.GetTempPath(), "ProgramTests-newer.csv");
+            string bad = Path.Combine(Path.GetTempPath(), "ProgramTests-bad.csv");
+            File.WriteAllText(newer, "FileVersion=2.0\r\nheader\r\nTrue,11,\"\",\"\",1,False,,True\r\n");
+            File.WriteAllText(bad, "FileVersion=1.0\r\nheader\r\nTrue,11,\"A\",\"\",1,False\r\nTrue,zz,\"\",\"\",1,False\r\nmaybe,12,\"\",\"\",1,False\r\nTrue,13,\"\",\"\",0,False\r\nTrue,11,\"\",\"\",1,False\r\nTrue,14\r\n");
+            string chosen = newer;
+            string[] listed = null;
+            using (var answers = new MessageBoxAnswerer(window => window is ImportError
+                ? (listed = window.Find<DataGridView>("dgvImportError").Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value + ":" + row.Cells[0].Value).ToArray()) != null && window.Press("btnOK")
+                : ProgramWindow.ChooseFile(window, chosen)))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                form.MainControl.ImportTagInfo();
+                Assert.Equal(new[] { string.Format(Text("MESSAGE_27"), "ProgramTests-newer") }, answers.Texts);
+                chosen = bad;
+                form.MainControl.ImportTagInfo();
+                Assert.Equal(new[] { "11" }, DialogHelper.Instance.ProjectDC.TagInfoDCList.Select(t => t.UID));
+                Assert.Equal(new[] { Text("MESSAGE_60") + ":True,zz,\"\",\"\",1,False", Text("MESSAGE_3") + ":maybe,12,\"\",\"\",1,False", Text("MESSAGE_7") + ":True,13,\"\",\"\",0,False", Text("MESSAGE_2") + ":True,11,\"\",\"\",1,False", Text("MESSAGE_36") + ":True,14" }, listed);
+            }
+        }
+
+        [Fact]
+        public void LoopbackAddressesAreRefusedForTheReaderAndTheEventDestination()
+        {
+            Form transmission = null;
+            using (var answers = new MessageBoxAnswerer(window => window is EventTransmission
+                ? (transmission = window).Find<TextBox>("ipAddressInput").Text != (window.Find<TextBox>("ipAddressInput").Text = "127.0.0.9") && window.Press("btnOK")
+                : transmission != null && transmission.Press("btnCancel") && (transmission = null) != null))
+            using (MainForm form = ProgramWindow.Start())
+            {
+                form.IpAddressInput.Value = "127.0.0.5";
+                form.MainControl.DownloadAll();
+                form.MainControl.UpdateConnectionSetting(1, 0, Text("RFID_TCP_TRANSMISSION"));
+                form.MainControl.ShowCommunicationMode(2, 0);
+                Assert.Equal(new[] { Text("MESSAGE_72"), string.Format(Text("MESSAGE_72"), "127") }, answers.Texts);
+                Assert.Empty(DialogHelper.Instance.ProjectDC.ReaderSettingDC.TransmissionSetting.IpAddress);
+            }
+        }
     }
 }
