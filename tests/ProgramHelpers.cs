@@ -31,11 +31,24 @@ namespace RFID.Tests
         }
 
         /// <summary>
-        /// Saves the project as the program does, as ProgramTests-name.kwrc in the temp folder, and returns its path.
+        /// A folder of this test run's own in the temp folder (other runs may share the temp folder).
+        /// </summary>
+        private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProgramTests-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        /// <summary>
+        /// The path of ProgramTests-name in this run's folder.
+        /// </summary>
+        public static string TempFile(string name)
+        {
+            return Path.Combine(Folder, "ProgramTests-" + name);
+        }
+
+        /// <summary>
+        /// Saves the project as the program does, as ProgramTests-name.kwrc in this run's folder, and returns its path.
         /// </summary>
         public static string SaveProject(string name, ProjectDC project)
         {
-            string file = Path.Combine(Path.GetTempPath(), "ProgramTests-" + name + ".kwrc");
+            string file = TempFile(name + ".kwrc");
             if (File.Exists(file))
             {
                 File.SetAttributes(file, FileAttributes.Normal);

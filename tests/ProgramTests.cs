@@ -75,7 +75,7 @@ namespace RFID.Tests
         [Fact]
         public void NewSaveAndCloseAskToSaveChangesAndCloseWritesTheIni()
         {
-            string file = Path.Combine(Path.GetTempPath(), "ProgramTests-saved.kwrc");
+            string file = ProgramWindow.TempFile("saved.kwrc");
             File.Delete(file);
             WithIni(null, () =>
             {
@@ -176,9 +176,9 @@ namespace RFID.Tests
         [Fact]
         public void TagListsOfFileVersions1And2AreImportedAndExportedAgain()
         {
-            string v2 = Path.Combine(Path.GetTempPath(), "ProgramTests-v2.csv");
-            string v1 = Path.Combine(Path.GetTempPath(), "ProgramTests-v1.txt");
-            string export = Path.Combine(Path.GetTempPath(), "ProgramTests-export.csv");
+            string v2 = ProgramWindow.TempFile("v2.csv");
+            string v1 = ProgramWindow.TempFile("v1.txt");
+            string export = ProgramWindow.TempFile("export.csv");
             File.WriteAllText(v2, "FileVersion=2.0\r\nheader\r\nTrue,11223344,\"ALPHA\",\"B\",3,True,delete,False\r\n");
             File.WriteAllText(v1, "FileVersion=1.0\r\nheader\r\nFalse\tabcdef\t\"T1\"\t\"T2\"\t255\tFalse\r\n", System.Text.Encoding.Unicode);
             string chosen = null;
@@ -209,7 +209,7 @@ namespace RFID.Tests
         [Fact]
         public void ReaderSettingsAreSavedIntoTheProjectAndBack()
         {
-            string file = Path.Combine(Path.GetTempPath(), "ProgramTests-reader.kwrc");
+            string file = ProgramWindow.TempFile("reader.kwrc");
             File.Delete(file);
             using (new MessageBoxAnswerer(window =>
                 window is SlaveSetting ? (window.Find<NumericUpDown>("itiSendWaitTime").Value = 50) > 0 && (window.Find<CheckBox>("rdbReset").Checked = true) && window.Press("btnOK")
@@ -308,7 +308,7 @@ namespace RFID.Tests
         public void AProjectOpenElsewhereOrReadOnlyOpensReadOnlyAndIsSavedUnderAnotherName()
         {
             string file = ProgramWindow.SaveProject("shared", new ProjectDC());
-            string copy = Path.Combine(Path.GetTempPath(), "ProgramTests-copy.kwrc");
+            string copy = ProgramWindow.TempFile("copy.kwrc");
             File.Delete(copy);
             using (var answers = new MessageBoxAnswerer(window => ProgramWindow.ChooseFile(window, copy)))
             using (MainForm form = ProgramWindow.Start())
@@ -350,8 +350,8 @@ namespace RFID.Tests
         [Fact]
         public void BadCsvRowsAreRefusedAndListedAndANewerFileVersionIsRefused()
         {
-            string newer = Path.Combine(Path.GetTempPath(), "ProgramTests-newer.csv");
-            string bad = Path.Combine(Path.GetTempPath(), "ProgramTests-bad.csv");
+            string newer = ProgramWindow.TempFile("newer.csv");
+            string bad = ProgramWindow.TempFile("bad.csv");
             File.WriteAllText(newer, "FileVersion=2.0\r\nheader\r\nTrue,11,\"\",\"\",1,False,,True\r\n");
             File.WriteAllText(bad, "FileVersion=1.0\r\nheader\r\nTrue,11,\"A\",\"\",1,False\r\nTrue,zz,\"\",\"\",1,False\r\nmaybe,12,\"\",\"\",1,False\r\nTrue,13,\"\",\"\",0,False\r\nTrue,11,\"\",\"\",1,False\r\nTrue,14\r\n");
             string chosen = newer;
