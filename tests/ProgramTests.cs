@@ -43,7 +43,7 @@ namespace RFID.Tests
             {
                 File.Delete(Ini);
                 GlobalVariable.SelectedLanguage = Language.English;
-                GlobalVariable.SoftwareVersion = "1.0.0";
+                GlobalVariable.SoftwareVersion = CommonConstants.FirmwareVersion100;
             }
         }
 
