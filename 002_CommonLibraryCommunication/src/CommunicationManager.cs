@@ -564,10 +564,6 @@ namespace CommonLibrary.Communication
                     if (result)
                     {
                         this.monitorWorking = true;
-                        // Polling runs on a pool thread. The event handlers are therefore raised
-                        // off the UI thread.
-                        Task task = new Task(this.BeginTick);
-                        task.Start();
                     }
                 }
                 else
@@ -591,6 +587,14 @@ namespace CommonLibrary.Communication
                 this.CheckAndAddIPAddress(addList, showErrorMessage);
                 this.SetParameters(false, parameters);
                 monitorResult = protocol.ConnectionWrapper(func) > 0;
+                // Polling starts once this session is closed: it opens the same session again.
+                if (monitorResult)
+                {
+                    // Polling runs on a pool thread. The event handlers are therefore raised
+                    // off the UI thread.
+                    Task task = new Task(this.BeginTick);
+                    task.Start();
+                }
             }
             catch (Exception)
             {
