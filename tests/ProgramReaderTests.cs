@@ -39,6 +39,7 @@ namespace RFID.Tests
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "readerjobs-" + Guid.NewGuid().ToString("N"));
 
+        private readonly SynchronizationContext context = SynchronizationContext.Current;
 
         /// <summary>
         /// The settings the window reads at its start: the search goes to the first stand-in only.
@@ -74,6 +75,7 @@ namespace RFID.Tests
             }
 
             ConfigurationData.Default.LoadKWRCINI();
+            SynchronizationContext.SetSynchronizationContext(this.context);
             Directory.Delete(this.folder, true);
         }
 
@@ -152,7 +154,7 @@ namespace RFID.Tests
                     }
 
                     progress = DialogHelper.Instance.MainSettingDC.TagDownloadList.Select(row => row.DownloadProgress).ToArray();
-                    CloseAfterBatch();
+                    CloseWhenEnabled(Application.OpenForms.OfType<TagListDownload>().Single(), "btnAdd");
                     return false;
                 }))
                 {
@@ -252,7 +254,7 @@ namespace RFID.Tests
                         Task.Run(() =>
                         {
                             Thread.Sleep(1500);
-                            countdown = (string)reset.Invoke((Func<string>)(() => Get<Control>(reset, "rtxtMessage").Text));
+                            countdown = On(reset, () => Get<Control>(reset, "rtxtMessage").Text);
                             File.WriteAllText(reader.TagsFile, "04A1B2C3 30");
                         });
                         return true;
@@ -310,6 +312,7 @@ namespace RFID.Tests
                             Until(() => On(list, () => rows.RowCount == 1));
                             On(list, () => Get<Button>(list, "btnSelect").PerformClick());
                             DownUploadProgress download = Application.OpenForms.OfType<DownUploadProgress>().Single();
+                            Until(() => On(download, () => !list.Visible && Get<IpAddressInput>(download, "ipAddressInput").Value.Length > 0));
                             On(download, () =>
                             {
                                 picked = Get<IpAddressInput>(download, "ipAddressInput").Value;
@@ -374,7 +377,7 @@ namespace RFID.Tests
                     return true;
                 }
 
-                download.BeginInvoke((Action)download.Close);
+                CloseWhenEnabled(download, "btnExecute");
                 return false;
             }))
             {
@@ -397,7 +400,7 @@ namespace RFID.Tests
                     TagListDownload batch = Application.OpenForms.OfType<TagListDownload>().Single();
                     cancelled = Get<List<string>>(batch, "cancelList");
                     Click(batch, "btnCancel");
-                    CloseAfterBatch();
+                    CloseWhenEnabled(Application.OpenForms.OfType<TagListDownload>().Single(), "btnAdd");
                 };
                 CommunicationManager.Instance.MoveScrollBarEvent += cancel;
                 try
@@ -430,7 +433,7 @@ namespace RFID.Tests
                 {
                     if (dialog.GetType().Name == "MessageBoxForm")
                     {
-                        Application.OpenForms.OfType<DownUploadProgress>().Single().BeginInvoke((Action)Application.OpenForms.OfType<DownUploadProgress>().Single().Close);
+                        CloseWhenEnabled(Application.OpenForms.OfType<DownUploadProgress>().Single(), "btnExecute");
                         return false;
                     }
 
@@ -506,15 +509,14 @@ namespace RFID.Tests
         }
 
         /// <summary>
-        /// Closes the batch dialog once its run has ended.
+        /// Closes the dialog once its run has ended, which enables the button again.
         /// </summary>
-        private static void CloseAfterBatch()
+        private static void CloseWhenEnabled(Form dialog, string button)
         {
-            TagListDownload batch = Application.OpenForms.OfType<TagListDownload>().Single();
             Task.Run(() =>
             {
-                Until(() => On(batch, () => Get<Button>(batch, "btnAdd").Enabled));
-                batch.BeginInvoke((Action)batch.Close);
+                Until(() => On(dialog, () => Get<Button>(dialog, button).Enabled));
+                dialog.BeginInvoke((Action)dialog.Close);
             });
         }
 
@@ -565,6 +567,9 @@ namespace RFID.Tests
             control.Invoke(action);
         }
 
+        /// <summary>
+        /// Waits until the condition holds (20 s at most).
+        /// </summary>
         private static void Until(Func<bool> condition)
         {
             for (int wait = 0; wait < 200 && !condition(); wait++)
