@@ -316,6 +316,7 @@ namespace RFID.Tests
                             On(download, () =>
                             {
                                 picked = Get<IpAddressInput>(download, "ipAddressInput").Value;
+                                list.Close();
                                 download.Close();
                             });
                         });
