@@ -14,43 +14,33 @@ namespace CommonLibrary.Common
         /// <summary>
         /// Project (.kwrc) file version by software version
         /// </summary>
-        public static readonly Dictionary<string, byte> RelationKWRCSoftVersion = new Dictionary<string, byte>
-        {
-            { CommonConstants.FirmwareVersion100, 1 },
-            { "1.1.0", 1 },
-            { "1.1.1", 1 },
-            { "1.2.0", 2 },
-            { "1.3.0", 2 },
-            { "1.4.0", 2 },
-            { CommonConstants.FirmwareVersion150, 2 },
-        };
+        public static readonly Dictionary<string, byte> RelationKWRCSoftVersion = FileVersions();
 
         /// <summary>
         /// Reader settings (KWRC.rfr) file version by software version
         /// </summary>
-        public static readonly Dictionary<string, byte> RelationRfrSoftVersion = new Dictionary<string, byte>
-        {
-            { CommonConstants.FirmwareVersion100, 1 },
-            { "1.1.0", 1 },
-            { "1.1.1", 1 },
-            { "1.2.0", 2 },
-            { "1.3.0", 2 },
-            { "1.4.0", 2 },
-            { CommonConstants.FirmwareVersion150, 2 },
-        };
+        public static readonly Dictionary<string, byte> RelationRfrSoftVersion = FileVersions();
 
         /// <summary>
         /// Tag list (KWRC.tag) file version by software version
         /// </summary>
-        public static readonly Dictionary<string, byte> RelationTagSoftVersion = new Dictionary<string, byte>
+        public static readonly Dictionary<string, byte> RelationTagSoftVersion = FileVersions();
+
+        /// <summary>
+        /// The file version of each software version; the three files share it.
+        /// </summary>
+        private static Dictionary<string, byte> FileVersions()
         {
-            { CommonConstants.FirmwareVersion100, 1 },
-            { "1.1.0", 1 },
-            { "1.1.1", 1 },
-            { "1.2.0", 2 },
-            { "1.3.0", 2 },
-            { "1.4.0", 2 },
-            { CommonConstants.FirmwareVersion150, 2 },
-        };
+            return new Dictionary<string, byte>
+            {
+                { CommonConstants.FirmwareVersion100, 1 },
+                { "1.1.0", 1 },
+                { "1.1.1", 1 },
+                { "1.2.0", 2 },
+                { "1.3.0", 2 },
+                { "1.4.0", 2 },
+                { CommonConstants.FirmwareVersion150, 2 },
+            };
+        }
     }
 }
