@@ -31,20 +31,6 @@ namespace RFID.Tests
         }
 
         /// <summary>
-        /// Answers the modal windows as MessageBoxAnswerer does, through the answer when given. The windows are kept
-        /// from finalization: the program leaves dialogs and message boxes undisposed, and under Mono the finalizer of
-        /// one whose owner is already disposed lays that owner out and ends the test run.
-        /// </summary>
-        public static MessageBoxAnswerer Answer(Func<Form, bool> answer = null)
-        {
-            return new MessageBoxAnswerer(window =>
-            {
-                GC.SuppressFinalize(window);
-                return answer != null && answer(window);
-            });
-        }
-
-        /// <summary>
         /// A folder of this test run's own in the temp folder (other runs may share the temp folder).
         /// </summary>
         private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProgramTests-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -79,6 +65,14 @@ namespace RFID.Tests
         public static T Find<T>(this Control window, string name) where T : Control
         {
             return (T)window.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The owner's private field of this name (a window's menu items and controls).
+        /// </summary>
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ using CommonLibrary.SystemSoftware;
 using DevComponents.Editors;
 using RFID.Dialog;
 using Xunit;
+using static RFID.Tests.ProgramWindow;
 
 namespace RFID.Tests
 {
@@ -88,7 +89,7 @@ namespace RFID.Tests
                 // An adapter that is not alive opens the communication settings first.
                 GlobalVariable.SelectedAdapter = "nic9";
                 int asked = 0;
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     switch (dialog)
                     {
@@ -145,7 +146,7 @@ namespace RFID.Tests
             {
                 this.Batch(A, B);
                 short[] progress = null;
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     if (dialog is TagListDownload batch)
                     {
@@ -178,7 +179,7 @@ namespace RFID.Tests
             {
                 this.DownloadDirectly(Project("GATE2"));
                 string path = Path.Combine(this.folder, "up.kwrc");
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog => this.Upload(dialog, path)))
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog => this.Upload(dialog, path)))
                 {
                     Key(form, Keys.F10);
                 }
@@ -199,7 +200,7 @@ namespace RFID.Tests
             {
                 this.DownloadDirectly(Project("GATE1"));
                 File.WriteAllLines(reader.TagsFile, new[] { "04A1B2C3 30", "0102030405060708090A 33" });
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer())
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
                 {
                     Key(form, Keys.F8);
                     RFID.Dialog.Monitor monitor = Application.OpenForms.OfType<RFID.Dialog.Monitor>().Single();
@@ -244,7 +245,7 @@ namespace RFID.Tests
             {
                 this.DownloadDirectly(Project("GATE1"));
                 string countdown = null;
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     if (dialog is DownUploadProgress reset)
                     {
@@ -283,7 +284,7 @@ namespace RFID.Tests
                 DialogHelper.Instance.MainSettingDC.RFIDReaderList.Add(new ReaderInfoDC("OLD", "127.0.0.39", "2102"));
                 string picked = null;
                 int added = 0, deleted = -1;
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     if (dialog is DownUploadProgress download)
                     {
@@ -340,7 +341,7 @@ namespace RFID.Tests
         public void CommunicationSettingsAreKeptInTheIni()
         {
             MainForm form = this.Open("GATE1");
-            using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
             {
                 if (dialog is Settings settings)
                 {
@@ -368,7 +369,7 @@ namespace RFID.Tests
         public void DownloadToNoReaderTimesOut()
         {
             using (MainForm form = this.Open("GATE1"))
-            using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
             {
                 DownUploadProgress download = Application.OpenForms.OfType<DownUploadProgress>().Single();
                 if (dialog == download)
@@ -406,7 +407,7 @@ namespace RFID.Tests
                 CommunicationManager.Instance.MoveScrollBarEvent += cancel;
                 try
                 {
-                    using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog => Click(dialog, "btnExecute")))
+                    using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog => Click(dialog, "btnExecute")))
                     {
                         Key(form, Keys.Control | Keys.F9);
                         Assert.Empty(boxes.Texts);
@@ -430,7 +431,7 @@ namespace RFID.Tests
             {
                 string path = Path.Combine(this.folder, "up.kwrc");
                 string project = GlobalVariable.ProjectPath;
-                using (MessageBoxAnswerer boxes = ProgramWindow.Answer(dialog =>
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     if (dialog.GetType().Name == "MessageBoxForm")
                     {
@@ -484,7 +485,7 @@ namespace RFID.Tests
         /// </summary>
         private void DownloadDirectly(ProjectDC project)
         {
-            using (ProgramWindow.Answer())
+            using (new MessageBoxAnswerer())
             {
                 Assert.True(CommunicationManager.Instance.IsSelectedAdapterAlive(GlobalVariable.SelectedAdapter));
                 Assert.True(CommunicationManager.Instance.DownloadAllData(project, new List<object>() { A, 2101 }));
@@ -533,11 +534,6 @@ namespace RFID.Tests
             }
 
             return ProgramWindow.ChooseFile(dialog, path);
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace RFID.Tests
             string dropped = ProgramWindow.SaveProject("dropped", new ProjectDC());
             WithIni("[Option]\nLanguage=1\n", () =>
             {
-                using (var answers = ProgramWindow.Answer())
+                using (var answers = new MessageBoxAnswerer())
                 using (MainForm form = ProgramWindow.Start(file))
                 {
                     Assert.Equal(Language.Japanese, GlobalVariable.SelectedLanguage);
@@ -79,7 +79,7 @@ namespace RFID.Tests
             File.Delete(file);
             WithIni(null, () =>
             {
-                using (var answers = ProgramWindow.Answer())
+                using (var answers = new MessageBoxAnswerer())
                 using (MainForm form = ProgramWindow.Start())
                 {
                     form.TxtRFIDName.Text = "NEW-1";
@@ -112,20 +112,20 @@ namespace RFID.Tests
         public void ProjectPropertiesSetThePasswordAndReencodeTheTagNames()
         {
             string file = ProgramWindow.SaveProject("properties", new ProjectDC { TagInfoDCList = { new TagInfoDC { UID = "0A", Name1 = "Größe" } } });
-            using (var answers = ProgramWindow.Answer(window => window is Property
+            using (var answers = new MessageBoxAnswerer(window => window is Property
                 && (window.Find<CheckBox>("cbxUsePassword").Checked = true)
                 && (window.Find<TextBox>("txtPassword").Text = window.Find<TextBox>("txtPasswordConfirm").Text = "proj1234") != null
                 && (window.Find<ComboBox>("cmbCharCode").SelectedIndex = (int)CharCode.ASCII) > 0
                 && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start(file))
             {
-                DialogHelper.Instance.ShowDialog(DialogType.Property);
+                ProgramWindow.Get<ToolStripItem>(form, "mProperty").PerformClick();
                 Assert.Equal(new[] { Text("MESSAGE_48") }, answers.Texts);
                 Assert.Equal("Gr??e", DialogHelper.Instance.ProjectDC.TagInfoDCList[0].Name1);
                 Assert.True(form.MainControl.SaveProject(false));
             }
 
-            using (ProgramWindow.Answer(window => window is ConfirmPassword && (window.Find<TextBox>("txtPassword").Text = "proj1234") != null && window.Press("btnOK")))
+            using (new MessageBoxAnswerer(window => window is ConfirmPassword && (window.Find<TextBox>("txtPassword").Text = "proj1234") != null && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start(file))
             {
                 Assert.Equal(file, GlobalVariable.ProjectPath);
@@ -137,7 +137,7 @@ namespace RFID.Tests
         [Fact]
         public void TagsAreAddedEditedMovedSortedAndRemovedInTheGrid()
         {
-            using (var answers = ProgramWindow.Answer(window => window is Authority && (window.Find<CheckBox>("chkAuthority3").Checked = true) && window.Press("btnOK")))
+            using (var answers = new MessageBoxAnswerer(window => window is Authority && (window.Find<CheckBox>("chkAuthority3").Checked = true) && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())
             {
                 form.SuperTabControl.SelectedTab = form.TagListTab;
@@ -184,7 +184,7 @@ namespace RFID.Tests
             string chosen = null;
             WithIni("[Option]\nVersion=1.5.0\n", () =>
             {
-                using (ProgramWindow.Answer(window => ProgramWindow.ChooseFile(window, chosen)))
+                using (new MessageBoxAnswerer(window => ProgramWindow.ChooseFile(window, chosen)))
                 using (MainForm form = ProgramWindow.Start())
                 {
                     foreach (string file in new[] { v2, v1, export })
@@ -211,7 +211,7 @@ namespace RFID.Tests
         {
             string file = ProgramWindow.TempFile("reader.kwrc");
             File.Delete(file);
-            using (ProgramWindow.Answer(window =>
+            using (new MessageBoxAnswerer(window =>
                 window is SlaveSetting ? (window.Find<NumericUpDown>("itiSendWaitTime").Value = 50) > 0 && (window.Find<CheckBox>("rdbReset").Checked = true) && window.Press("btnOK")
                 : window is FelicaLiteSettings && (window.Find<CheckBox>("chkStoreFeliCaData").Checked = true) && (window.Find<ComboBox>("cmbName1").SelectedIndex = 3) > 0 && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())
@@ -226,7 +226,7 @@ namespace RFID.Tests
                 form.CbxDownloadPassword.Checked = true;
                 form.TxtDownloadPassword.Text = form.TxtDownloadPasswordConfirm.Text = "gate1234";
                 form.CbxICTagTypeV.Checked = false;
-                DialogHelper.Instance.ShowDialog(DialogType.FelicaLiteSettings);
+                ProgramWindow.Get<Button>(form, "btnFelicaLiteSettings").PerformClick();
                 form.CmbLockMode.SelectedIndex = (int)LockModeType.Time;
                 ((NumericUpDown)form.ItiReadTimeLock).Value = 30;
                 form.SldRange.Value = 2;
@@ -275,10 +275,10 @@ namespace RFID.Tests
         public void AboutShowsTheSoftwareVersion()
         {
             string shown = null;
-            using (ProgramWindow.Answer(window => window is About && (shown = window.Find<Control>("lblVersion").Text) != null && window.Press("btnOK")))
+            using (new MessageBoxAnswerer(window => window is About && (shown = window.Find<Control>("lblVersion").Text) != null && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())
             {
-                DialogHelper.Instance.ShowDialog(DialogType.About);
+                ProgramWindow.Get<ToolStripItem>(form, "mAbout").PerformClick();
                 Assert.Equal(string.Format(Text("ABOUT_VERSION"), "1.0.0"), shown);
             }
         }
@@ -292,7 +292,7 @@ namespace RFID.Tests
             bytes[bytes.Length - 1] ^= 0x55;
             File.WriteAllBytes(altered, bytes);
             Form password = null;
-            using (var answers = ProgramWindow.Answer(window => window is ConfirmPassword
+            using (var answers = new MessageBoxAnswerer(window => window is ConfirmPassword
                 ? (password = window).Find<TextBox>("txtPassword").Text != (window.Find<TextBox>("txtPassword").Text = "wrong1234") && window.Press("btnOK")
                 : password != null && password.Press("btnCancel") && (password = null) != null))
             using (MainForm form = ProgramWindow.Start())
@@ -310,7 +310,7 @@ namespace RFID.Tests
             string file = ProgramWindow.SaveProject("shared", new ProjectDC());
             string copy = ProgramWindow.TempFile("copy.kwrc");
             File.Delete(copy);
-            using (var answers = ProgramWindow.Answer(window => ProgramWindow.ChooseFile(window, copy)))
+            using (var answers = new MessageBoxAnswerer(window => ProgramWindow.ChooseFile(window, copy)))
             using (MainForm form = ProgramWindow.Start())
             {
                 // Process 1 always runs: the list says it has the project open.
@@ -331,7 +331,7 @@ namespace RFID.Tests
         [Fact]
         public void AUidThatIsNotHexOrTakenIsRefusedInTheGrid()
         {
-            using (var answers = ProgramWindow.Answer())
+            using (var answers = new MessageBoxAnswerer())
             using (MainForm form = ProgramWindow.Start())
             {
                 form.SuperTabControl.SelectedTab = form.TagListTab;
@@ -356,7 +356,7 @@ namespace RFID.Tests
             File.WriteAllText(bad, "FileVersion=1.0\r\nheader\r\nTrue,11,\"A\",\"\",1,False\r\nTrue,zz,\"\",\"\",1,False\r\nmaybe,12,\"\",\"\",1,False\r\nTrue,13,\"\",\"\",0,False\r\nTrue,11,\"\",\"\",1,False\r\nTrue,14\r\n");
             string chosen = newer;
             string[] listed = null;
-            using (var answers = ProgramWindow.Answer(window => window is ImportError
+            using (var answers = new MessageBoxAnswerer(window => window is ImportError
                 ? (listed = window.Find<DataGridView>("dgvImportError").Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value + ":" + row.Cells[0].Value).ToArray()) != null && window.Press("btnOK")
                 : ProgramWindow.ChooseFile(window, chosen)))
             using (MainForm form = ProgramWindow.Start())
@@ -374,7 +374,7 @@ namespace RFID.Tests
         public void LoopbackAddressesAreRefusedForTheReaderAndTheEventDestination()
         {
             Form transmission = null;
-            using (var answers = ProgramWindow.Answer(window => window is EventTransmission
+            using (var answers = new MessageBoxAnswerer(window => window is EventTransmission
                 ? (transmission = window).Find<TextBox>("ipAddressInput").Text != (window.Find<TextBox>("ipAddressInput").Text = "127.0.0.9") && window.Press("btnOK")
                 : transmission != null && transmission.Press("btnCancel") && (transmission = null) != null))
             using (MainForm form = ProgramWindow.Start())

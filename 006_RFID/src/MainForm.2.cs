@@ -362,7 +362,7 @@ namespace RFID
             {
                 if (MainControl.EndEdit(false))
                 {
-                    DialogHelper.Instance.ShowDialog(DialogType.Reset, null, null);
+                    DialogHelper.Instance.ShowDialog(DialogType.Reset, null, null).Dispose();
                 }
             }
             catch (Exception ex)

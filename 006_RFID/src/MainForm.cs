@@ -567,7 +567,7 @@ namespace RFID
             {
                 if (this.MainControl.EndEdit(false))
                 {
-                    RFID.Dialog.Property property = (RFID.Dialog.Property)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Property, null, null);
+                    using RFID.Dialog.Property property = (RFID.Dialog.Property)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Property, null, null);
                     // The tag list is repainted only when the property dialog reports a change,
                     // avoiding a redraw after a cancelled dialog.
                     if (property.NeedRefresh)
@@ -635,7 +635,7 @@ namespace RFID
             {
                 if (this.MainControl.EndEdit(false))
                 {
-                    RFID.Dialog.DownUploadProgress dialog = (RFID.Dialog.DownUploadProgress)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Upload, null, null);
+                    using RFID.Dialog.DownUploadProgress dialog = (RFID.Dialog.DownUploadProgress)RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Upload, null, null);
                     // The uploaded project is opened only after a completed upload; a cancelled or
                     // failed transfer leaves the current project as it is.
                     if (dialog.IsUploadCompleted)
@@ -685,7 +685,7 @@ namespace RFID
                 {
                     // The single false argument is passed to the communication-setting dialog; the
                     // other two dialogs here pass no arguments.
-                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Setting, new object[] { false }, null);
+                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.Setting, new object[] { false }, null).Dispose();
                 }
             }
             catch (Exception ex)
@@ -707,7 +707,7 @@ namespace RFID
             {
                 if (this.MainControl.EndEdit(false))
                 {
-                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.About, null, null);
+                    RFID.Dialog.DialogHelper.Instance.ShowDialog(CommonLibrary.Common.Enums.DialogType.About, null, null).Dispose();
                 }
             }
             catch (Exception ex)

@@ -1046,7 +1046,7 @@ namespace RFID
                 // off in that case because OpenSaveFileDialog refuses the same path anyway.
                 if (string.IsNullOrEmpty(GlobalVariable.ProjectPath) || isSaveAs || DialogHelper.Instance.ProjectDC.IsReadOnly)
                 {
-                    SaveFileDialog saveFileDialog = new SaveFileDialog();
+                    using SaveFileDialog saveFileDialog = new SaveFileDialog();
                     saveFileDialog.Filter = "TELRINIA RFID Configurator (*.kwrc)|*.kwrc";
                     saveFileDialog.RestoreDirectory = true;
                     saveFileDialog.OverwritePrompt = !DialogHelper.Instance.ProjectDC.IsReadOnly;
@@ -1160,7 +1160,8 @@ namespace RFID
             // A null hash means the file has no password, so the prompt is skipped.
             if (result && hashPassword != null)
             {
-                if (((ConfirmPassword)DialogHelper.Instance.ShowDialog(DialogType.ConfirmPassword, new object[] { hashPassword }, null)).ConfirmResult != DialogResult.OK)
+                using ConfirmPassword confirm = (ConfirmPassword)DialogHelper.Instance.ShowDialog(DialogType.ConfirmPassword, new object[] { hashPassword }, null);
+                if (confirm.ConfirmResult != DialogResult.OK)
                 {
                     result = false;
                 }
@@ -1330,7 +1331,7 @@ namespace RFID
             if (string.IsNullOrEmpty(filePath))
             {
                 // Open Dialog
-                OpenFileDialog dialog = new OpenFileDialog()
+                using OpenFileDialog dialog = new OpenFileDialog()
                 {
                     Filter = "TELRINIA RFID Configurator (*.kwrc)|*.kwrc",
                     RestoreDirectory = true
@@ -1679,21 +1680,21 @@ namespace RFID
                     // CCLink
                     if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.SlaveSetting, null, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.SlaveSetting, null, null).Dispose();
                         return;
                     }
 
                     // TCP active
                     if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.TCPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, true }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, true }, null).Dispose();
                         return;
                     }
 
                     // UDP active
                     if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.UDPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, true }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, true }, null).Dispose();
                         return;
                     }
                 }
@@ -1702,14 +1703,14 @@ namespace RFID
                     // TCP active
                     if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.TCPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, false }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { true, false }, null).Dispose();
                         return;
                     }
 
                     // UDP active
                     if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode == CommunicationType.UDPEventTransmission)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, false }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.EventTransmission, new object[] { false, false }, null).Dispose();
                         return;
                     }
                 }
@@ -1817,7 +1818,7 @@ namespace RFID
             string fileContent = string.Empty;
             string cellValue = string.Empty;
 
-            SaveFileDialog dialog = new SaveFileDialog();
+            using SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = MultiLanguage.MultiLanguage.Instance.GetText("IMPORT_FILTER");
             dialog.RestoreDirectory = true;
 
@@ -1925,7 +1926,7 @@ namespace RFID
         {
             try
             {
-                OpenFileDialog dialog = new OpenFileDialog();
+                using OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Multiselect = false;
                 dialog.Filter = MultiLanguage.MultiLanguage.Instance.GetText("IMPORT_FILTER");
                 dialog.RestoreDirectory = true;
@@ -2221,7 +2222,7 @@ namespace RFID
                     // 显示读取错误的数据记录
                     if (importError.Count > 0)
                     {
-                        DialogHelper.Instance.ShowDialog(DialogType.ImportError, new object[] { importError }, null);
+                        DialogHelper.Instance.ShowDialog(DialogType.ImportError, new object[] { importError }, null).Dispose();
                     }
                 }
             }
@@ -2802,7 +2803,7 @@ namespace RFID
         /// </summary>
         internal void OpenAuthority(int rowIndex, object value)
         {
-            Authority authority = (Authority)DialogHelper.Instance.ShowDialog(DialogType.Authority, new object[] { value }, null);
+            using Authority authority = (Authority)DialogHelper.Instance.ShowDialog(DialogType.Authority, new object[] { value }, null);
             mainform.DgvTagList[4, rowIndex].Value = authority.SelectedAuthority;
         }
 
@@ -2813,7 +2814,7 @@ namespace RFID
         {
             if (ErrorCheckBeforeSave(true, false, false))
             {
-                DialogHelper.Instance.ShowDialog(DialogType.Download, null, null);
+                DialogHelper.Instance.ShowDialog(DialogType.Download, null, null).Dispose();
             }
         }
 
@@ -2824,7 +2825,7 @@ namespace RFID
         {
             if (ErrorCheckBeforeSave(false, true, false))
             {
-                DialogHelper.Instance.ShowDialog(DialogType.DownloadTagList, null, null);
+                DialogHelper.Instance.ShowDialog(DialogType.DownloadTagList, null, null).Dispose();
             }
         }
 
@@ -2836,7 +2837,7 @@ namespace RFID
         {
             bool isOpenProject = true;
 
-            DownUploadProgress dialog = (DownUploadProgress)DialogHelper.Instance.ShowDialog(DialogType.Upload, paraments, null);
+            using DownUploadProgress dialog = (DownUploadProgress)DialogHelper.Instance.ShowDialog(DialogType.Upload, paraments, null);
             isOpenProject = dialog.IsUploadCompleted;
             if (isOpenProject)
             {

@@ -259,7 +259,7 @@ namespace RFID.Dialog
             string result = null;
             // A string argument selects entry mode. The form becomes the dialog's Owner inside
             // ConfirmPassword, while the call itself stays modal.
-            ConfirmPassword confirm = (ConfirmPassword)this.ShowDialog(DialogType.ConfirmPassword, new object[] { password, form });
+            using ConfirmPassword confirm = (ConfirmPassword)this.ShowDialog(DialogType.ConfirmPassword, new object[] { password, form });
             // Returning null for anything but OK lets callers tell a cancel apart from an empty
             // password.
             if (confirm.ConfirmResult == DialogResult.OK)
@@ -321,7 +321,7 @@ namespace RFID.Dialog
                     return false;
                 }
 
-                SaveFileDialog saveFile = new SaveFileDialog();
+                using (SaveFileDialog saveFile = new SaveFileDialog())
                 {
                     saveFile.Filter = "TELRINIA RFID Configurator (*.kwrc)|*.kwrc";
                     saveFile.RestoreDirectory = true;
@@ -446,7 +446,8 @@ namespace RFID.Dialog
             // as success and the adapter is not queried again.
             if (!result)
             {
-                result = ((Settings)DialogHelper.Instance.ShowDialog(DialogType.Setting, new object[] { true })).DialogResult == DialogResult.OK;
+                using Form settings = DialogHelper.Instance.ShowDialog(DialogType.Setting, new object[] { true });
+                result = settings.DialogResult == DialogResult.OK;
             }
 
             return result;

@@ -101,7 +101,7 @@ namespace RFID.Dialog
             {
                 // Only the first selected reader is used. An empty selection leaves the address
                 // and port unchanged.
-                UnitList dlgList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[ConstantTexts.ONE], null);
+                using UnitList dlgList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[ConstantTexts.ONE], null);
                 CommonLibrary.Common.DataSettings.ReaderInfoDC rDC = dlgList.SelectedReaderList.Count == ConstantTexts.ZERO ? null : dlgList.SelectedReaderList[ConstantTexts.ZERO];
                 if (rDC != null)
                 {

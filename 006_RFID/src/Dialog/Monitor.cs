@@ -190,7 +190,7 @@ namespace RFID.Dialog
         {
             try
             {
-                UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[1], null);
+                using UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[1], null);
                 // Only the first selected reader is used. An empty selection leaves the fields
                 // unchanged.
                 ReaderInfoDC infoDC = unitList.SelectedReaderList.Count == 0 ? null : unitList.SelectedReaderList[0];
@@ -494,7 +494,7 @@ namespace RFID.Dialog
         {
             try
             {
-                DialogHelper.Instance.ShowDialog(DialogType.ErrorStatus, null, null);
+                DialogHelper.Instance.ShowDialog(DialogType.ErrorStatus, null, null).Dispose();
             }
             catch (Exception ex)
             {

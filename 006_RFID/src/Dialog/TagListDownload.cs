@@ -72,7 +72,7 @@ namespace RFID.Dialog
         {
             try
             {
-                UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[] { tagDownloadList }, null);
+                using UnitList unitList = (UnitList)DialogHelper.Instance.ShowDialog(DialogType.RFIDUnitList, new object[] { tagDownloadList }, null);
                 if (unitList.SelectedReaderList != null && unitList.SelectedReaderList.Count > 0)
                 {
                     tagDownloadList.AddRange(DialogHelper.Instance.ReaderInfo2TagDownloadReaderInfo(unitList.SelectedReaderList, true));
