@@ -85,6 +85,13 @@ namespace RFID.Tests
                     {
                         form.Invoke((Action)(() =>
                         {
+                            // Under Mono this can run while the window's Load still fills it: answer it later.
+                            if (!(bool)typeof(Form).GetProperty("IsLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form))
+                            {
+                                answered.Remove(form);
+                                return;
+                            }
+
                             bool isBox = form.GetType().Name == "MessageBoxForm";
                             if (isBox)
                             {

@@ -110,8 +110,24 @@ namespace RFID.Tests
             Application.DoEvents();
             grid.CurrentCell = grid[column, row];
             grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
+            Type((TextBoxBase)grid.EditingControl, text);
             return grid.EndEdit();
+        }
+
+        /// <summary>
+        /// Types the text over the text box's text as the keyboard does, a character (WM_CHAR) at a time, so the box's
+        /// own limits apply; true, so an answer can go on with it.
+        /// </summary>
+        public static bool Type(TextBoxBase box, string text)
+        {
+            box.SelectAll();
+            foreach (char typed in text)
+            {
+                object[] message = { Message.Create(box.Handle, 0x0102, (IntPtr)typed, IntPtr.Zero) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, message);
+            }
+
+            return true;
         }
     }
 }

@@ -150,13 +150,14 @@ namespace RFID.Tests
                 }
 
                 Assert.True(ProgramWindow.Type(grid, 2, 1, "DOOR"));
+                Assert.True(ProgramWindow.Type(grid, 3, 1, new string('ä', 12)));
                 Assert.Equal(new[] { "0C", "0A", "ABC0" }, tags.Select(t => t.UID));
                 form.MainControl.UpTagList();
                 Assert.Equal(new[] { "0A", "0C", "ABC0" }, tags.Select(t => t.UID));
                 form.MainControl.DownTagList();
                 form.MainControl.DownTagList();
                 Assert.Equal(new[] { "0C", "ABC0", "0A" }, tags.Select(t => t.UID));
-                Assert.Equal("DOOR", tags[2].Name1);
+                Assert.Equal(("DOOR", new string('ä', 9)), (tags[2].Name1, tags[2].Name2));
 
                 form.MainControl.OpenAuthority(0, grid[(int)TagListColumn.Authority, 0].Value);
                 form.MainControl.MasterTagSelectedChanged(0, 0);
@@ -169,7 +170,7 @@ namespace RFID.Tests
                 form.MainControl.RemoveTagInfo();
                 Assert.Equal(new[] { "ABC0", "0A" }, tags.Select(t => t.UID));
                 Assert.Equal(string.Format(Text("TAGLIST_TOTAL"), 2), form.LblTotal.Text);
-                Assert.Empty(answers.Texts);
+                Assert.Equal(new[] { Text("MESSAGE_49") }, answers.Texts);
             }
         }
 
@@ -213,7 +214,12 @@ namespace RFID.Tests
             File.Delete(file);
             using (new MessageBoxAnswerer(window =>
                 window is SlaveSetting ? (window.Find<NumericUpDown>("itiSendWaitTime").Value = 50) > 0 && (window.Find<CheckBox>("rdbReset").Checked = true) && window.Press("btnOK")
-                : window is FelicaLiteSettings && (window.Find<CheckBox>("chkStoreFeliCaData").Checked = true) && (window.Find<ComboBox>("cmbName1").SelectedIndex = 3) > 0 && window.Press("btnOK")))
+                : window is FelicaLiteSettings ? (window.Find<CheckBox>("chkStoreFeliCaData").Checked = true) && (window.Find<ComboBox>("cmbName1").SelectedIndex = 3) > 0 && window.Press("btnOK")
+                : window is EventTransmission && (window.Find<TextBox>("ipAddressInput").Text = "192.168.1.60") != null
+                    && (window.ActiveControl = window.Find<Control>("iniTopCode")) != null
+                    && ProgramWindow.Type(window.ActiveControl.Controls.OfType<TextBox>().Single(), "2")
+                    && (window.ActiveControl = window.Find<TextBox>("txtTopCode")) != null
+                    && ProgramWindow.Type((TextBox)window.ActiveControl, "0A0B") && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())
             {
                 form.TxtRFIDName.Text = "GATE-7";
@@ -223,6 +229,7 @@ namespace RFID.Tests
                 form.MainControl.UpdateConnectionSetting(1, 0, Text("RFID_CCLINK_BASIC_SLAVE"));
                 form.MainControl.ShowCommunicationMode(2, 0);
                 form.MainControl.UpdateConnectionSetting(1, 2, Text("RFID_TCP_TRANSMISSION"));
+                form.MainControl.ShowCommunicationMode(2, 2);
                 form.CbxDownloadPassword.Checked = true;
                 form.TxtDownloadPassword.Text = form.TxtDownloadPasswordConfirm.Text = "gate1234";
                 form.CbxICTagTypeV.Checked = false;
@@ -242,6 +249,7 @@ namespace RFID.Tests
                 ConnectionSettingDC[] ports = reader.ConnectionSettingDCList.ToArray();
                 Assert.Equal(("GATE-7", "127.0.0.5", true, "255.0.0.0"), (reader.Name, reader.IpAddress, reader.IsSubnetChecked, reader.SubnetMask));
                 Assert.Equal((CommunicationType.CCLinkSlave, 50, RYRWwValueType.Reset, CommunicationType.TCPEventTransmission), (ports[0].CommunicationMode, ports[0].SendWaitTime, ports[0].SetRYRWwValue, ports[2].CommunicationMode));
+                Assert.Equal(("192.168.1.60", 2, "0A-0B"), (reader.TransmissionSetting.IpAddress, (int)reader.TransmissionSetting.TopSize, BitConverter.ToString(reader.TransmissionSetting.TopByte, 0, 2)));
                 Assert.Equal((true, "gate1234", false, true, FeliCaName.S_PAD3), (reader.UseDownloadPassword, reader.DownloadPassword, reader.UseICTypeV, reader.UseStoreFeliCaBlockData, reader.FeliCaName1));
                 Assert.Equal((LockModeType.Time, 30, 5, false), (reader.LockModeSetting, reader.LockingSecond, reader.ReadingDistance, reader.UseTriggerBuzzer));
                 Assert.Equal((int)GlobalFunction.GetReadTime(4), reader.ReadTime);
@@ -344,6 +352,13 @@ namespace RFID.Tests
                 form.DgvTagList.CancelEdit();
                 Assert.Equal(new[] { Text("MESSAGE_60"), Text("MESSAGE_1") }, answers.Texts);
                 Assert.Equal(new[] { "0A", string.Empty }, DialogHelper.Instance.ProjectDC.TagInfoDCList.Select(t => t.UID ?? string.Empty));
+
+                // The edit box stops at the column's 20 characters, so the project can be saved.
+                Assert.True(ProgramWindow.Type(form.DgvTagList, 1, 1, "0102030405060708090a0b"));
+                GlobalVariable.ProjectPath = ProgramWindow.TempFile("long.kwrc");
+                Assert.True(form.MainControl.SaveProject(false));
+                Assert.True(form.MainControl.OpenProject(GlobalVariable.ProjectPath));
+                Assert.Equal(new[] { "0A", "0102030405060708090A" }, DialogHelper.Instance.ProjectDC.TagInfoDCList.Select(t => t.UID));
             }
         }
 

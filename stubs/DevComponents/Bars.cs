@@ -5,6 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -15,10 +16,14 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class Bar : ToolStrip, ISupportInitialize
     {
+        private readonly KeyWithoutWindow keyWithoutWindow;
+
         /// <summary>Creates a bar without the tool strip's move grip.</summary>
         public Bar()
         {
             this.GripStyle = ToolStripGripStyle.Hidden;
+            this.keyWithoutWindow = new KeyWithoutWindow(this);
+            Application.AddMessageFilter(this.keyWithoutWindow);
         }
 
         /// <summary>True for the form's menu bar, false for a toolbar.</summary>
@@ -56,6 +61,46 @@ namespace DevComponents.DotNetBar
                         item.DisplayStyle = ToolStripItemDisplayStyle.Image;
                     }
                 }
+            }
+        }
+
+        /// <summary>Disposes the bar, which then takes no more keys.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            Application.RemoveMessageFilter(this.keyWithoutWindow);
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Under Mono without a window manager, a closed modal dialog leaves the keyboard focus on no window: the keys
+        /// pressed in the form then come with no window and reach no control, so its shortcut keys did nothing (on
+        /// .NET they reach the focused control and through it the form). Such a key goes through the bar to its form.
+        /// </summary>
+        private sealed class KeyWithoutWindow : IMessageFilter
+        {
+            private readonly Bar bar;
+
+            public KeyWithoutWindow(Bar bar)
+            {
+                this.bar = bar;
+            }
+
+            /// <summary>
+            /// Hands a key-down with no window to the bar's form, as if pressed in it, while the bar is enabled and no
+            /// modal dialog is open; true once handed, so only one bar hands it.
+            /// </summary>
+            public bool PreFilterMessage(ref Message m)
+            {
+                Form form = this.bar.FindForm();
+                if ((m.Msg != 0x0100 && m.Msg != 0x0104) || Control.FromHandle(m.HWnd) != null || form == null || !form.Visible
+                    || !this.bar.Enabled || Application.OpenForms.Cast<Form>().Any(open => open.Modal && open.Visible))
+                {
+                    return false;
+                }
+
+                Message key = Message.Create(this.bar.Handle, m.Msg, m.WParam, m.LParam);
+                this.bar.ProcessCmdKey(ref key, (Keys)(int)m.WParam | Control.ModifierKeys);
+                return true;
             }
         }
     }

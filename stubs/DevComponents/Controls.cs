@@ -452,6 +452,51 @@ namespace DevComponents.DotNetBar.Controls
     {
         private System.ComponentModel.IBindingList boundList;
 
+        /// <summary>The CellValidated of an edit whose value Mono has not written yet.</summary>
+        private DataGridViewCellEventArgs validatedBeforeWrite;
+
+        /// <summary>
+        /// Shows the editing control. As on .NET, a text edit box takes no more characters than its column's
+        /// MaxInputLength (Mono leaves it unlimited).
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is TextBox box && this.CurrentCell?.OwningColumn is DataGridViewTextBoxColumn column)
+            {
+                box.MaxLength = column.MaxInputLength;
+            }
+
+            base.OnEditingControlShowing(e);
+        }
+
+        /// <summary>
+        /// Raises CellValidated. As on .NET, an edited value is written before it: Mono raises it first and then writes
+        /// the edited value over what its handlers set, so here it waits for the edit's end (see OnCellEndEdit).
+        /// </summary>
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            if (this.IsCurrentCellInEditMode)
+            {
+                this.validatedBeforeWrite = e;
+                return;
+            }
+
+            base.OnCellValidated(e);
+        }
+
+        /// <summary>Raises the CellValidated held back for the edit now written, then CellEndEdit.</summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCellEventArgs validated = this.validatedBeforeWrite;
+            this.validatedBeforeWrite = null;
+            if (validated != null && validated.ColumnIndex == e.ColumnIndex && validated.RowIndex == e.RowIndex)
+            {
+                base.OnCellValidated(validated);
+            }
+
+            base.OnCellEndEdit(e);
+        }
+
         public eScrollBarAppearance ScrollBarAppearance { get; set; }
 
         /// <summary>

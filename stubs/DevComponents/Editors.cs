@@ -28,10 +28,18 @@ namespace DevComponents.Editors
     /// </summary>
     public class IntegerInput : NumericUpDown
     {
-        /// <summary>The value; one outside MinValue..MaxValue is clamped to the nearer bound.</summary>
+        /// <summary>
+        /// The value; one outside MinValue..MaxValue is clamped to the nearer bound. As on .NET, a number typed in is
+        /// taken first (Mono's up-down control can miss it).
+        /// </summary>
         public new int Value
         {
-            get { return (int)base.Value; }
+            get
+            {
+                this.ValidateEditText();
+                return (int)base.Value;
+            }
+
             set { base.Value = Math.Max(this.Minimum, Math.Min(this.Maximum, value)); }
         }
 
@@ -54,6 +62,16 @@ namespace DevComponents.Editors
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
+
+        /// <summary>
+        /// Takes the number typed in, clamped to the range, when focus leaves the input, as on .NET (Mono drops a typed
+        /// number then, or misses one typed right after the value was shown).
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            this.ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 
     /// <summary>
