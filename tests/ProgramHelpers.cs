@@ -129,5 +129,14 @@ namespace RFID.Tests
 
             return true;
         }
+
+        /// <summary>
+        /// Clicks the up arrow of the up-down control once, as the user does; true, so an answer can go on with it.
+        /// </summary>
+        public static bool ClickUp(UpDownBase box)
+        {
+            box.UpButton();
+            return true;
+        }
     }
 }

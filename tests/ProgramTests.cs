@@ -219,7 +219,9 @@ namespace RFID.Tests
                     && (window.ActiveControl = window.Find<Control>("iniTopCode")) != null
                     && ProgramWindow.Type(window.ActiveControl.Controls.OfType<TextBox>().Single(), "2")
                     && (window.ActiveControl = window.Find<TextBox>("txtTopCode")) != null
-                    && ProgramWindow.Type((TextBox)window.ActiveControl, "0A0B") && window.Press("btnOK")))
+                    && ProgramWindow.Type((TextBox)window.ActiveControl, "0A0B")
+                    && ProgramWindow.ClickUp(window.Find<NumericUpDown>("iniTerminalCode"))
+                    && ProgramWindow.Type(window.Find<TextBox>("txtTerminalCode"), "0D") && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())
             {
                 form.TxtRFIDName.Text = "GATE-7";
@@ -249,7 +251,7 @@ namespace RFID.Tests
                 ConnectionSettingDC[] ports = reader.ConnectionSettingDCList.ToArray();
                 Assert.Equal(("GATE-7", "127.0.0.5", true, "255.0.0.0"), (reader.Name, reader.IpAddress, reader.IsSubnetChecked, reader.SubnetMask));
                 Assert.Equal((CommunicationType.CCLinkSlave, 50, RYRWwValueType.Reset, CommunicationType.TCPEventTransmission), (ports[0].CommunicationMode, ports[0].SendWaitTime, ports[0].SetRYRWwValue, ports[2].CommunicationMode));
-                Assert.Equal(("192.168.1.60", 2, "0A-0B"), (reader.TransmissionSetting.IpAddress, (int)reader.TransmissionSetting.TopSize, BitConverter.ToString(reader.TransmissionSetting.TopByte, 0, 2)));
+                Assert.Equal(("192.168.1.60", 2, "0A-0B", 1, "0D"), (reader.TransmissionSetting.IpAddress, (int)reader.TransmissionSetting.TopSize, BitConverter.ToString(reader.TransmissionSetting.TopByte, 0, 2), (int)reader.TransmissionSetting.EndSize, BitConverter.ToString(reader.TransmissionSetting.EndByte, 0, 1)));
                 Assert.Equal((true, "gate1234", false, true, FeliCaName.S_PAD3), (reader.UseDownloadPassword, reader.DownloadPassword, reader.UseICTypeV, reader.UseStoreFeliCaBlockData, reader.FeliCaName1));
                 Assert.Equal((LockModeType.Time, 30, 5, false), (reader.LockModeSetting, reader.LockingSecond, reader.ReadingDistance, reader.UseTriggerBuzzer));
                 Assert.Equal((int)GlobalFunction.GetReadTime(4), reader.ReadTime);

@@ -29,14 +29,19 @@ namespace DevComponents.Editors
     public class IntegerInput : NumericUpDown
     {
         /// <summary>
-        /// The value; one outside MinValue..MaxValue is clamped to the nearer bound. As on .NET, a number typed in is
-        /// taken first (Mono's up-down control can miss it).
+        /// The value; one outside MinValue..MaxValue is clamped to the nearer bound. As on .NET, a number the user has
+        /// typed and not yet had taken is taken first (Mono's up-down control can miss it); otherwise the value stands,
+        /// as after an arrow click, which raises ValueChanged before the text is rewritten.
         /// </summary>
         public new int Value
         {
             get
             {
-                this.ValidateEditText();
+                if (this.UserEdit)
+                {
+                    this.ValidateEditText();
+                }
+
                 return (int)base.Value;
             }
 
