@@ -5,6 +5,7 @@ using System.Text;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
+using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.Serialization;
 using Xunit;
@@ -99,6 +100,20 @@ namespace RFID.Tests
             Assert.Equal(GlobalFunction.ConvertPassword(OpenPassword), opened.PasswordHash);
             saved.PasswordHash = opened.PasswordHash;
             Assert.False(saved.IsValueChanged(opened));
+
+            // A code byte edited in a working copy, as MainManager keeps one to find changes, is
+            // found as a change, and the project it was copied from keeps its byte.
+            ProjectDC copy = new ProjectDC(opened);
+            copy.ReaderSettingDC.TransmissionSetting.TopByte[1] = 0x1C;
+            Assert.True(copy.IsValueChanged(opened));
+            Assert.Equal(0x1B, opened.ReaderSettingDC.TransmissionSetting.TopByte[1]);
+
+            // A save that cannot write its file fails, and is not taken for a save (the error log
+            // set up as the program's start does).
+            ExceptionManager.Instance.LogFileName = string.Empty;
+            ExceptionManager.Instance.ReadValuesFromIniFile();
+            Assert.ThrowsAny<IOException>(() => SerializationManager.Instance.SaveProject(Path.Combine(file + ".missing", "x.kwrc"), saved, false));
+            SerializationManager.Instance.DeleteProjectFile(true, string.Empty);
 
             // One byte changed anywhere in the file fails the hash check on open.
             byte[] bytes = File.ReadAllBytes(file);

@@ -99,7 +99,7 @@ namespace CommonLibrary.Common
         /// <summary>
         /// Sampling date, to simple
         /// </summary>
-        public const string SamplingDateTime = "yyyyMMddhhmmssffff";
+        public const string SamplingDateTime = "yyyyMMddHHmmssffff";
 
         /// <summary>
         /// KWRC Filter.

@@ -75,8 +75,8 @@ namespace CommonLibrary.Serialization
         /// <param name="isDownload">if set to <c>true</c> [is download].</param>
         public void SaveProject(string fileName, ProjectDC projectDC, bool isDownload = false)
         {
-            // Any failure here is logged and swallowed, so callers get no exception and may see a
-            // partly written set of files.
+            // Any failure here is logged and thrown on, so callers do not take a partly written
+            // set of files for a save.
             try
             {
                 // Outside compile mode, leftovers from an earlier save or open are removed before
@@ -118,8 +118,8 @@ namespace CommonLibrary.Serialization
             {
                 //============ Error logging ============
                 CommonLibrary.GlobalHelper.ExceptionManager.ErrorLog log = new CommonLibrary.GlobalHelper.ExceptionManager.ErrorLog(ex.Message, ex.StackTrace);
-                // The error is recorded only; nothing is rethrown.
                 CommonLibrary.GlobalHelper.ExceptionManager.ExceptionManager.Instance.AddErrorLog(log);
+                throw;
             }
         }
 
@@ -279,7 +279,7 @@ namespace CommonLibrary.Serialization
             if (string.IsNullOrEmpty(GlobalVariable.TemporaryWorkingFolder))
             {
                 //// Create working folder if it does not exist.
-                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString("yyyyMMddhhmmssffff");
+                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
                 // Hidden so the temporary folder does not show in normal directory listings.
                 Directory.CreateDirectory(GlobalVariable.TemporaryWorkingFolder).Attributes = FileAttributes.Hidden;
             }

@@ -1064,7 +1064,16 @@ namespace RFID
                     targetFile = GlobalVariable.ProjectPath;
                 }
 
-                SerializationManager.Instance.SaveProject(targetFile, DialogHelper.Instance.ProjectDC, false);
+                try
+                {
+                    SerializationManager.Instance.SaveProject(targetFile, DialogHelper.Instance.ProjectDC, false);
+                }
+                catch (Exception)
+                {
+                    // Already logged by SaveProject. The project stays unsaved, so a close or a new
+                    // project does not go on as if it were saved.
+                    return result;
+                }
                 SerializationManager.Instance.DeleteProjectFile(true, string.Empty);
                 DialogHelper.Instance.ProjectDC.IsReadOnly = false;
                 GlobalVariable.ProjectPath = targetFile;

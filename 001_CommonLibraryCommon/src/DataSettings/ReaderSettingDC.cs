@@ -462,9 +462,8 @@ namespace CommonLibrary.Common.DataSettings
 			this.TurnOffRunning = dc.TurnOffRunning;
 			this.ReadingDistance = dc.ReadingDistance;
 			this.readTime = dc.ReadTime;
-			// Transmission settings are copied with Clone, which is a memberwise copy of that
-			// object.
-			this.TransmissionSetting = (TransmissionSettingDC)dc.TransmissionSetting.Clone();
+			// Transmission settings are copied into a new instance with their own code buffers.
+			this.TransmissionSetting = new TransmissionSettingDC(dc.TransmissionSetting);
 		}
 
 		#endregion 初期化処理

@@ -209,8 +209,9 @@ namespace CommonLibrary.Common.DataSettings
 			this.portNo = dc.portNo;
 			this.topSize = dc.TopSize;
 			this.endSize = dc.endSize;
-			this.topByte = dc.TopByte;
-			this.endByte = dc.EndByte;
+			// The buffers are copied, so editing a byte of the copy leaves the source as it was.
+			this.topByte = (byte[])dc.TopByte.Clone();
+			this.endByte = (byte[])dc.EndByte.Clone();
 			this.chkPingSend = dc.ChkPingSend;
 			this.secPeriod = dc.SecondPeriod;
 			this.chkResponsedData = dc.ChkResponsedData;

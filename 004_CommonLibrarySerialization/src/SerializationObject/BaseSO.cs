@@ -89,9 +89,9 @@ namespace CommonLibrary.Serialization.SerializationObject
             // the final compressed block.
             using (FileStream fs = new FileStream(sourcePath, FileMode.Open, FileAccess.Read))
             {
-                // OpenOrCreate does not truncate, so a longer old file at targetPath keeps
-                // trailing bytes after the new data.
-                using (FileStream fileStreamCompress = new FileStream(targetPath, FileMode.OpenOrCreate, FileAccess.Write))
+                // Create empties an old file at targetPath, so none of its bytes stay after the new
+                // data.
+                using (FileStream fileStreamCompress = new FileStream(targetPath, FileMode.Create, FileAccess.Write))
                 {
                     using (GZipStream gzipStream = new GZipStream(fileStreamCompress, CompressionMode.Compress))
                     {
@@ -119,9 +119,8 @@ namespace CommonLibrary.Serialization.SerializationObject
             {
                 using (GZipStream gzipStream = new GZipStream(fileStreamDecompress, CompressionMode.Decompress))
                 {
-                    // OpenOrCreate without truncation: if the old target was longer, stale bytes
-                    // remain past the decompressed data.
-                    using (FileStream fileStreamWrite = new FileStream(targetPath, FileMode.OpenOrCreate, FileAccess.Write))
+                    // Create empties an old target first, so only the decompressed data remains.
+                    using (FileStream fileStreamWrite = new FileStream(targetPath, FileMode.Create, FileAccess.Write))
                     {
                         byte[] bWork = new byte[1024];
                         int i = gzipStream.Read(bWork, 0, bWork.Length);
@@ -165,7 +164,7 @@ namespace CommonLibrary.Serialization.SerializationObject
         {
             // Copies up to count bytes from the reader's current position into the file, then
             // leaves the reader positioned after them.
-            using (FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
                 byte[] bWork = new byte[count];
                 // A single Read can return fewer than count bytes near the end of the stream; only
