@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,9 +8,11 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
+using CommonLibrary.Common.Enums;
 using CommonLibrary.Communication;
 using CommonLibrary.GlobalHelper.Configuration;
 using CommonLibrary.MultiLanguage;
@@ -200,6 +203,28 @@ namespace RFID.Tests
                 ReaderInfoDC found = Assert.Single(this.manager.SearchRFID(new List<object>() { port }));
                 Assert.Equal("127.0.0.1:2101:255.255.255.0", found.IpAddress + ":" + found.PortNo + ":" + found.SubnetMask);
             }
+        }
+
+        [Fact]
+        public void AReaderThatDropsTheConnectionFailsTheRequestAtOnce()
+        {
+            GlobalVariable.TimeOut = 5000;
+            // The reader takes the request, then closes the connection.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task.Run(() =>
+            {
+                using (Socket reader = listener.AcceptSocket())
+                {
+                    reader.Receive(new byte[64]);
+                }
+            });
+            KW2DProtocol protocol = new KW2DProtocol(true);
+            protocol.SetParameter(new List<object>() { "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port });
+            Stopwatch watch = Stopwatch.StartNew();
+            Assert.Equal(0, protocol.ConnectionWrapper(() => protocol.ReadRFIDInformation(out CommunicationReply reply) == ResultCode.OK));
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 2000);
+            listener.Stop();
         }
 
         [Fact]

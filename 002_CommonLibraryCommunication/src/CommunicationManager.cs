@@ -981,14 +981,14 @@ namespace CommonLibrary.Communication
         /// </summary>
         public void CheckAndAddIPAddress(List<string> addressList, Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> showDownloadTagMessage = null)
         {
+            // Local adapterのIP情報: read first, as the search below binds to its first address.
+            currentAdapter = this.GetAdapter();
             Dictionary<Tuple<string, string>, Tuple<uint, uint>> addresses = this.GetRFIDAccessRange(addressList);
             if (addresses == null || addresses.Count == 0)
             {
                 return;
             }
 
-            // Local adapterのIP情報
-            currentAdapter = this.GetAdapter();
             // The adapter's IPAddress and IPSubnet arrays are read as parallel arrays.
             Dictionary<Tuple<string, string>, Tuple<uint, uint>> addList = this.GetAddAddressList(addresses, currentAdapter["IPAddress"] as string[], currentAdapter["IPSubnet"] as string[]);
             if (addList.Count > 0)
@@ -1062,7 +1062,7 @@ namespace CommonLibrary.Communication
                                 this.DownloadCancelEvent(0);
                                 return;
                             }
-                            ipAddress = new System.Net.IPAddress(System.Net.IPAddress.HostToNetworkOrder((int)i)).ToString();
+                            ipAddress = new System.Net.IPAddress((uint)System.Net.IPAddress.HostToNetworkOrder((int)i)).ToString();
                             // Check if the IP is not duplicate with other ips in the list in the same range
                             if (!formerList.Contains(ipAddress) && !addedList.ContainsKey(i))
                             {
@@ -1301,9 +1301,11 @@ namespace CommonLibrary.Communication
                     startInfo.Arguments = "\"/Add\" \"" + EscapeArgument(macAddress) + "\" \"" + EscapeArgument(ipAddress) + "\" \"" + EscapeArgument(subnetMask) + "\"";
                     startInfo.Verb = "RunAs";
                 }
-                Process process = Process.Start(startInfo);
-                process.WaitForExit();
-                returnValue = (NetworkAdapterConfigResult)process.ExitCode;
+                using (Process process = Process.Start(startInfo))
+                {
+                    process.WaitForExit();
+                    returnValue = (NetworkAdapterConfigResult)process.ExitCode;
+                }
             }
             catch
             {

@@ -119,12 +119,17 @@ namespace CommonLibrary.Communication
 
                 //サーバーから送られたデータを受信する
                 readSize = stream.Read(readBuf, 0, reqSize);
+                // No byte read means the reader closed the connection.
+                if (readSize == 0)
+                {
+                    return ResultCode.SystemError;
+                }
             }
             catch (System.IO.IOException)
             {
-                // IOException, including a read timeout, maps to Continue, which Receive treats
-                // as "try again" until its own deadline.
-                return ResultCode.Continue;
+                // A read timeout leaves the client connected and maps to Continue, which Receive
+                // treats as "try again" until its own deadline; a reset connection is an error.
+                return tcpClient.Connected ? ResultCode.Continue : ResultCode.SystemError;
             }
             catch
             {

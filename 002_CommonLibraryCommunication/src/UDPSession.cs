@@ -28,8 +28,10 @@ namespace CommonLibrary.Communication
         {
             try
             {
-                // A new socket is made on every Open. The Broadcast option is needed for SendTo to
-                // the broadcast address, which fails without it.
+                // A new socket is made on every Open, once the one before it is closed. The
+                // Broadcast option is needed for SendTo to the broadcast address, which fails
+                // without it.
+                Close();
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 // IpAddress must parse as an IPv4 address usable for binding; a parse or bind
