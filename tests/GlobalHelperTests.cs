@@ -99,6 +99,13 @@ namespace RFID.Tests
             Assert.True(first.Length > 1024 && first.Contains("error " + (count - 1)) && !first.Contains("error " + count));
             Assert.StartsWith(ExceptionManager.GetStringPattern('*', 120), next);
             Assert.Contains("error " + count + Environment.NewLine + "at Test()", next);
+
+            // With a size limit of 0 ([Error] MaxSize=0 in kwrc.ini) every file is full: each
+            // entry goes to a new file, after its header.
+            manager.MaxLogFileSize = 0;
+            manager.AddErrorLog(new ErrorLog("error zero", "at Test()"));
+            Assert.Equal(Path.Combine(folder, "KWRC~0010.txt"), Path.GetFullPath(manager.LogFileName));
+            Assert.Contains("error zero" + Environment.NewLine + "at Test()", File.ReadAllText(manager.LogFileName));
             clear();
         }
     }

@@ -133,9 +133,9 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
                 if (fileInfo.Length > maxLogFileSize)
                 {
                     CreateLogFile();
-                    // CreateLogFile has created the file or switched to a new one, so this call
-                    // appends the entry.
-                    AddErrorLog(errorLog);
+                    // CreateLogFile has switched to a new file that holds only its header, so the
+                    // entry is appended there whatever the size limit.
+                    File.AppendAllText(logFileName, errorLog.GetLogMessage() + Environment.NewLine);
                 }
                 else
                 {
