@@ -145,7 +145,10 @@ namespace RFID.Tests
             using (MainForm form = this.Open("GATE1"))
             {
                 this.Batch(A, B);
+                // A third reader, not ticked, stays without a status after the two completed.
+                DialogHelper.Instance.MainSettingDC.TagDownloadList.Add(new TagDownloadReaderInfoDC(new ReaderInfoDC("R3", "127.0.0.33", "2101"), false));
                 short[] progress = null;
+                List<string> shown = new List<string>();
                 using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
                 {
                     if (dialog is TagListDownload batch)
@@ -155,6 +158,18 @@ namespace RFID.Tests
                     }
 
                     progress = DialogHelper.Instance.MainSettingDC.TagDownloadList.Select(row => row.DownloadProgress).ToArray();
+                    TagListDownload done = Application.OpenForms.OfType<TagListDownload>().Single();
+                    DataGridView grid = Get<DataGridView>(done, "dgvDownloadList");
+                    DevComponents.DotNetBar.Controls.DataGridViewProgressBarXColumn column = Get<DevComponents.DotNetBar.Controls.DataGridViewProgressBarXColumn>(done, "colProgress");
+                    EventHandler<DevComponents.DotNetBar.Controls.BeforeCellPaintEventArgs> paint = (sender, cell) => shown.Add(column.Text);
+                    column.BeforeCellPaint += paint;
+                    using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                    }
+
+                    column.BeforeCellPaint -= paint;
+
                     CloseWhenEnabled(Application.OpenForms.OfType<TagListDownload>().Single(), "btnAdd");
                     return false;
                 }))
@@ -163,7 +178,8 @@ namespace RFID.Tests
                     Assert.Equal(string.Format(Text("MESSAGE_82"), 2, 0), boxes.Texts.Single());
                 }
 
-                Assert.Equal(new short[] { 100, 100 }, progress);
+                Assert.Equal(new short[] { 100, 100, 0 }, progress);
+                Assert.Equal(new[] { Text("DOWNLOAD_TAG_COMPLETED"), Text("DOWNLOAD_TAG_COMPLETED"), string.Empty }, shown);
                 Assert.Equal(36 + (2 * 56), first.Stored("KWRC.tag").Length);
                 Assert.Equal(first.Stored("KWRC.tag"), second.Stored("KWRC.tag"));
                 Assert.Null(first.Stored("KWRC.rfr"));
@@ -179,10 +195,37 @@ namespace RFID.Tests
             {
                 this.DownloadDirectly(Project("GATE2"));
                 string path = Path.Combine(this.folder, "up.kwrc");
-                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog => this.Upload(dialog, path)))
+                // The first run goes to an address where no reader answers; the address is then
+                // corrected and the upload run again in the same dialog, which asks for the file
+                // again.
+                int failed = 0;
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(dialog =>
+                {
+                    if (dialog is DownUploadProgress first)
+                    {
+                        Get<IpAddressInput>(first, "ipAddressInput").Value = B;
+                        return Click(first, "btnExecute");
+                    }
+
+                    if (dialog.GetType().Name == "MessageBoxForm" && Get<string>(dialog, "msgbox_text") == Text("MESSAGE_41"))
+                    {
+                        DownUploadProgress upload = Application.OpenForms.OfType<DownUploadProgress>().Single();
+                        bool again = failed++ == 0;
+                        Task.Run(() =>
+                        {
+                            Until(() => On(upload, () => Get<Button>(upload, "btnExecute").Enabled));
+                            On(upload, () => Get<IpAddressInput>(upload, "ipAddressInput").Value = A);
+                            upload.BeginInvoke(again ? (Action)Get<Button>(upload, "btnExecute").PerformClick : upload.Close);
+                        });
+                    }
+
+                    return ProgramWindow.ChooseFile(dialog, path);
+                }))
                 {
                     Key(form, Keys.F10);
                 }
+
+                Assert.Equal(1, failed);
 
                 Assert.Equal(path, GlobalVariable.ProjectPath);
                 Assert.StartsWith("up.kwrc - ", form.Text);
@@ -200,7 +243,8 @@ namespace RFID.Tests
             {
                 this.DownloadDirectly(Project("GATE1"));
                 File.WriteAllLines(reader.TagsFile, new[] { "04A1B2C3 30", "0102030405060708090A 33" });
-                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+                // Connecting again to the same reader, its rows are kept (No).
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(box => box.GetType().Name == "MessageBoxForm" && Get<string>(box, "msgbox_text") == Text("MESSAGE_14") && (box.DialogResult = DialogResult.No) == DialogResult.No))
                 {
                     Key(form, Keys.F8);
                     RFID.Dialog.Monitor monitor = Application.OpenForms.OfType<RFID.Dialog.Monitor>().Single();
@@ -226,6 +270,15 @@ namespace RFID.Tests
                     Assert.Equal("444F4F52" + new string('0', 28), rows[3, 0].Value);
                     Get<ComboBox>(monitor, "cmbDisplayFormat").SelectedIndex = 0;
                     Assert.Equal("DOOR", rows[3, 0].Value);
+
+                    // Connected again after hex display, the kept rows show their names as text and
+                    // the unknown tag can be registered.
+                    Get<ComboBox>(monitor, "cmbDisplayFormat").SelectedIndex = 1;
+                    Get<Button>(monitor, "btnConnect").PerformClick();
+                    Thread.Sleep(1000);
+                    Get<Button>(monitor, "btnConnect").PerformClick();
+                    Assert.Equal(Text("MESSAGE_14"), boxes.Texts.Last());
+                    Assert.Equal(("DOOR", true), (rows[3, 0].Value, Get<Button>(monitor, "btnRegisiter").Enabled));
 
                     Get<Button>(monitor, "btnRegisiter").PerformClick();
                     Assert.True(monitor.IsDisposed);

@@ -219,7 +219,7 @@ namespace RFID.Tests
                     && (window.ActiveControl = window.Find<Control>("iniTopCode")) != null
                     && ProgramWindow.Type(window.ActiveControl.Controls.OfType<TextBox>().Single(), "2")
                     && (window.ActiveControl = window.Find<TextBox>("txtTopCode")) != null
-                    && ProgramWindow.Type((TextBox)window.ActiveControl, "0A0B")
+                    && ProgramWindow.Type((TextBox)window.ActiveControl, "0A0\b0B")
                     && ProgramWindow.ClickUp(window.Find<NumericUpDown>("iniTerminalCode"))
                     && ProgramWindow.Type(window.Find<TextBox>("txtTerminalCode"), "0D") && window.Press("btnOK")))
             using (MainForm form = ProgramWindow.Start())

@@ -1742,7 +1742,7 @@ namespace RFID
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Tag = "MAIN_FORM";
       this.Text = "TELRINIA RFID Configurator";
-      this.TransparencyKey = System.Drawing.SystemColors.Control;
+      this.TransparencyKey = System.Drawing.Color.Empty;
       this.Activated += new System.EventHandler(this.CSVPanel_Refresh);
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
       this.Load += new System.EventHandler(this.MainForm_Load);

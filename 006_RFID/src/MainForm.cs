@@ -231,10 +231,10 @@ namespace RFID
                         // Tab in any other cell falls through to the base handler unchanged.
                         break;
                     case Keys.F10:
-                        // F10 starts the same upload flow as the menu item; the key is then still
-                        // passed on to the base handler because this case does not return true.
+                        // F10 starts the same upload flow as the menu item and is not passed on,
+                        // so the base handler does not also take it to the menu.
                         mUpload_Click(null, null);
-                        break;
+                        return true;
                 }
             }
             catch (Exception ex)

@@ -408,8 +408,8 @@ namespace DevComponents.DotNetBar.Controls
 
     /// <summary>
     /// A column of progress bars: cell values are numbers 0..100. Before each cell paints, Value is set to the cell's value and
-    /// BeforeCellPaint is raised; the Text and ColorTable a handler then sets are used for that cell only (empty Text
-    /// shows the percentage).
+    /// BeforeCellPaint is raised; the cell is painted with the column's Text and ColorTable as they then stand, which stay
+    /// as they are for the next cell (empty Text shows the percentage).
     /// </summary>
     public class DataGridViewProgressBarXColumn : DataGridViewTextBoxColumn
     {
@@ -469,8 +469,6 @@ namespace DevComponents.DotNetBar.Controls
                 return;
             }
 
-            string text = column.Text;
-            eProgressBarItemColor color = column.ColorTable;
             column.Value = Math.Max(0, Math.Min(100, value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value)));
             column.OnBeforeCellPaint(rowIndex);
             var bar = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 5, cellBounds.Height - 5);
@@ -486,9 +484,6 @@ namespace DevComponents.DotNetBar.Controls
             {
                 TextRenderer.DrawText(graphics, string.IsNullOrEmpty(column.Text) ? column.Value + "%" : column.Text, cellStyle.Font, bar, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
             }
-
-            column.Text = text;
-            column.ColorTable = color;
         }
     }
 }

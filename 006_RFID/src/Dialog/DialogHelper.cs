@@ -551,7 +551,7 @@ namespace RFID.Dialog
         {
             // Starting from the current width means the drop-down only ever widens here.
             int width = senderComboBox.DropDownWidth;
-            Graphics g = senderComboBox.CreateGraphics();
+            using Graphics g = senderComboBox.CreateGraphics();
             Font font = senderComboBox.Font;
             // Room for a scrollbar is added only when the list has more items than it shows at
             // once.
@@ -593,7 +593,8 @@ namespace RFID.Dialog
                 int lengthTxt = preTxtLen - formattedText.Length;
 
                 //// カーソル位置-変換した文字列の長さ
-                int selectionStart = senderTB.SelectionStart - lengthTxt;
+                // Not before the start, when the removed characters stood after the caret.
+                int selectionStart = Math.Max(0, senderTB.SelectionStart - lengthTxt);
 
                 // Text is set before SelectionStart because assigning Text moves the caret.
                 senderTB.Text = formattedText;

@@ -134,11 +134,16 @@ namespace RFID.Dialog
                         #region アップロードボタン
                     case DialogType.Upload:
                         // Only the caller-driven upload gets a temporary target path. Otherwise
-                        // the empty path is passed by reference for Upload to fill in.
+                        // the empty path is passed by reference for Upload to fill in, also when
+                        // an earlier run in this dialog failed after a file was chosen.
                         if (this.parameters != null)
                         {
                             this.UploadProjectPath = GlobalFunction.GetTemporaryFileName(
                                 "Temp.kwrc");
+                        }
+                        else
+                        {
+                            this.UploadProjectPath = string.Empty;
                         }
 
                         // Public so the caller can read the outcome after the dialog closes.
@@ -179,7 +184,11 @@ namespace RFID.Dialog
                         if (complete)
                         {
                             message = MultiLanguage.Instance.GetText("MESSAGE_28_DOWNLOAD");
-                            SaveIpAddressPort(DialogHelper.Instance.MainSettingDC.DownloadReaderInfo);
+                            // As for the upload, an address passed in by the caller is not remembered.
+                            if (this.parameters == null)
+                            {
+                                SaveIpAddressPort(DialogHelper.Instance.MainSettingDC.DownloadReaderInfo);
+                            }
                         }
                         EnableDisableMaskCondition(true);
                         this.ControlBox = true;
@@ -249,6 +258,8 @@ namespace RFID.Dialog
             catch (Exception ex)
             {
                 ExceptionManager.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace));
+                // The inputs locked at the start are given back, so the user can try again.
+                EnableDisableMaskCondition(true);
             }
             finally
             {

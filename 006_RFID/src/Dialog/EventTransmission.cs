@@ -285,11 +285,13 @@ namespace RFID.Dialog
                     }
                     else if (selecationStart % 3 == 1)
                     {
-                        if (selecationStart - 4 >= 0)
+                        // The caret is after the first digit, so the group it sits in is removed:
+                        // caret 4 in "AB C0 " removes "C0 ", leaving the caret at 3.
+                        if (selecationStart - 1 >= 0)
                         {
-                            txt = orgTxt.Remove(selecationStart - 4, 3);
+                            txt = orgTxt.Remove(selecationStart - 1, 3);
                             textBox.Text = txt;
-                            textBox.SelectionStart = selecationStart - 4;
+                            textBox.SelectionStart = selecationStart - 1;
                         }
                         else
                         {

@@ -1205,12 +1205,13 @@ namespace RFID.Dialog
             {
                 // reset to string display on connect
                 this.cmbDisplayFormat.SelectedIndexChanged -= CmbDisplayFormat_SelectedIndexChanged;
-                // The handler is detached around this reset so a programmatic change does not run
-                // it. The designer never wires it, so the combo has no handler until the first
+                // The handler runs for this reset, so rows kept from hex display show their names
+                // as text again and the register button and name columns get back their states.
+                // The designer never wires it, so the combo has no handler until the first
                 // connect. Removing before adding keeps exactly one subscription.
+                this.cmbDisplayFormat.SelectedIndexChanged += CmbDisplayFormat_SelectedIndexChanged;
                 this.cmbDisplayFormat.SelectedIndex = 0;
                 this.lastDisplayFormatIndex = this.cmbDisplayFormat.SelectedIndex;
-                this.cmbDisplayFormat.SelectedIndexChanged += CmbDisplayFormat_SelectedIndexChanged;
             }
 
             // Uses the last firmware seen, which is empty before the first connect.

@@ -111,9 +111,8 @@ namespace RFID.Dialog
 
                 if (string.IsNullOrEmpty(GlobalVariable.SelectedAdapter))
                 {
-                    // With no adapters listed, index 0 throws, and the catch below also skips
-                    // restoring the saved size and position.
-                    this.cmbAdapter.SelectedIndex = 0;
+                    // With no adapters listed nothing is selected.
+                    this.cmbAdapter.SelectedIndex = lstAdapters.Count > 0 ? 0 : -1;
                 }
                 else
                 {

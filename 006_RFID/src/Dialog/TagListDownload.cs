@@ -206,11 +206,12 @@ namespace RFID.Dialog
             try
             {
                 // The sender is the column, not the cell. Its Text and ColorTable are set again
-                // for each row just before it paints, so the colour is reset to Normal first and
-                // one row's Error colour does not carry over to the next.
+                // for each row just before it paints, so both are reset first and one row's
+                // status text and Error colour do not carry over to the next.
                 DevComponents.DotNetBar.Controls.DataGridViewProgressBarXColumn progressbar = sender as DevComponents.DotNetBar.Controls.DataGridViewProgressBarXColumn;
                 if (progressbar != null)
                 {
+                    progressbar.Text = string.Empty;
                     progressbar.ColorTable = DevComponents.DotNetBar.eProgressBarItemColor.Normal;
                     // A value of 100 counts as completed and takes precedence over any cancel or
                     // failure mark.

@@ -112,7 +112,8 @@ public class UnitList : Form
 	{
 		try
 		{
-			if (DialogHelper.Instance.IsSelectedAdapterAlive())
+			// A search still running is left to finish.
+			if (backGroundWorker == null && DialogHelper.Instance.IsSelectedAdapterAlive())
 			{
 				StartProgressCounting();
 				dgvRFIDList.Focus();
@@ -358,6 +359,14 @@ public class UnitList : Form
 			{
 				MessageBox.Show(MultiLanguage.Instance.GetText("MESSAGE_44"), MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
+		}
+		catch (Exception ex)
+		{
+			ExceptionManager.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace));
+		}
+		finally
+		{
+			// Also after a failed search, so the spinner stops and is hidden.
 			timer.Stop();
 			if (backGroundWorker != null)
 			{
@@ -365,10 +374,6 @@ public class UnitList : Form
 				// results on the UI thread.
 				backGroundWorker.ReportProgress(1);
 			}
-		}
-		catch (Exception ex)
-		{
-			ExceptionManager.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace));
 		}
 	}
 
@@ -422,12 +427,16 @@ public class UnitList : Form
 		}
 		catch (Exception ex)
 		{
+			ExceptionManager.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace));
+		}
+		finally
+		{
+			// The finished worker is released; none left means no search is running.
 			if (backGroundWorker != null)
 			{
 				backGroundWorker.Dispose();
 				backGroundWorker = null;
 			}
-			ExceptionManager.Instance.AddErrorLog(new ErrorLog(ex.Message, ex.StackTrace));
 		}
 	}
 
