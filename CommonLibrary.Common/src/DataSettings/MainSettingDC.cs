@@ -184,12 +184,12 @@ namespace CommonLibrary.Common.DataSettings
         public MainSettingDC() : base()
         {
             // Each operation gets its own ReaderInfoDC instance, so editing the download target
-            // never changes upload, reset or monitor. All four start with "2101", the same value
-            // as CommunicationConstants.Port2101, and empty strings for the other arguments.
-            this.DownloadReaderInfo = new ReaderInfoDC("", "", "2101", "");
-            this.UploadReaderInfo = new ReaderInfoDC("", "", "2101", "");
-            this.ResetReaderInfo = new ReaderInfoDC("", "", "2101", "");
-            this.MonitorReaderInfo = new ReaderInfoDC("", "", "2101", "");
+            // never changes upload, reset or monitor. All four start with CommunicationConstants.Port2101
+            // and empty strings for the other arguments.
+            this.DownloadReaderInfo = new ReaderInfoDC("", "", CommunicationConstants.Port2101, "");
+            this.UploadReaderInfo = new ReaderInfoDC("", "", CommunicationConstants.Port2101, "");
+            this.ResetReaderInfo = new ReaderInfoDC("", "", CommunicationConstants.Port2101, "");
+            this.MonitorReaderInfo = new ReaderInfoDC("", "", CommunicationConstants.Port2101, "");
             // Replaces the lists from the field initialisers with new empty ones. After
             // construction both lists are non-null until a setter assigns null.
             this.RFIDReaderList = new List<ReaderInfoDC>();

@@ -71,7 +71,7 @@ namespace CommonLibrary.Common.DataSettings
         /// The port defaults to "2101". Values go through the setters, but no listener can be
         /// attached yet, so no event reaches anyone.
         /// </summary>
-        public ReaderInfoDC(string name = "", string ipAddress = "", string portNo = "2101", string subnet = "")
+        public ReaderInfoDC(string name = "", string ipAddress = "", string portNo = CommunicationConstants.Port2101, string subnet = "")
         {
             this.RFIDName = name;
             this.IpAddress = ipAddress;

@@ -378,9 +378,9 @@ namespace CommonLibrary.Common.DataSettings
 			this.Name = string.Empty;
 			this.IpAddress = "192.168.1.50";
 			this.IsSubnetChecked = false;
-			this.SubnetMask = "255.255.255.0";
+			this.SubnetMask = CommunicationConstants.SubnetMask;
 			this.IsDefaultGatewayChecked = false;
-			this.DefaultGateway = "0.0.0.0";
+			this.DefaultGateway = CommunicationConstants.DefaultGateway;
 			this.ConnectionSettingDCList = new List<ConnectionSettingDC>();
 			// Five connection slots are created in fixed order. Slot 1 is ModbusTCPServer, slot 2
 			// is ModbusTCPServerMaintenance, slot 3 is NotUse, slot 4 is MaintenanceServer and

@@ -68,7 +68,7 @@ namespace CommonLibrary.Common.DataSettings
 		/// <param name="info">リーダ情報</param>
 		/// <param name="isDefaultChecked">ダウンロード対象かどうか</param>
 		public TagDownloadReaderInfoDC(ReaderInfoDC info, bool isDefaultChecked)
-			: base("","","2101","")
+			: base("","",CommunicationConstants.Port2101,"")
 		{
 			// The base constructor receives fixed placeholder values. RFIDName, IpAddress and
 			// PortNo are then overwritten from info, so only those three come from the given
