@@ -489,8 +489,7 @@ namespace CommonLibrary.Common.DataSettings
 			{
 				for (int index = 0; index < this.connectionSettingDCList.Count; index++)
 				{
-					ConnectionSettingDC connectionSettingDC = this.connectionSettingDCList[index];
-					this.IsModified = connectionSettingDC.IsValueChanged(readerSettingDC.ConnectionSettingDCList[index]);
+					this.IsModified = this.connectionSettingDCList[index].IsValueChanged(readerSettingDC.ConnectionSettingDCList[index]);
 					if (this.IsModified)
 					{
 						break;

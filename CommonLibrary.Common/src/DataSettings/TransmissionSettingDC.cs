@@ -257,7 +257,7 @@ namespace CommonLibrary.Common.DataSettings
 		{
 			// MemberwiseClone copies every field of this instance, including the base class state
 			// such as IsModified.
-			return (TransmissionSettingDC)this.MemberwiseClone();
+			return this.MemberwiseClone();
 		}
 
 		#endregion
