@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.NetworkInformation;
-using CommonLibrary.Common.DataSettings;
 
 namespace CommonLibrary.Common
 {

@@ -1,6 +1,5 @@
 namespace CommonLibrary.Common.DataSettings
 {
-	using System;
 	using System.Collections.Generic;
 	using CommonLibrary.Common.Enums;
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using CommonLibrary.Common.Enums;
 
 namespace CommonLibrary.Common.DataSettings
 {
