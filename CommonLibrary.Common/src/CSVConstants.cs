@@ -108,7 +108,7 @@ namespace CommonLibrary.Common
         public static readonly Dictionary<string, string> RelationFileVersionSoftVersion = new Dictionary<string, string>
         {
             { CommonConstants.FirmwareVersion100, "1.0"},
-            { "1.1.0", "1.0"},
+            { CommonConstants.FirmwareVersion110, "1.0"},
             { "1.1.1", "1.0"},
             { "1.2.0", "2.0" },
             { "1.3.0", "2.0" },

@@ -200,7 +200,7 @@ namespace CommonLibrary.Common
         public static readonly Dictionary<string, List<string>> RelationSoftwareFirmware = new Dictionary<string, List<string>>
         {
             { CommonConstants.FirmwareVersion100, new List<string>() { "1.0.0" } },
-            { "1.1.0", new List<string>() { "1.1.0" } },
+            { CommonConstants.FirmwareVersion110, new List<string>() { "1.1.0" } },
             { "1.1.1", new List<string>() { "1.1.1" } },
             { "1.2.0", new List<string>() { "1.2.0" } },
             { "1.3.0", new List<string>() { "1.3.0" } },

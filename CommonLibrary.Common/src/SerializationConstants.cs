@@ -34,7 +34,7 @@ namespace CommonLibrary.Common
             return new Dictionary<string, byte>
             {
                 { CommonConstants.FirmwareVersion100, 1 },
-                { "1.1.0", 1 },
+                { CommonConstants.FirmwareVersion110, 1 },
                 { "1.1.1", 1 },
                 { "1.2.0", 2 },
                 { "1.3.0", 2 },
