@@ -82,7 +82,7 @@ namespace CommonLibrary.Communication
                     info.MACAddress = GlobalFunction.Byte2MACString(GetDataWithSpecifiedIndex(reply, index + 47, 12));
                     // An all-zero MAC is taken to mean no address was reported, so the field is
                     // left empty.
-                    if (info.MACAddress == "00:00:00:00:00:00")
+                    if (info.MACAddress == CommunicationConstants.BlankMACAddress)
                     {
                         info.MACAddress = string.Empty;
                     }
@@ -525,20 +525,20 @@ namespace CommonLibrary.Communication
                     if (GlobalFunction.IsMonitorName(FWVersion))
                     {
                         //Character Code
-                        var tempArray = GetDataWithSpecifiedIndex(reply, index + 28, 1);
-                        info.CardInfomation.CharacterCode = tempArray[0];
+                        var characterCode = GetDataWithSpecifiedIndex(reply, index + 28, 1);
+                        info.CardInfomation.CharacterCode = characterCode[0];
 
                         // The character code is read as one ASCII hex digit, and that value
                         // selects the encoding that decodes both names. A byte that is not a hex
                         // digit throws and ends up as BCCError.
-                        var codePage = GlobalFunction.GetEncoding((CharCode)short.Parse(Encoding.ASCII.GetString(tempArray), System.Globalization.NumberStyles.HexNumber));
+                        var encoding = GlobalFunction.GetEncoding((CharCode)short.Parse(Encoding.ASCII.GetString(characterCode), System.Globalization.NumberStyles.HexNumber));
                         //Name1
                         info.CardInfomation.BinaryName1 = GetDataWithSpecifiedIndex(reply, index + 29, 18);
                         //Name2
                         info.CardInfomation.BinaryName2 = GetDataWithSpecifiedIndex(reply, index + 49, 18);
 
-                        info.CardInfomation.Name1 = GlobalFunction.Bytes2String(info.CardInfomation.BinaryName1, codePage);
-                        info.CardInfomation.Name2 = GlobalFunction.Bytes2String(info.CardInfomation.BinaryName2, codePage);
+                        info.CardInfomation.Name1 = GlobalFunction.Bytes2String(info.CardInfomation.BinaryName1, encoding);
+                        info.CardInfomation.Name2 = GlobalFunction.Bytes2String(info.CardInfomation.BinaryName2, encoding);
 
                         //Dummy Area
                         info.CardInfomation.Dummy = GetDataWithSpecifiedIndex(reply, index + 69, 121);
