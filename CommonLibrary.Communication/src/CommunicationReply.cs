@@ -1,4 +1,3 @@
-using CommonLibrary.Common;
 using CommonLibrary.Common.Enums;
 
 namespace CommonLibrary.Communication

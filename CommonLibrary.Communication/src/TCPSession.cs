@@ -2,7 +2,6 @@ using CommonLibrary.Common.Enums;
 using System;
 using System.Diagnostics;
 using System.Net.Sockets;
-using System.Timers;
 
 namespace CommonLibrary.Communication
 {
@@ -148,9 +147,7 @@ namespace CommonLibrary.Communication
         internal override ResultCode Send(byte[] sendBuf, int sendSize, int? timeout = null)
         {
             // A null timeout falls back to the session Timeout.
-            var shortTimeout = timeout ?? Timeout;
-
-            return Write(sendBuf, sendSize, shortTimeout);
+            return Write(sendBuf, sendSize, timeout ?? Timeout);
         }
 
         /// <summary>

@@ -36,8 +36,7 @@ namespace CommonLibrary.Communication
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 // IpAddress must parse as an IPv4 address usable for binding; a parse or bind
                 // failure returns SystemError.
-                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(IpAddress), Port);
-                socket.Bind(ipEndPoint);
+                socket.Bind(new IPEndPoint(IPAddress.Parse(IpAddress), Port));
             }
             catch
             {
