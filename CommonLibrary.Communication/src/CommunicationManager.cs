@@ -329,7 +329,7 @@ namespace CommonLibrary.Communication
                 this.TagListProgressbarChange(isContinue, index, realValue);
             };
 
-            Func<object, bool> func = (index) =>
+            Func<object, bool> downloadTag = (index) =>
             {
                 int i = (int)index;
                 bool isContinue = false;
@@ -394,7 +394,7 @@ namespace CommonLibrary.Communication
                         this.MoveScrollBarEvent(indexList[i]);
                     }
                     this.SetParameters(false, new List<object>() { ipAddressList[i], int.Parse(portNoList[i]) });
-                    result = protocol.ConnectionWrapper(func, indexList[i]);
+                    result = protocol.ConnectionWrapper(downloadTag, indexList[i]);
                     if (this.protocol.DoCancel && this.DownloadCancelEvent != null)
                     {
                         this.DownloadCancelEvent(indexList[i]);
@@ -545,7 +545,7 @@ namespace CommonLibrary.Communication
         public bool MonitorStart(List<object> parameters, Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> showErrorMessage)
         {
             string ipAddress = (string)parameters[0];
-            Func<bool> func = () =>
+            Func<bool> readInformation = () =>
             {
                 bool result = false;
                 CommunicationReply reply;
@@ -586,7 +586,7 @@ namespace CommonLibrary.Communication
                 List<string> addList = new List<string>() { ipAddress };
                 this.CheckAndAddIPAddress(addList, showErrorMessage);
                 this.SetParameters(false, parameters);
-                monitorResult = protocol.ConnectionWrapper(func) > 0;
+                monitorResult = protocol.ConnectionWrapper(readInformation) > 0;
                 // Polling starts once this session is closed: it opens the same session again.
                 if (monitorResult)
                 {
@@ -613,7 +613,7 @@ namespace CommonLibrary.Communication
         /// </summary>
         private void BeginTick()
         {
-            Func<bool> func = () =>
+            Func<bool> poll = () =>
             {
                 bool isSuccess = true;
                 // When the global monitor flag is off, the tick does nothing and still reports
@@ -647,7 +647,7 @@ namespace CommonLibrary.Communication
 
             while (this.monitorWorking)
             {
-                if (protocol.ConnectionWrapper(func) <= 0)
+                if (protocol.ConnectionWrapper(poll) <= 0)
                 {
                     if (this.MonitorStop != null)
                     {
@@ -955,8 +955,8 @@ namespace CommonLibrary.Communication
         /// </summary>
         public List<ReaderInfoDC> SearchRFID(List<object> paraments, bool isExecuteForAddIP = false)
         {
-            Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> func = this.protocol.ShowCommunicationMessage;
-            Func<List<ReaderInfoDC>> resetReply = () =>
+            Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> previousShowMessage = this.protocol.ShowCommunicationMessage;
+            Func<List<ReaderInfoDC>> search = () =>
             {
                 List<ReaderInfoDC> list;
                 // The list is returned only when the search ends with Cancel; any other result
@@ -965,11 +965,11 @@ namespace CommonLibrary.Communication
             };
 
             this.SetParameters(true, paraments);
-            List<ReaderInfoDC> returnValue = protocol.ConnectionWrapperUDP(resetReply);
+            List<ReaderInfoDC> returnValue = protocol.ConnectionWrapperUDP(search);
 
             // 閉じる後、protocolオブジェクトの初期化処理
             this.protocol = new KW2DProtocol(true);
-            this.protocol.ShowCommunicationMessage = func;
+            this.protocol.ShowCommunicationMessage = previousShowMessage;
 
             return returnValue;
         }
@@ -1024,7 +1024,7 @@ namespace CommonLibrary.Communication
                     string macAddress = (string)this.currentAdapter["MACAddress"];
                     // Reader addresses are excluded from the candidates, so the PC is never given
                     // a reader's own address.
-                    List<string> formerList = this.GetReady2AddIpList(addList);
+                    List<string> readerAddresses = this.GetReady2AddIpList(addList);
                     // Loop all addresses
                     foreach (var keyValuePair in addList)
                     {
@@ -1064,7 +1064,7 @@ namespace CommonLibrary.Communication
                             }
                             ipAddress = new System.Net.IPAddress((uint)System.Net.IPAddress.HostToNetworkOrder((int)i)).ToString();
                             // Check if the IP is not duplicate with other ips in the list in the same range
-                            if (!formerList.Contains(ipAddress) && !addedList.ContainsKey(i))
+                            if (!readerAddresses.Contains(ipAddress) && !addedList.ContainsKey(i))
                             {
                                 result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipAddress);
                                 // Can't find the ipaddress in current subnetmask
@@ -1221,11 +1221,11 @@ namespace CommonLibrary.Communication
             foreach (string address in addressList)
             {
                 ReaderInfoDC info = null;
-                foreach (ReaderInfoDC temp in infos)
+                foreach (ReaderInfoDC reader in infos)
                 {
-                    if (string.Equals(address, temp.IpAddress))
+                    if (string.Equals(address, reader.IpAddress))
                     {
-                        info = temp;
+                        info = reader;
                         break;
                     }
                 }
