@@ -723,8 +723,7 @@ namespace CommonLibrary.Communication
         {
             if (reply != null)
             {
-                string ngcode = ((byte)reply.NGCode).ToString().PadLeft(2, '0');
-                string displayCode = string.Format("(Code: {0})", ngcode);
+                string displayCode = string.Format(CommunicationConstants.NGCodeMessage, ((byte)reply.NGCode).ToString().PadLeft(2, '0'));
                 string formatMessage = string.Empty;
                 switch (reply.NGCode)
                 {
@@ -1035,7 +1034,7 @@ namespace CommonLibrary.Communication
                         {
                             foreach (KeyValuePair<uint, Tuple<uint, uint>> added in addedList)
                             {
-                                uint ipUint = GlobalFunction.IpArray2Uint(keyValuePair.Key.Item1.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
+                                uint ipUint = GlobalFunction.IpArray2Uint(keyValuePair.Key.Item1.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
                                 // The reader is skipped when an address added earlier lies in its
                                 // range and it lies in that address's range.
                                 if (keyValuePair.Value.Item1 <= added.Key && keyValuePair.Value.Item2 >= added.Key
@@ -1105,7 +1104,7 @@ namespace CommonLibrary.Communication
                             {
                                 // i still holds the address chosen by the scan above, because the
                                 // loop broke on it.
-                                addedList.Add(i, this.GetAccessRange(ipAddress.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries), keyValuePair.Key.Item2.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries)));
+                                addedList.Add(i, this.GetAccessRange(ipAddress.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries), keyValuePair.Key.Item2.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries)));
                             }
                         }
 
@@ -1231,8 +1230,8 @@ namespace CommonLibrary.Communication
                 }
                 if (info != null)
                 {
-                    string[] subnetMask = info.SubnetMask.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
-                    string[] ipAddress = info.IpAddress.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] subnetMask = info.SubnetMask.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] ipAddress = info.IpAddress.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     if (subnetMask.Length == 4 && ipAddress.Length == 4)
                     {
                         Tuple<uint, uint> value = this.GetAccessRange(ipAddress, subnetMask);
@@ -1396,14 +1395,14 @@ namespace CommonLibrary.Communication
             foreach (KeyValuePair<Tuple<string, string>, Tuple<uint, uint>> value in addressList)
             {
                 add = true;
-                rfrIpValue = GlobalFunction.IpArray2Uint(value.Key.Item1.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
+                rfrIpValue = GlobalFunction.IpArray2Uint(value.Key.Item1.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
                 // 同じLocal subnetに存在する場合は、一旦削除
                 for (int i = 0; i < localIpList.Length; i++)
                 {
-                    localIp = localIpList[i].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                    localIp = localIpList[i].Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     if (localIp.Length == 4)
                     {
-                        localSubnet = localSubnetList[i].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                        localSubnet = localSubnetList[i].Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
 
                         localIpValue = GlobalFunction.IpArray2Uint(localIp);
                         Tuple<uint, uint> accessRange = this.GetAccessRange(localIp, localSubnet);
