@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using System.Diagnostics;
 using CommonLibrary.Common.Enums;
 using CommonLibrary.Common.DataSettings;
-using CommonLibrary.MultiLanguage;
 using CommonLibrary.Common;
 using CommonLibrary.GlobalHelper.Global;
 using System.Threading.Tasks;
@@ -87,7 +85,7 @@ namespace CommonLibrary.Communication
             {
                 int baseValue = (int)args[0];
                 int completeValue = (int)args[1];
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.ProgressbarChange(isContinue, realValue);
             };
 
@@ -170,8 +168,7 @@ namespace CommonLibrary.Communication
                 //FW1.0.0の場合はここでもダウンロードプロテクション解除
                 if (isDownloadProtected && string.Compare(firmwareVersion, "1.0.0") <= 0)
                 {
-                    ResultCode communicationResult = protocol.UnlockProtection(downloadPassword, "D", out reply);
-                    isContinue = this.MessageOperation(communicationResult, reply);
+                    isContinue = this.MessageOperation(protocol.UnlockProtection(downloadPassword, "D", out reply), reply);
                 }
                 if (isContinue)
                 {
@@ -223,8 +220,7 @@ namespace CommonLibrary.Communication
             bool result = false;
             try
             {
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress });
 
                 this.SetParameters(false, parameters);
                 // ConnectionWrapper reports success as a value above 0.
@@ -325,7 +321,7 @@ namespace CommonLibrary.Communication
                 int baseValue = (int)args[0];
                 int completeValue = (int)args[1];
                 int index = (int)args[2];
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.TagListProgressbarChange(isContinue, index, realValue);
             };
 
@@ -459,7 +455,7 @@ namespace CommonLibrary.Communication
             // gives 65.
             Action<bool, int, int, int, int> progress = (isContinue, baseValue, completeValue, fullSize, readSize) =>
             {
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.ProgressbarChange(isContinue, realValue);
             };
 
@@ -530,8 +526,7 @@ namespace CommonLibrary.Communication
             // IPアドレスが未登録のものがあれば、自動で登録を行う
             if (!uploadForMonitor)
             {
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress });
                 this.SetParameters(false, parameters);
             }
 
@@ -583,8 +578,7 @@ namespace CommonLibrary.Communication
             {
                 protocol.ShowCommunicationMessage = showErrorMessage;
                 // IPアドレスが未登録のものがあれば、自動で登録を行う
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList, showErrorMessage);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress }, showErrorMessage);
                 this.SetParameters(false, parameters);
                 monitorResult = protocol.ConnectionWrapper(readInformation) > 0;
                 // Polling starts once this session is closed: it opens the same session again.
@@ -592,8 +586,7 @@ namespace CommonLibrary.Communication
                 {
                     // Polling runs on a pool thread. The event handlers are therefore raised
                     // off the UI thread.
-                    Task task = new Task(this.BeginTick);
-                    task.Start();
+                    new Task(this.BeginTick).Start();
                 }
             }
             catch (Exception)
@@ -888,8 +881,7 @@ namespace CommonLibrary.Communication
             };
 
             // IPアドレスが未登録のものがあれば、自動で登録を行う
-            List<string> addList = new List<string>() { ipAddress };
-            this.CheckAndAddIPAddress(addList);
+            this.CheckAndAddIPAddress(new List<string>() { ipAddress });
 
             this.SetParameters(false, parameters);
             return protocol.ConnectionWrapper(resetSend);
@@ -1266,8 +1258,7 @@ namespace CommonLibrary.Communication
             currentAdapter = this.GetAdapter();
             if (currentAdapter != null && (bool)currentAdapter["IPEnabled"])
             {
-                string macAddress = (string)this.currentAdapter["MACAddress"];
-                result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipaddress) == NetworkAdapterConfigResult.Success;
+                result = this.ExecuteNetworkAdapterConfig(true, (string)this.currentAdapter["MACAddress"], ipaddress) == NetworkAdapterConfigResult.Success;
             }
 
             return result;
