@@ -412,7 +412,7 @@ namespace CommonLibrary.Communication
                 // as a success or an error.
                 if (!this.protocol.DoCancel && successCount + errorCount == totalCount)
                 {
-                    this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_82"), successCount, errorCount), MessageBoxIcon.Information);
+                    this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_82"), successCount, errorCount), MessageBoxIcon.Information);
                 }
             }
             catch (Exception)
@@ -689,12 +689,12 @@ namespace CommonLibrary.Communication
                     break;
                 case ResultCode.Timeout:
                     GlobalVariable.IsReplied = false;
-                    protocol.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
+                    protocol.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
                     result = false;
                     break;
                 case ResultCode.Reject:
                     GlobalVariable.IsReplied = true;
-                    protocol.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_62"), MessageBoxIcon.Error);
+                    protocol.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_62"), MessageBoxIcon.Error);
                     result = false;
                     break;
                 case ResultCode.Cancel:
@@ -794,7 +794,7 @@ namespace CommonLibrary.Communication
                 {
                     formatMessage = MultiLanguage.Instance.GetText("MESSAGE_62");
                 }
-                this.protocol.ShowErrorMessage(formatMessage, MessageBoxIcon.Error);
+                this.protocol.ShowMessage(formatMessage, MessageBoxIcon.Error);
             }
         }
 
@@ -833,7 +833,7 @@ namespace CommonLibrary.Communication
                 if (!string.IsNullOrEmpty(formatMessage))
                 {
                     formatMessage = string.Format(formatMessage, inputMessage);
-                    this.protocol.ShowErrorMessage(formatMessage, MessageBoxIcon.Error);
+                    this.protocol.ShowMessage(formatMessage, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1130,13 +1130,13 @@ namespace CommonLibrary.Communication
                         if (!string.IsNullOrEmpty(addFailList))
                         {
                             // 未登録のアドレスがあったため、登録できませんでした。
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Empty), MessageBoxIcon.Error);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Empty), MessageBoxIcon.Error);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addSuccessList))
                         {
                             // 成功したIpaddress表示し続ける
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
                             return;
                         }
                     }
@@ -1154,13 +1154,13 @@ namespace CommonLibrary.Communication
                             {
                                 message += string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList);
                             }
-                            this.protocol.ShowErrorMessage(message, MessageBoxIcon.Warning);
+                            this.protocol.ShowMessage(message, MessageBoxIcon.Warning);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addFailList) && string.IsNullOrEmpty(addSuccessList))
                         {
                             // 未登録のアドレスがあったため、登録できませんでした。
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Format(MultiLanguage.Instance.GetText("MESSAGE_75_INPUTMESSAGE"), addFailList)), MessageBoxIcon.Error);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Format(MultiLanguage.Instance.GetText("MESSAGE_75_INPUTMESSAGE"), addFailList)), MessageBoxIcon.Error);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addSuccessList) && string.IsNullOrEmpty(addFailList))
@@ -1168,11 +1168,11 @@ namespace CommonLibrary.Communication
                             if (addedList.Count > 1)
                             {
                                 // 成功したIpaddressを表示し続ける
-                                this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70_MULTI"), addSuccessList), MessageBoxIcon.Information);
+                                this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70_MULTI"), addSuccessList), MessageBoxIcon.Information);
                                 return;
                             }
                             // 成功したIpaddressを表示し続ける
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
                         }
                     }
                 }

@@ -77,7 +77,7 @@ namespace CommonLibrary.Communication
         /// <summary>
         /// Shows a message with an OK button.
         /// </summary>
-        public void ShowErrorMessage(string message, MessageBoxIcon icon)
+        public void ShowMessage(string message, MessageBoxIcon icon)
         {
             if (this.ShowCommunicationMessage != null)
             {
@@ -169,7 +169,7 @@ namespace CommonLibrary.Communication
             if (!this.DoCancel)
             {
                 GlobalVariable.IsReplied = false;
-                this.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
+                this.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
             }
             return false;
         }
@@ -367,7 +367,7 @@ namespace CommonLibrary.Communication
             }
             if (!isExecuteForAddIP)
             {
-                this.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_44"), MessageBoxIcon.Error);
+                this.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_44"), MessageBoxIcon.Error);
             }
             return result;
         }
