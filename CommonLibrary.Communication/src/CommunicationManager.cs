@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using System.Diagnostics;
 using CommonLibrary.Common.Enums;
 using CommonLibrary.Common.DataSettings;
-using CommonLibrary.MultiLanguage;
 using CommonLibrary.Common;
 using CommonLibrary.GlobalHelper.Global;
 using System.Threading.Tasks;
@@ -87,7 +85,7 @@ namespace CommonLibrary.Communication
             {
                 int baseValue = (int)args[0];
                 int completeValue = (int)args[1];
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.ProgressbarChange(isContinue, realValue);
             };
 
@@ -170,8 +168,7 @@ namespace CommonLibrary.Communication
                 //FW1.0.0の場合はここでもダウンロードプロテクション解除
                 if (isDownloadProtected && string.Compare(firmwareVersion, "1.0.0") <= 0)
                 {
-                    ResultCode communicationResult = protocol.UnlockProtection(downloadPassword, "D", out reply);
-                    isContinue = this.MessageOperation(communicationResult, reply);
+                    isContinue = this.MessageOperation(protocol.UnlockProtection(downloadPassword, "D", out reply), reply);
                 }
                 if (isContinue)
                 {
@@ -223,8 +220,7 @@ namespace CommonLibrary.Communication
             bool result = false;
             try
             {
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress });
 
                 this.SetParameters(false, parameters);
                 // ConnectionWrapper reports success as a value above 0.
@@ -325,11 +321,11 @@ namespace CommonLibrary.Communication
                 int baseValue = (int)args[0];
                 int completeValue = (int)args[1];
                 int index = (int)args[2];
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.TagListProgressbarChange(isContinue, index, realValue);
             };
 
-            Func<object, bool> func = (index) =>
+            Func<object, bool> downloadTag = (index) =>
             {
                 int i = (int)index;
                 bool isContinue = false;
@@ -394,7 +390,7 @@ namespace CommonLibrary.Communication
                         this.MoveScrollBarEvent(indexList[i]);
                     }
                     this.SetParameters(false, new List<object>() { ipAddressList[i], int.Parse(portNoList[i]) });
-                    result = protocol.ConnectionWrapper(func, indexList[i]);
+                    result = protocol.ConnectionWrapper(downloadTag, indexList[i]);
                     if (this.protocol.DoCancel && this.DownloadCancelEvent != null)
                     {
                         this.DownloadCancelEvent(indexList[i]);
@@ -416,7 +412,7 @@ namespace CommonLibrary.Communication
                 // as a success or an error.
                 if (!this.protocol.DoCancel && successCount + errorCount == totalCount)
                 {
-                    this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_82"), successCount, errorCount), MessageBoxIcon.Information);
+                    this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_82"), successCount, errorCount), MessageBoxIcon.Information);
                 }
             }
             catch (Exception)
@@ -459,7 +455,7 @@ namespace CommonLibrary.Communication
             // gives 65.
             Action<bool, int, int, int, int> progress = (isContinue, baseValue, completeValue, fullSize, readSize) =>
             {
-                int realValue = baseValue + (int)(((decimal)readSize / (decimal)fullSize) * ((decimal)completeValue - (decimal)baseValue));
+                int realValue = baseValue + (int)(((decimal)readSize / fullSize) * ((decimal)completeValue - baseValue));
                 this.ProgressbarChange(isContinue, realValue);
             };
 
@@ -530,8 +526,7 @@ namespace CommonLibrary.Communication
             // IPアドレスが未登録のものがあれば、自動で登録を行う
             if (!uploadForMonitor)
             {
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress });
                 this.SetParameters(false, parameters);
             }
 
@@ -545,7 +540,7 @@ namespace CommonLibrary.Communication
         public bool MonitorStart(List<object> parameters, Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> showErrorMessage)
         {
             string ipAddress = (string)parameters[0];
-            Func<bool> func = () =>
+            Func<bool> readInformation = () =>
             {
                 bool result = false;
                 CommunicationReply reply;
@@ -583,17 +578,15 @@ namespace CommonLibrary.Communication
             {
                 protocol.ShowCommunicationMessage = showErrorMessage;
                 // IPアドレスが未登録のものがあれば、自動で登録を行う
-                List<string> addList = new List<string>() { ipAddress };
-                this.CheckAndAddIPAddress(addList, showErrorMessage);
+                this.CheckAndAddIPAddress(new List<string>() { ipAddress }, showErrorMessage);
                 this.SetParameters(false, parameters);
-                monitorResult = protocol.ConnectionWrapper(func) > 0;
+                monitorResult = protocol.ConnectionWrapper(readInformation) > 0;
                 // Polling starts once this session is closed: it opens the same session again.
                 if (monitorResult)
                 {
                     // Polling runs on a pool thread. The event handlers are therefore raised
                     // off the UI thread.
-                    Task task = new Task(this.BeginTick);
-                    task.Start();
+                    new Task(this.BeginTick).Start();
                 }
             }
             catch (Exception)
@@ -613,7 +606,7 @@ namespace CommonLibrary.Communication
         /// </summary>
         private void BeginTick()
         {
-            Func<bool> func = () =>
+            Func<bool> poll = () =>
             {
                 bool isSuccess = true;
                 // When the global monitor flag is off, the tick does nothing and still reports
@@ -647,7 +640,7 @@ namespace CommonLibrary.Communication
 
             while (this.monitorWorking)
             {
-                if (protocol.ConnectionWrapper(func) <= 0)
+                if (protocol.ConnectionWrapper(poll) <= 0)
                 {
                     if (this.MonitorStop != null)
                     {
@@ -696,12 +689,12 @@ namespace CommonLibrary.Communication
                     break;
                 case ResultCode.Timeout:
                     GlobalVariable.IsReplied = false;
-                    protocol.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
+                    protocol.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_41"), MessageBoxIcon.Error);
                     result = false;
                     break;
                 case ResultCode.Reject:
                     GlobalVariable.IsReplied = true;
-                    protocol.ShowErrorMessage(MultiLanguage.Instance.GetText("MESSAGE_62"), MessageBoxIcon.Error);
+                    protocol.ShowMessage(MultiLanguage.Instance.GetText("MESSAGE_62"), MessageBoxIcon.Error);
                     result = false;
                     break;
                 case ResultCode.Cancel:
@@ -723,8 +716,7 @@ namespace CommonLibrary.Communication
         {
             if (reply != null)
             {
-                string ngcode = ((byte)reply.NGCode).ToString().PadLeft(2, '0');
-                string displayCode = string.Format("(Code: {0})", ngcode);
+                string displayCode = string.Format(CommunicationConstants.NGCodeMessage, ((byte)reply.NGCode).ToString().PadLeft(2, '0'));
                 string formatMessage = string.Empty;
                 switch (reply.NGCode)
                 {
@@ -802,7 +794,7 @@ namespace CommonLibrary.Communication
                 {
                     formatMessage = MultiLanguage.Instance.GetText("MESSAGE_62");
                 }
-                this.protocol.ShowErrorMessage(formatMessage, MessageBoxIcon.Error);
+                this.protocol.ShowMessage(formatMessage, MessageBoxIcon.Error);
             }
         }
 
@@ -841,7 +833,7 @@ namespace CommonLibrary.Communication
                 if (!string.IsNullOrEmpty(formatMessage))
                 {
                     formatMessage = string.Format(formatMessage, inputMessage);
-                    this.protocol.ShowErrorMessage(formatMessage, MessageBoxIcon.Error);
+                    this.protocol.ShowMessage(formatMessage, MessageBoxIcon.Error);
                 }
             }
         }
@@ -889,8 +881,7 @@ namespace CommonLibrary.Communication
             };
 
             // IPアドレスが未登録のものがあれば、自動で登録を行う
-            List<string> addList = new List<string>() { ipAddress };
-            this.CheckAndAddIPAddress(addList);
+            this.CheckAndAddIPAddress(new List<string>() { ipAddress });
 
             this.SetParameters(false, parameters);
             return protocol.ConnectionWrapper(resetSend);
@@ -955,8 +946,8 @@ namespace CommonLibrary.Communication
         /// </summary>
         public List<ReaderInfoDC> SearchRFID(List<object> paraments, bool isExecuteForAddIP = false)
         {
-            Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> func = this.protocol.ShowCommunicationMessage;
-            Func<List<ReaderInfoDC>> resetReply = () =>
+            Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> previousShowMessage = this.protocol.ShowCommunicationMessage;
+            Func<List<ReaderInfoDC>> search = () =>
             {
                 List<ReaderInfoDC> list;
                 // The list is returned only when the search ends with Cancel; any other result
@@ -965,11 +956,11 @@ namespace CommonLibrary.Communication
             };
 
             this.SetParameters(true, paraments);
-            List<ReaderInfoDC> returnValue = protocol.ConnectionWrapperUDP(resetReply);
+            List<ReaderInfoDC> returnValue = protocol.ConnectionWrapperUDP(search);
 
             // 閉じる後、protocolオブジェクトの初期化処理
             this.protocol = new KW2DProtocol(true);
-            this.protocol.ShowCommunicationMessage = func;
+            this.protocol.ShowCommunicationMessage = previousShowMessage;
 
             return returnValue;
         }
@@ -1024,7 +1015,7 @@ namespace CommonLibrary.Communication
                     string macAddress = (string)this.currentAdapter["MACAddress"];
                     // Reader addresses are excluded from the candidates, so the PC is never given
                     // a reader's own address.
-                    List<string> formerList = this.GetReady2AddIpList(addList);
+                    List<string> readerAddresses = this.GetReady2AddIpList(addList);
                     // Loop all addresses
                     foreach (var keyValuePair in addList)
                     {
@@ -1035,7 +1026,7 @@ namespace CommonLibrary.Communication
                         {
                             foreach (KeyValuePair<uint, Tuple<uint, uint>> added in addedList)
                             {
-                                uint ipUint = GlobalFunction.IpArray2Uint(keyValuePair.Key.Item1.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
+                                uint ipUint = GlobalFunction.IpArray2Uint(keyValuePair.Key.Item1.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
                                 // The reader is skipped when an address added earlier lies in its
                                 // range and it lies in that address's range.
                                 if (keyValuePair.Value.Item1 <= added.Key && keyValuePair.Value.Item2 >= added.Key
@@ -1064,7 +1055,7 @@ namespace CommonLibrary.Communication
                             }
                             ipAddress = new System.Net.IPAddress((uint)System.Net.IPAddress.HostToNetworkOrder((int)i)).ToString();
                             // Check if the IP is not duplicate with other ips in the list in the same range
-                            if (!formerList.Contains(ipAddress) && !addedList.ContainsKey(i))
+                            if (!readerAddresses.Contains(ipAddress) && !addedList.ContainsKey(i))
                             {
                                 result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipAddress);
                                 // Can't find the ipaddress in current subnetmask
@@ -1105,7 +1096,7 @@ namespace CommonLibrary.Communication
                             {
                                 // i still holds the address chosen by the scan above, because the
                                 // loop broke on it.
-                                addedList.Add(i, this.GetAccessRange(ipAddress.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries), keyValuePair.Key.Item2.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries)));
+                                addedList.Add(i, this.GetAccessRange(ipAddress.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries), keyValuePair.Key.Item2.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries)));
                             }
                         }
 
@@ -1139,13 +1130,13 @@ namespace CommonLibrary.Communication
                         if (!string.IsNullOrEmpty(addFailList))
                         {
                             // 未登録のアドレスがあったため、登録できませんでした。
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Empty), MessageBoxIcon.Error);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Empty), MessageBoxIcon.Error);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addSuccessList))
                         {
                             // 成功したIpaddress表示し続ける
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
                             return;
                         }
                     }
@@ -1163,13 +1154,13 @@ namespace CommonLibrary.Communication
                             {
                                 message += string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList);
                             }
-                            this.protocol.ShowErrorMessage(message, MessageBoxIcon.Warning);
+                            this.protocol.ShowMessage(message, MessageBoxIcon.Warning);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addFailList) && string.IsNullOrEmpty(addSuccessList))
                         {
                             // 未登録のアドレスがあったため、登録できませんでした。
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Format(MultiLanguage.Instance.GetText("MESSAGE_75_INPUTMESSAGE"), addFailList)), MessageBoxIcon.Error);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_64"), string.Format(MultiLanguage.Instance.GetText("MESSAGE_75_INPUTMESSAGE"), addFailList)), MessageBoxIcon.Error);
                             return;
                         }
                         else if (!string.IsNullOrEmpty(addSuccessList) && string.IsNullOrEmpty(addFailList))
@@ -1177,11 +1168,11 @@ namespace CommonLibrary.Communication
                             if (addedList.Count > 1)
                             {
                                 // 成功したIpaddressを表示し続ける
-                                this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70_MULTI"), addSuccessList), MessageBoxIcon.Information);
+                                this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70_MULTI"), addSuccessList), MessageBoxIcon.Information);
                                 return;
                             }
                             // 成功したIpaddressを表示し続ける
-                            this.protocol.ShowErrorMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
+                            this.protocol.ShowMessage(string.Format(MultiLanguage.Instance.GetText("MESSAGE_70"), addSuccessList), MessageBoxIcon.Information);
                         }
                     }
                 }
@@ -1221,18 +1212,18 @@ namespace CommonLibrary.Communication
             foreach (string address in addressList)
             {
                 ReaderInfoDC info = null;
-                foreach (ReaderInfoDC temp in infos)
+                foreach (ReaderInfoDC reader in infos)
                 {
-                    if (string.Equals(address, temp.IpAddress))
+                    if (string.Equals(address, reader.IpAddress))
                     {
-                        info = temp;
+                        info = reader;
                         break;
                     }
                 }
                 if (info != null)
                 {
-                    string[] subnetMask = info.SubnetMask.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
-                    string[] ipAddress = info.IpAddress.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] subnetMask = info.SubnetMask.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] ipAddress = info.IpAddress.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     if (subnetMask.Length == 4 && ipAddress.Length == 4)
                     {
                         Tuple<uint, uint> value = this.GetAccessRange(ipAddress, subnetMask);
@@ -1267,8 +1258,7 @@ namespace CommonLibrary.Communication
             currentAdapter = this.GetAdapter();
             if (currentAdapter != null && (bool)currentAdapter["IPEnabled"])
             {
-                string macAddress = (string)this.currentAdapter["MACAddress"];
-                result = this.ExecuteNetworkAdapterConfig(true, macAddress, ipaddress) == NetworkAdapterConfigResult.Success;
+                result = this.ExecuteNetworkAdapterConfig(true, (string)this.currentAdapter["MACAddress"], ipaddress) == NetworkAdapterConfigResult.Success;
             }
 
             return result;
@@ -1396,14 +1386,14 @@ namespace CommonLibrary.Communication
             foreach (KeyValuePair<Tuple<string, string>, Tuple<uint, uint>> value in addressList)
             {
                 add = true;
-                rfrIpValue = GlobalFunction.IpArray2Uint(value.Key.Item1.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
+                rfrIpValue = GlobalFunction.IpArray2Uint(value.Key.Item1.Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries));
                 // 同じLocal subnetに存在する場合は、一旦削除
                 for (int i = 0; i < localIpList.Length; i++)
                 {
-                    localIp = localIpList[i].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                    localIp = localIpList[i].Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     if (localIp.Length == 4)
                     {
-                        localSubnet = localSubnetList[i].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+                        localSubnet = localSubnetList[i].Split(new string[] { CommunicationConstants.IPAddressSeparator }, StringSplitOptions.RemoveEmptyEntries);
 
                         localIpValue = GlobalFunction.IpArray2Uint(localIp);
                         Tuple<uint, uint> accessRange = this.GetAccessRange(localIp, localSubnet);
