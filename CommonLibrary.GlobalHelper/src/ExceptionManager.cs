@@ -55,15 +55,13 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
 
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            var errorLog = new ErrorLog(((Exception)e.ExceptionObject).Message,
-                ((Exception)e.ExceptionObject).StackTrace);
-            AddErrorLog(errorLog);
+            AddErrorLog(new ErrorLog(((Exception)e.ExceptionObject).Message,
+                ((Exception)e.ExceptionObject).StackTrace));
         }
 
         private void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            var errorLog = new ErrorLog(e.Exception.Message, e.Exception.StackTrace);
-            AddErrorLog(errorLog);
+            AddErrorLog(new ErrorLog(e.Exception.Message, e.Exception.StackTrace));
         }
 
         public void ReadValuesFromIniFile()
@@ -104,18 +102,18 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
                     // 0003 it gives 4.
                     var files = Directory.GetFiles(GetFolder(), logFileNameSeach + "*");
                     Array.Sort(files, StringComparer.OrdinalIgnoreCase);
-                    var max = 1;
+                    var nextNumber = 1;
                     foreach (var file in files)
                     {
-                        var temp = Path.GetFileNameWithoutExtension(file)
+                        var fileNumber = Path.GetFileNameWithoutExtension(file)
                             .Substring(logFileNameSeach.Length);
-                        if (max != int.Parse(temp))
+                        if (nextNumber != int.Parse(fileNumber))
                             break;
-                        max++;
+                        nextNumber++;
                     }
 
                     // The "0000" format pads the number, so 3 becomes KWRC~0003.txt.
-                    logFileName = logFileNameSeach + max.ToString("0000") + ".txt";
+                    logFileName = logFileNameSeach + nextNumber.ToString("0000") + ".txt";
                     logFileName = GetFolder() + Path.DirectorySeparatorChar + logFileName;
                 }
             }
