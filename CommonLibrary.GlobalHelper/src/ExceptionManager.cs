@@ -2,14 +2,14 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using CommonLibrary.GlobalHelper.Global;
+using CommonLibrary.Common;
 
 namespace CommonLibrary.GlobalHelper.ExceptionManager
 {
     public class ExceptionManager
     {
         private static ExceptionManager instance;
-        private static string logFileNameSeach = "KWRC~";
+        private static string logFileNameSeach = ErrorLogConstants.BeginFileName;
         /// <summary>
         /// Stored in bytes, while MaxLogFileSize reads and writes kilobytes: setting 5 stores 5120,
         /// and 1500 bytes would read back as 1.
@@ -67,7 +67,7 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
         public void ReadValuesFromIniFile()
         {
             if (string.IsNullOrEmpty(logFileName))
-                logFileName = "KWRC~0001.txt";
+                logFileName = ErrorLogConstants.DefaultFileName;
             // This must run before logging, so that logFileName holds a full path inside the log
             // folder.
             logFileName = GetFolder() + Path.DirectorySeparatorChar + logFileName;
@@ -75,7 +75,7 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
 
         private string GetFolder()
         {
-            return Path.GetTempPath() + Path.DirectorySeparatorChar + "kwrc";
+            return Path.GetTempPath() + Path.DirectorySeparatorChar + CommonConstants.KwrcFolder;
         }
 
         private void CreateLogFile()

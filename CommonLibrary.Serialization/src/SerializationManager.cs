@@ -279,7 +279,7 @@ namespace CommonLibrary.Serialization
             if (string.IsNullOrEmpty(GlobalVariable.TemporaryWorkingFolder))
             {
                 //// Create working folder if it does not exist.
-                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString(CommonConstants.SamplingDateTime);
                 // Hidden so the temporary folder does not show in normal directory listings.
                 Directory.CreateDirectory(GlobalVariable.TemporaryWorkingFolder).Attributes = FileAttributes.Hidden;
             }

@@ -421,7 +421,7 @@ namespace CommonLibrary.GlobalHelper.Global
         /// </summary>
         public static string GetWorkingFolder()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "kwrc");
+            var folder = Path.Combine(Path.GetTempPath(), CommonConstants.KwrcFolder);
             Directory.CreateDirectory(folder);
             return folder + Path.DirectorySeparatorChar;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
-using CommonLibrary.Common;
+using CommonLibrary.Common.Enums;
 
 namespace CommonLibrary.Serialization.Structure
 {
@@ -554,9 +554,8 @@ namespace CommonLibrary.Serialization.Structure
                     this.TransDummy2[i] = 0;
                 }
 
-                // 130 is 0x82.
-                this.FeliCaName1 = 130;
-                this.FeliCaName2 = 0;
+                this.FeliCaName1 = (byte)FeliCaName.ID;
+                this.FeliCaName2 = (byte)FeliCaName.S_PAD0;
 
                 // Trailing padding that keeps the block at its fixed size.
                 this.LastDummy = new byte[36];
