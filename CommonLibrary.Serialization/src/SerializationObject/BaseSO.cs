@@ -96,11 +96,11 @@ namespace CommonLibrary.Serialization.SerializationObject
                     using (GZipStream gzipStream = new GZipStream(fileStreamCompress, CompressionMode.Compress))
                     {
                         byte[] bWork = new byte[1024];
-                        int i = fs.Read(bWork, 0, bWork.Length);
-                        while (i > 0)
+                        int bytesRead = fs.Read(bWork, 0, bWork.Length);
+                        while (bytesRead > 0)
                         {
-                            gzipStream.Write(bWork, 0, i);
-                            i = fs.Read(bWork, 0, bWork.Length);
+                            gzipStream.Write(bWork, 0, bytesRead);
+                            bytesRead = fs.Read(bWork, 0, bWork.Length);
                         }
                     }
                 }
@@ -123,11 +123,11 @@ namespace CommonLibrary.Serialization.SerializationObject
                     using (FileStream fileStreamWrite = new FileStream(targetPath, FileMode.Create, FileAccess.Write))
                     {
                         byte[] bWork = new byte[1024];
-                        int i = gzipStream.Read(bWork, 0, bWork.Length);
-                        while (i > 0)
+                        int bytesRead = gzipStream.Read(bWork, 0, bWork.Length);
+                        while (bytesRead > 0)
                         {
-                            fileStreamWrite.Write(bWork, 0, i);
-                            i = gzipStream.Read(bWork, 0, bWork.Length);
+                            fileStreamWrite.Write(bWork, 0, bytesRead);
+                            bytesRead = gzipStream.Read(bWork, 0, bWork.Length);
                         }
                     }
                 }
@@ -145,11 +145,11 @@ namespace CommonLibrary.Serialization.SerializationObject
             using (FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read))
             {
                 byte[] bWork = new byte[1024];
-                int i = fs.Read(bWork, 0, bWork.Length);
-                while (i > 0)
+                int bytesRead = fs.Read(bWork, 0, bWork.Length);
+                while (bytesRead > 0)
                 {
-                    bw.Write(bWork, 0, i);
-                    i = fs.Read(bWork, 0, bWork.Length);
+                    bw.Write(bWork, 0, bytesRead);
+                    bytesRead = fs.Read(bWork, 0, bWork.Length);
                 }
             }
         }
@@ -169,8 +169,8 @@ namespace CommonLibrary.Serialization.SerializationObject
                 byte[] bWork = new byte[count];
                 // A single Read can return fewer than count bytes near the end of the stream; only
                 // what was read is written.
-                int i = br.Read(bWork, 0, bWork.Length);
-                fs.Write(bWork, 0, i);
+                int bytesRead = br.Read(bWork, 0, bWork.Length);
+                fs.Write(bWork, 0, bytesRead);
             }
         }
 
