@@ -801,19 +801,19 @@ namespace CommonLibrary.Serialization.SerializationObject
         {
             var masterTagValue = MasterTagItem.None;
 
-            var bolValue1 = GlobalFunction.GetBitAtPosition(value, 2);
-            var bolValue2 = GlobalFunction.GetBitAtPosition(value, 3);
-            var bolValue3 = GlobalFunction.GetBitAtPosition(value, 4);
+            var bit2 = GlobalFunction.GetBitAtPosition(value, 2);
+            var bit3 = GlobalFunction.GetBitAtPosition(value, 3);
+            var bit4 = GlobalFunction.GetBitAtPosition(value, 4);
             // Any combination of bits 2 to 4 other than the three shown keeps the Common default.
-            if (bolValue1 && !bolValue2 && !bolValue3)
+            if (bit2 && !bit3 && !bit4)
             {
                 masterTagValue = MasterTagItem.Register;
             }
-            else if (bolValue2 && !bolValue1 && !bolValue3)
+            else if (bit3 && !bit2 && !bit4)
             {
                 masterTagValue = MasterTagItem.Delete;
             }
-            else if (!bolValue1 && !bolValue2 && !bolValue3)
+            else if (!bit2 && !bit3 && !bit4)
             {
                 masterTagValue = MasterTagItem.None;
             }
@@ -844,14 +844,14 @@ namespace CommonLibrary.Serialization.SerializationObject
 
             if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
             {
-                byte byte1 = 0;
-                byte byte2 = 0;
-                // GetBytesFromShort splits the option value: byte2 holds the flag bits and byte1
+                byte highByte = 0;
+                byte lowByte = 0;
+                // GetBytesFromShort splits the option value: lowByte holds the flag bits and highByte
                 // holds the send wait time, matching what SetReaderSettingData writes.
-                GlobalFunction.GetBytesFromShort(this.readerSetting.Option502, out byte1, out byte2);
-                readerSettingDC.ConnectionSettingDCList[0].AccessControl = GlobalFunction.GetBitAtPosition(byte2, 0);
-                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(byte2, 7) ? RYRWwValueType.Reset : RYRWwValueType.Keep;
-                readerSettingDC.ConnectionSettingDCList[0].SendWaitTime = Convert.ToInt32(byte1);
+                GlobalFunction.GetBytesFromShort(this.readerSetting.Option502, out highByte, out lowByte);
+                readerSettingDC.ConnectionSettingDCList[0].AccessControl = GlobalFunction.GetBitAtPosition(lowByte, 0);
+                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(lowByte, 7) ? RYRWwValueType.Reset : RYRWwValueType.Keep;
+                readerSettingDC.ConnectionSettingDCList[0].SendWaitTime = Convert.ToInt32(highByte);
             }
             else
             {
