@@ -27,8 +27,7 @@ namespace CommonLibrary.SystemSoftware
 
             // The caller owns the returned stream and must dispose it; it is null when the
             // resource name is not found.
-            Stream stream = Assembly.LoadFrom(path).GetManifestResourceStream("CommonLibrary.SystemSoftware.Resources.KW2D.bin");
-            return stream;
+            return Assembly.LoadFrom(path).GetManifestResourceStream("CommonLibrary.SystemSoftware.Resources.KW2D.bin");
         }
 
         public string GetBinFileVersion()
