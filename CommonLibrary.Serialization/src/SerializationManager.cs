@@ -3,7 +3,6 @@ using System.Linq;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
-using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.Serialization.SerializationObject;
 using System.IO;

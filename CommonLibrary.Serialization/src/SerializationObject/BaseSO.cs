@@ -1,4 +1,3 @@
-using System;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
 using System.IO;

@@ -6,7 +6,6 @@ using static CommonLibrary.Serialization.Structure.KW2DStruct;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 

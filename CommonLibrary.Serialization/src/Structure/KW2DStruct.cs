@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
 using CommonLibrary.Common.Enums;
