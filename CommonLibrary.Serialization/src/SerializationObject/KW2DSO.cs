@@ -578,12 +578,12 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <summary>
         /// Set lock mode
         /// </summary>
-        /// <param name="lockModeDC">Lock mode setting</param>
+        /// <param name="lockMode">Lock mode setting</param>
         /// <returns>Lock mode value</returns>
-        private byte SetLockMode(LockModeType lockModeDC)
+        private byte SetLockMode(LockModeType lockMode)
         {
             byte lockModeValue = 0;
-            switch (lockModeDC)
+            switch (lockMode)
             {
                 // Disabled sets bit 0, Holding sets bit 1, and Time leaves 0. GetLockMode checks bit
                 // 1 first, so a byte with both bits reads as Holding.
@@ -930,21 +930,21 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <returns>Lock mode setting</returns>
         private LockModeType GetLockMode(byte lockModeValue)
         {
-            var lockModeDC = LockModeType.Time;
+            var lockMode = LockModeType.Time;
             if (GlobalFunction.GetBitAtPosition(lockModeValue, 1))
             {
-                lockModeDC = LockModeType.Holding;
+                lockMode = LockModeType.Holding;
             }
             else if (GlobalFunction.GetBitAtPosition(lockModeValue, 0))
             {
-                lockModeDC = LockModeType.Disabled;
+                lockMode = LockModeType.Disabled;
             }
             else
             {
-                lockModeDC = LockModeType.Time;
+                lockMode = LockModeType.Time;
             }
 
-            return lockModeDC;
+            return lockMode;
         }
 
         /// <summary>
@@ -1389,10 +1389,10 @@ namespace CommonLibrary.Serialization.SerializationObject
             // array cannot index past it.
             for (int i = 0; i < uidSizeInByte && i < binary.Length; i++)
             {
-                var valStr1 = Convert.ToString((binary[i] & 0xF0) >> 4, 16);
-                var valStr2 = Convert.ToString((binary[i] & 0x0F), 16);
-                tmpByteList.Add(Encoding.ASCII.GetBytes(valStr1)[0]);
-                tmpByteList.Add(Encoding.ASCII.GetBytes(valStr2)[0]);
+                var highDigit = Convert.ToString((binary[i] & 0xF0) >> 4, 16);
+                var lowDigit = Convert.ToString((binary[i] & 0x0F), 16);
+                tmpByteList.Add(Encoding.ASCII.GetBytes(highDigit)[0]);
+                tmpByteList.Add(Encoding.ASCII.GetBytes(lowDigit)[0]);
             }
 
             return tmpByteList.ToArray();
