@@ -2,14 +2,14 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using CommonLibrary.GlobalHelper.Global;
+using CommonLibrary.Common;
 
 namespace CommonLibrary.GlobalHelper.ExceptionManager
 {
     public class ExceptionManager
     {
         private static ExceptionManager instance;
-        private static string logFileNameSeach = "KWRC~";
+        private static string logFileNameSeach = ErrorLogConstants.BeginFileName;
         /// <summary>
         /// Stored in bytes, while MaxLogFileSize reads and writes kilobytes: setting 5 stores 5120,
         /// and 1500 bytes would read back as 1.
@@ -55,21 +55,19 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
 
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            var errorLog = new ErrorLog(((Exception)e.ExceptionObject).Message,
-                ((Exception)e.ExceptionObject).StackTrace);
-            AddErrorLog(errorLog);
+            AddErrorLog(new ErrorLog(((Exception)e.ExceptionObject).Message,
+                ((Exception)e.ExceptionObject).StackTrace));
         }
 
         private void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            var errorLog = new ErrorLog(e.Exception.Message, e.Exception.StackTrace);
-            AddErrorLog(errorLog);
+            AddErrorLog(new ErrorLog(e.Exception.Message, e.Exception.StackTrace));
         }
 
         public void ReadValuesFromIniFile()
         {
             if (string.IsNullOrEmpty(logFileName))
-                logFileName = "KWRC~0001.txt";
+                logFileName = ErrorLogConstants.DefaultFileName;
             // This must run before logging, so that logFileName holds a full path inside the log
             // folder.
             logFileName = GetFolder() + Path.DirectorySeparatorChar + logFileName;
@@ -77,7 +75,7 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
 
         private string GetFolder()
         {
-            return Path.GetTempPath() + Path.DirectorySeparatorChar + "kwrc";
+            return Path.GetTempPath() + Path.DirectorySeparatorChar + CommonConstants.KwrcFolder;
         }
 
         private void CreateLogFile()
@@ -104,18 +102,18 @@ namespace CommonLibrary.GlobalHelper.ExceptionManager
                     // 0003 it gives 4.
                     var files = Directory.GetFiles(GetFolder(), logFileNameSeach + "*");
                     Array.Sort(files, StringComparer.OrdinalIgnoreCase);
-                    var max = 1;
+                    var nextNumber = 1;
                     foreach (var file in files)
                     {
-                        var temp = Path.GetFileNameWithoutExtension(file)
+                        var fileNumber = Path.GetFileNameWithoutExtension(file)
                             .Substring(logFileNameSeach.Length);
-                        if (max != int.Parse(temp))
+                        if (nextNumber != int.Parse(fileNumber))
                             break;
-                        max++;
+                        nextNumber++;
                     }
 
                     // The "0000" format pads the number, so 3 becomes KWRC~0003.txt.
-                    logFileName = logFileNameSeach + max.ToString("0000") + ".txt";
+                    logFileName = logFileNameSeach + nextNumber.ToString("0000") + ".txt";
                     logFileName = GetFolder() + Path.DirectorySeparatorChar + logFileName;
                 }
             }

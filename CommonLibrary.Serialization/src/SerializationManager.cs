@@ -3,7 +3,6 @@ using System.Linq;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
-using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.Serialization.SerializationObject;
 using System.IO;
@@ -279,7 +278,7 @@ namespace CommonLibrary.Serialization
             if (string.IsNullOrEmpty(GlobalVariable.TemporaryWorkingFolder))
             {
                 //// Create working folder if it does not exist.
-                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                GlobalVariable.TemporaryWorkingFolder = GlobalFunction.GetWorkingFolder() + "KWRC~" + DateTime.Now.ToString(CommonConstants.SamplingDateTime);
                 // Hidden so the temporary folder does not show in normal directory listings.
                 Directory.CreateDirectory(GlobalVariable.TemporaryWorkingFolder).Attributes = FileAttributes.Hidden;
             }

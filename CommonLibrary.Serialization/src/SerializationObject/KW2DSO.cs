@@ -6,7 +6,6 @@ using static CommonLibrary.Serialization.Structure.KW2DStruct;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -579,12 +578,12 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <summary>
         /// Set lock mode
         /// </summary>
-        /// <param name="lockModeDC">Lock mode setting</param>
+        /// <param name="lockMode">Lock mode setting</param>
         /// <returns>Lock mode value</returns>
-        private byte SetLockMode(LockModeType lockModeDC)
+        private byte SetLockMode(LockModeType lockMode)
         {
             byte lockModeValue = 0;
-            switch (lockModeDC)
+            switch (lockMode)
             {
                 // Disabled sets bit 0, Holding sets bit 1, and Time leaves 0. GetLockMode checks bit
                 // 1 first, so a byte with both bits reads as Holding.
@@ -801,19 +800,19 @@ namespace CommonLibrary.Serialization.SerializationObject
         {
             var masterTagValue = MasterTagItem.None;
 
-            var bolValue1 = GlobalFunction.GetBitAtPosition(value, 2);
-            var bolValue2 = GlobalFunction.GetBitAtPosition(value, 3);
-            var bolValue3 = GlobalFunction.GetBitAtPosition(value, 4);
+            var bit2 = GlobalFunction.GetBitAtPosition(value, 2);
+            var bit3 = GlobalFunction.GetBitAtPosition(value, 3);
+            var bit4 = GlobalFunction.GetBitAtPosition(value, 4);
             // Any combination of bits 2 to 4 other than the three shown keeps the Common default.
-            if (bolValue1 && !bolValue2 && !bolValue3)
+            if (bit2 && !bit3 && !bit4)
             {
                 masterTagValue = MasterTagItem.Register;
             }
-            else if (bolValue2 && !bolValue1 && !bolValue3)
+            else if (bit3 && !bit2 && !bit4)
             {
                 masterTagValue = MasterTagItem.Delete;
             }
-            else if (!bolValue1 && !bolValue2 && !bolValue3)
+            else if (!bit2 && !bit3 && !bit4)
             {
                 masterTagValue = MasterTagItem.None;
             }
@@ -844,14 +843,14 @@ namespace CommonLibrary.Serialization.SerializationObject
 
             if (readerSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.CCLinkSlave)
             {
-                byte byte1 = 0;
-                byte byte2 = 0;
-                // GetBytesFromShort splits the option value: byte2 holds the flag bits and byte1
+                byte highByte = 0;
+                byte lowByte = 0;
+                // GetBytesFromShort splits the option value: lowByte holds the flag bits and highByte
                 // holds the send wait time, matching what SetReaderSettingData writes.
-                GlobalFunction.GetBytesFromShort(this.readerSetting.Option502, out byte1, out byte2);
-                readerSettingDC.ConnectionSettingDCList[0].AccessControl = GlobalFunction.GetBitAtPosition(byte2, 0);
-                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(byte2, 7) ? RYRWwValueType.Reset : RYRWwValueType.Keep;
-                readerSettingDC.ConnectionSettingDCList[0].SendWaitTime = Convert.ToInt32(byte1);
+                GlobalFunction.GetBytesFromShort(this.readerSetting.Option502, out highByte, out lowByte);
+                readerSettingDC.ConnectionSettingDCList[0].AccessControl = GlobalFunction.GetBitAtPosition(lowByte, 0);
+                readerSettingDC.ConnectionSettingDCList[0].SetRYRWwValue = GlobalFunction.GetBitAtPosition(lowByte, 7) ? RYRWwValueType.Reset : RYRWwValueType.Keep;
+                readerSettingDC.ConnectionSettingDCList[0].SendWaitTime = Convert.ToInt32(highByte);
             }
             else
             {
@@ -931,21 +930,21 @@ namespace CommonLibrary.Serialization.SerializationObject
         /// <returns>Lock mode setting</returns>
         private LockModeType GetLockMode(byte lockModeValue)
         {
-            var lockModeDC = LockModeType.Time;
+            var lockMode = LockModeType.Time;
             if (GlobalFunction.GetBitAtPosition(lockModeValue, 1))
             {
-                lockModeDC = LockModeType.Holding;
+                lockMode = LockModeType.Holding;
             }
             else if (GlobalFunction.GetBitAtPosition(lockModeValue, 0))
             {
-                lockModeDC = LockModeType.Disabled;
+                lockMode = LockModeType.Disabled;
             }
             else
             {
-                lockModeDC = LockModeType.Time;
+                lockMode = LockModeType.Time;
             }
 
-            return lockModeDC;
+            return lockMode;
         }
 
         /// <summary>
@@ -1390,10 +1389,10 @@ namespace CommonLibrary.Serialization.SerializationObject
             // array cannot index past it.
             for (int i = 0; i < uidSizeInByte && i < binary.Length; i++)
             {
-                var valStr1 = Convert.ToString((binary[i] & 0xF0) >> 4, 16);
-                var valStr2 = Convert.ToString((binary[i] & 0x0F), 16);
-                tmpByteList.Add(Encoding.ASCII.GetBytes(valStr1)[0]);
-                tmpByteList.Add(Encoding.ASCII.GetBytes(valStr2)[0]);
+                var highDigit = Convert.ToString((binary[i] & 0xF0) >> 4, 16);
+                var lowDigit = Convert.ToString((binary[i] & 0x0F), 16);
+                tmpByteList.Add(Encoding.ASCII.GetBytes(highDigit)[0]);
+                tmpByteList.Add(Encoding.ASCII.GetBytes(lowDigit)[0]);
             }
 
             return tmpByteList.ToArray();
