@@ -951,7 +951,7 @@ namespace RFID
             Dictionary<string, string> section = new Dictionary<string, string>();
             string ipAdd = string.Empty;
             List<ReaderInfoDC> rfidList = new List<ReaderInfoDC>();
-            List<TagDownloadReaderInfoDC> tagInfoList = new List<TagDownloadReaderInfoDC>();
+            List<TagDownloadReaderInfoDC> tagDownloadList = new List<TagDownloadReaderInfoDC>();
 
             if (parament is List<ReaderInfoDC>)
             {
@@ -965,10 +965,10 @@ namespace RFID
             }
             else if (parament is List<TagDownloadReaderInfoDC>)
             {
-                tagInfoList = (List<TagDownloadReaderInfoDC>)parament;
-                for (int i = 1; i < tagInfoList.Count + 1; i++)
+                tagDownloadList = (List<TagDownloadReaderInfoDC>)parament;
+                for (int i = 1; i < tagDownloadList.Count + 1; i++)
                 {
-                    this.AddNameIpAddressList(section, tagInfoList[i - 1], i);
+                    this.AddNameIpAddressList(section, tagDownloadList[i - 1], i);
                 }
             }
 
@@ -1267,11 +1267,11 @@ namespace RFID
         {
             if (!string.IsNullOrEmpty(GlobalVariable.TemporaryWorkingFolder))
             {
-                DirectoryInfo dic = new DirectoryInfo(GlobalVariable.TemporaryWorkingFolder);
-                if (Directory.Exists(dic.FullName))
+                DirectoryInfo folder = new DirectoryInfo(GlobalVariable.TemporaryWorkingFolder);
+                if (Directory.Exists(folder.FullName))
                 {
                     // The temporary working folder is deleted recursively, with all its contents.
-                    Directory.Delete(dic.FullName, true);
+                    Directory.Delete(folder.FullName, true);
                 }
             }
 
@@ -1945,7 +1945,7 @@ namespace RFID
                 {
                     string targetCSVFile = dialog.FileName;
                     string delimiter = GlobalFunction.GetDelimiter(Path.GetExtension(targetCSVFile));
-                    bool isSucceed = false;
+                    bool hasMasterTagColumns = false;
                     List<ImportErrorDC> importError = new List<ImportErrorDC>();
                     // <Row Index, Error Data Type>
                     Dictionary<int /*csvRow*/, string> errorList = new Dictionary<int, string>();
@@ -1960,10 +1960,10 @@ namespace RFID
                         int csvRow = -1;
                         string[] rowData;
 
-                        double excutingFileVersion = 0;
-                        double existingFileVersion = 0;
-                        bool hasReaded = true;
-                        string excutingFile = string.Empty;
+                        double importVersionNumber = 0;
+                        double supportedVersionNumber = 0;
+                        bool isVersionSupported = true;
+                        string importFileVersion = string.Empty;
                         while (!parser.EndOfData)
                         {
                             // The 500-row cap includes rows already in the grid. Once it is
@@ -1981,44 +1981,44 @@ namespace RFID
                                 rowData = parser.ReadFields();
                                 // The first field must begin with "FileVersion=". A shorter field
                                 // throws here and ends the whole import in the outer catch.
-                                excutingFile = rowData[0].Substring("FileVersion=".Length);
+                                importFileVersion = rowData[0].Substring("FileVersion=".Length);
 
                                 // make sure csv file been writed as 1.0.0,1.0.1...
-                                string csvFileVersion = string.Empty;
+                                string supportedFileVersion = string.Empty;
                                 // 5.1 the version of csvfile should less or equal than .kwrf version
                                 if (CSVConstants.RelationFileVersionSoftVersion.ContainsKey(GlobalVariable.SoftwareVersion))
                                 {
-                                    csvFileVersion = CSVConstants.RelationFileVersionSoftVersion[GlobalVariable.SoftwareVersion];
+                                    supportedFileVersion = CSVConstants.RelationFileVersionSoftVersion[GlobalVariable.SoftwareVersion];
                                     // Import proceeds only if both the file's version and the
                                     // version mapped to this software version parse as numbers.
                                     // The file's version must also be less than or equal to the
                                     // mapped one. A software version missing from the map rejects
                                     // every file.
-                                    hasReaded = double.TryParse(excutingFile, out excutingFileVersion);
+                                    isVersionSupported = double.TryParse(importFileVersion, out importVersionNumber);
                                 }
                                 else
                                 {
-                                    hasReaded = false;
+                                    isVersionSupported = false;
                                 }
 
-                                if (hasReaded)
+                                if (isVersionSupported)
                                 {
-                                    hasReaded = double.TryParse(csvFileVersion, out existingFileVersion);
+                                    isVersionSupported = double.TryParse(supportedFileVersion, out supportedVersionNumber);
                                 }
 
-                                if (hasReaded)
+                                if (isVersionSupported)
                                 {
                                     // csv file should less or equles config file version
-                                    hasReaded = excutingFileVersion <= existingFileVersion;
+                                    isVersionSupported = importVersionNumber <= supportedVersionNumber;
 
                                     // The master tag and protect columns (indexes 6 and 7) are
                                     // read only when the file version has at least 8 columns. Rows
                                     // from older layouts import with MasterTag None and
                                     // IsProtected true.
-                                    isSucceed = CSVConstants.FileVersionToColumns[excutingFile] >= 8;
+                                    hasMasterTagColumns = CSVConstants.FileVersionToColumns[importFileVersion] >= 8;
                                 }
 
-                                if (!hasReaded)
+                                if (!isVersionSupported)
                                 {
                                     // The file version is not correct.
                                     MessageBox.Show(string.Format(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_27"), Path.GetFileNameWithoutExtension(targetCSVFile)), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2062,7 +2062,7 @@ namespace RFID
                             bool isProtected = true;
                             // A row is rejected when it has fewer columns than its file version
                             // declares. Extra trailing columns are accepted and ignored.
-                            if (PairColumnsToFileVersion(excutingFile, rowData.Length))
+                            if (PairColumnsToFileVersion(importFileVersion, rowData.Length))
                             {
                                 errorList.Add(csvRow, MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_36"));
                             }
@@ -2118,7 +2118,7 @@ namespace RFID
                                     }
                                     else
                                     {
-                                        if (isSucceed)
+                                        if (hasMasterTagColumns)
                                         {
                                             // Master Tag
                                             strMasterTag = rowData[6].ToUpperInvariant();
@@ -2899,7 +2899,7 @@ namespace RFID
         {
             if (this.mainform.DgvTagList.CurrentCell.IsInEditMode)
             {
-                bool isGoody = true;
+                bool isValid = true;
 
                 switch (e.ColumnIndex)
                 {
@@ -2920,7 +2920,7 @@ namespace RFID
                             // 同じUIDは追加できません。
                             MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_1"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         // Allow UID being empty
@@ -2929,7 +2929,7 @@ namespace RFID
                             // Only Hexadecimal digits,error
                             MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_60"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         break;
@@ -2938,7 +2938,7 @@ namespace RFID
 
                         if (!DialogHelper.Instance.ValidatingField(e, ref EncodingText))
                         {
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         break;
@@ -2948,7 +2948,7 @@ namespace RFID
 
                 // The result is kept for EndEdit, which reuses it on close instead of validating
                 // again.
-                this.ValidateResult = Tuple.Create(true, isGoody);
+                this.ValidateResult = Tuple.Create(true, isValid);
             }
         }
 
