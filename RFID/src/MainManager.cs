@@ -355,8 +355,7 @@ namespace RFID
         private string GetCommunicationTypeBySelectedItem(string selectedItem)
         {
             string mode = string.Empty;
-            CommunicationType temtype = GetSelectedCommunicationType(selectedItem);
-            mode = GetCommunicationMode(temtype);
+            mode = GetCommunicationMode(GetSelectedCommunicationType(selectedItem));
 
             return mode;
         }
@@ -894,7 +893,6 @@ namespace RFID
         private List<ReaderInfoDC> Ini2ReaderList(Dictionary<string, string> profile)
         {
             List<ReaderInfoDC> rfidList = new List<ReaderInfoDC>();
-            ReaderInfoDC dc;
 
             foreach (KeyValuePair<string, string> item in profile)
             {
@@ -915,8 +913,7 @@ namespace RFID
                     {
                         name = name.Substring(0, 16);
                     }
-                    dc = new ReaderInfoDC(name, ip.ToString(), values[2], string.Empty);
-                    rfidList.Add(dc);
+                    rfidList.Add(new ReaderInfoDC(name, ip.ToString(), values[2], string.Empty));
                 }
             }
 
@@ -949,7 +946,6 @@ namespace RFID
         private Dictionary<string, string> ReaderList2Ini(object parament)
         {
             Dictionary<string, string> section = new Dictionary<string, string>();
-            string ipAdd = string.Empty;
             List<ReaderInfoDC> rfidList = new List<ReaderInfoDC>();
             List<TagDownloadReaderInfoDC> tagDownloadList = new List<TagDownloadReaderInfoDC>();
 
@@ -1425,8 +1421,7 @@ namespace RFID
         /// </summary>
         internal void AddTagInfo()
         {
-            TagInfoDC dc = new TagInfoDC();
-            DialogHelper.Instance.ProjectDC.TagInfoDCList.Add(dc);
+            DialogHelper.Instance.ProjectDC.TagInfoDCList.Add(new TagInfoDC());
             this.RefreshTagList();
 
             int rowIndex = DialogHelper.Instance.ProjectDC.TagInfoDCList.Count - 1;
@@ -2317,8 +2312,7 @@ namespace RFID
         /// <param name="errorType"></param>
         private void AddError2List(List<ImportErrorDC> errorList, string errorData, string errorType)
         {
-            var importError = new ImportErrorDC(errorData, errorType);
-            errorList.Add(importError);
+            errorList.Add(new ImportErrorDC(errorData, errorType));
         }
 
         /// <summary>
@@ -2676,7 +2670,7 @@ namespace RFID
 
             // LockMode
             // using index as the value
-            setting.LockModeSetting = (LockModeType)(byte)mainform.CmbLockMode.SelectedIndex;
+            setting.LockModeSetting = (LockModeType)mainform.CmbLockMode.SelectedIndex;
             setting.LockingSecond = mainform.ItiReadTimeLock.Value;
 
             // readingSetting
@@ -3171,16 +3165,14 @@ namespace RFID
         internal void SetDGVConnectsettingsParamater(int rowIndex = 0)
         {
             bool isShowParameter = false;
-            CommunicationType type = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode;
 
             // use the port 502 to determin the Parameter column whether show or hide
-            isShowParameter = this.IsShowParameter(type);
+            isShowParameter = this.IsShowParameter(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode);
 
             // if port502 is not one of the above three paraments Hide Parameter Column,check Port 503
             if (!isShowParameter)
             {
-                CommunicationType otherType = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode;
-                isShowParameter = this.IsShowParameter(otherType);
+                isShowParameter = this.IsShowParameter(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode);
             }
 
             if (isShowParameter && !this.mainform.ColParameter.Visible)
@@ -3274,7 +3266,7 @@ namespace RFID
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_HOLDING"));
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_TIME"));
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_DISABLE"));
-            mainform.CmbLockMode.SelectedIndex = (int)selectedIndex;
+            mainform.CmbLockMode.SelectedIndex = selectedIndex;
         }
     }
 }
