@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.Controls;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
-using CommonLibrary.Common.UserControls;
 using CommonLibrary.GlobalHelper.Configuration;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
