@@ -682,22 +682,22 @@ namespace RFID
                     result = "-";
                     break;
                 case CommunicationType.ModbusTCPServer:
-                    result = "502";
+                    result = CommunicationConstants.Port502;
                     break;
                 case CommunicationType.ModbusTCPServerMaintenance:
                     // One maintenance mode maps to two ports by row: row 1 is 503 and any other
                     // row is 504. Likewise, the maintenance server is 2101 on row 3 and 2102
                     // otherwise.
-                    result = rowIndex == 1 ? "503" : "504";
+                    result = rowIndex == 1 ? CommunicationConstants.Port503 : CommunicationConstants.Port504;
                     break;
                 case CommunicationType.MaintenanceServer:
-                    result = rowIndex == 3 ? "2101" : "2102";
+                    result = rowIndex == 3 ? CommunicationConstants.Port2101 : CommunicationConstants.Port2102;
                     break;
                 case CommunicationType.EtherNetIP:
-                    result = "2222/44818";
+                    result = CommunicationConstants.PortEtherNetIp;
                     break;
                 case CommunicationType.CCLinkSlave:
-                    result = "61450/61451";
+                    result = CommunicationConstants.PortCCLink;
                     break;
                 default:
                     break;
@@ -873,12 +873,12 @@ namespace RFID
                 }
                 else
                 {
-                    result = new ReaderInfoDC(string.Empty, string.Empty, "2101", string.Empty);
+                    result = new ReaderInfoDC(string.Empty, string.Empty, CommunicationConstants.Port2101, string.Empty);
                 }
             }
             else
             {
-                result = new ReaderInfoDC(string.Empty, string.Empty, "2101", string.Empty);
+                result = new ReaderInfoDC(string.Empty, string.Empty, CommunicationConstants.Port2101, string.Empty);
             }
 
             return result;
@@ -2553,7 +2553,7 @@ namespace RFID
                     }
 
                     // Change default gateway into uint
-                    if (this.mainform.ChkDefaultGateway.Checked && !string.IsNullOrEmpty(this.mainform.IpDefaultGateway.Value) && !string.Equals(this.mainform.IpDefaultGateway.Value, "0.0.0.0"))
+                    if (this.mainform.ChkDefaultGateway.Checked && !string.IsNullOrEmpty(this.mainform.IpDefaultGateway.Value) && !string.Equals(this.mainform.IpDefaultGateway.Value, CommunicationConstants.DefaultGateway))
                     {
                         uint uint_gateway = 0;
                         uint_gateway = GlobalFunction.IpArray2Uint(this.mainform.IpDefaultGateway.Text.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
@@ -2962,7 +2962,7 @@ namespace RFID
             {
                 if (!isChecked)
                 {
-                    this.mainform.IpSubNetMask.Value = "255.255.255.0";
+                    this.mainform.IpSubNetMask.Value = CommunicationConstants.SubnetMask;
                 }
 
                 this.mainform.IpSubNetMask.Enabled = isChecked;
@@ -2971,7 +2971,7 @@ namespace RFID
             {
                 if (!isChecked)
                 {
-                    this.mainform.IpDefaultGateway.Value = "0.0.0.0";
+                    this.mainform.IpDefaultGateway.Value = CommunicationConstants.DefaultGateway;
                 }
 
                 this.mainform.IpDefaultGateway.Enabled = isChecked;
