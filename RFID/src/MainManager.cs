@@ -313,16 +313,16 @@ namespace RFID
             for (int i = 0; i < settings.Count; i++)
             {
                 mainform.DgvConnectSettings.Rows.Add();
-                mainform.DgvConnectSettings[0, i].Value = (i + 1).ToString();                
-                mainform.DgvConnectSettings[3, i].Value = GetPortNo(settings[i].CommunicationMode, i);
+                mainform.DgvConnectSettings[(int)ConnectionColumn.Number, i].Value = (i + 1).ToString();                
+                mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, i].Value = GetPortNo(settings[i].CommunicationMode, i);
                 // Only rows 0–2 get an access-control value. Later rows keep null, and
                 // SetConnectionSettingsColor treats null as disabled.
                 if(i <= 2)
                 {
-                    mainform.DgvConnectSettings[4, i].Value = settings[i].AccessControl;
+                    mainform.DgvConnectSettings[(int)ConnectionColumn.AccessControl, i].Value = settings[i].AccessControl;
                 }        
-                mainform.DgvConnectSettings[1, i].Value = GetCommunicationMode(settings[i].CommunicationMode);                
-                mainform.DgvConnectSettings[5, i].Value = settings[i].AccessControl ? settings[i].AccessIPAddress : string.Empty;
+                mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, i].Value = GetCommunicationMode(settings[i].CommunicationMode);                
+                mainform.DgvConnectSettings[(int)ConnectionColumn.AccessIpAddress, i].Value = settings[i].AccessControl ? settings[i].AccessIPAddress : string.Empty;
 
                 // cell color
                 SetCommunicationModeColor(i, DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[i].CommunicationMode != CommunicationType.Invalid);
@@ -369,7 +369,7 @@ namespace RFID
         {
             bool isRefresh = false;
             // modbus TCP
-            if ((rowIndex == 0 || rowIndex == 2 || rowIndex == 4) && colIndex == 1)
+            if ((rowIndex == 0 || rowIndex == 2 || rowIndex == 4) && colIndex == (int)ConnectionColumn.CommunicationMode)
             {
                 isRefresh = true;
             }
@@ -384,28 +384,28 @@ namespace RFID
         /// <param name="rowIndex"></param>
         internal void ConnectSettingsCellValueChanged(int columnIndex, int rowIndex)
         {
-            if (columnIndex == 1)
+            if (columnIndex == (int)ConnectionColumn.CommunicationMode)
             {
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode = this.GetSelectedCommunicationType((string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Value);
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode = this.GetSelectedCommunicationType((string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Value);
                 // The mode is stored as the enum found by matching the displayed text. This is why
                 // the texts must be in the current language when this runs.
                 this.ChangeCommunicationMode(rowIndex);
             }
-            else if (columnIndex == 4 && mainform.DgvConnectSettings[columnIndex, rowIndex].Value != null)
+            else if (columnIndex == (int)ConnectionColumn.AccessControl && mainform.DgvConnectSettings[columnIndex, rowIndex].Value != null)
             {
                 // A checkbox ticked in a read-only cell is turned back to false before it is
                 // stored. A disabled row therefore never gets access control.
-                if (mainform.DgvConnectSettings[4, rowIndex].ReadOnly)
+                if (mainform.DgvConnectSettings[(int)ConnectionColumn.AccessControl, rowIndex].ReadOnly)
                 {
-                    this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4].Value = false;
+                    this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl].Value = false;
                 }
 
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessControl = (bool)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4].Value;
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessControl = (bool)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl].Value;
                 this.SetConnectionSettingsColor(rowIndex, false);
             }
-            else if (columnIndex == 5)
+            else if (columnIndex == (int)ConnectionColumn.AccessIpAddress)
             {
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessIPAddress = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value == null ? string.Empty : (string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value;
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessIPAddress = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value == null ? string.Empty : (string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value;
             }
         }
 
@@ -417,7 +417,7 @@ namespace RFID
         private void SetConnectionSettingsColor(int rowIndex, bool checkCommunicationMode = true)
         {
             // Access Control color
-            DataGridViewCell accessControlCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4];
+            DataGridViewCell accessControlCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl];
             bool controlNull = accessControlCell.Value == null;
             bool isControl = !controlNull && (bool)accessControlCell.Value;
 
@@ -426,7 +426,7 @@ namespace RFID
             if (checkCommunicationMode)
             {
                 // 比较communication mode “無効” , 
-                bool isControlEnable = !controlNull && !this.ReadOnlyCommunicationMode.Contains(this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Value.ToString());
+                bool isControlEnable = !controlNull && !this.ReadOnlyCommunicationMode.Contains(this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Value.ToString());
                 accessControlCell.Style.BackColor = isControlEnable ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
                 accessControlCell.ReadOnly = !isControlEnable;
 
@@ -459,7 +459,7 @@ namespace RFID
         /// <param name="rowIndex"></param>
         private void SetParameterColor(int rowIndex)
         {
-            DataGridViewCell paramCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[2];
+            DataGridViewCell paramCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.Parameter];
             Color color = paramCell.Style.BackColor;
             if (rowIndex == 0)
             {
@@ -506,9 +506,9 @@ namespace RFID
         /// <param name="isCommunication"> 如果不是根据CommunicationMode情况改变CommunicationTypeColor,需要传递该参数  </param>
         private void SetCommunicationModeColor(int rowIndex, bool isCommunication)
         {
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Style.BackColor = isCommunication ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].ReadOnly = !isCommunication;
-            this.mainform.DgvConnectSettings[1, rowIndex].Value = isCommunication ? GetCommunicationMode(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode) : string.Empty;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Style.BackColor = isCommunication ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].ReadOnly = !isCommunication;
+            this.mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, rowIndex].Value = isCommunication ? GetCommunicationMode(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode) : string.Empty;
         }
 
         /// <summary>
@@ -519,12 +519,12 @@ namespace RFID
         private void SetAccessIpAddressColor(int rowIndex, bool isAccessControl)
         {
             // Access IP Column
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Style.BackColor = isAccessControl ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].ReadOnly = !isAccessControl;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Style.BackColor = isAccessControl ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].ReadOnly = !isAccessControl;
 
             if (!isAccessControl)
             {
-                this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value = string.Empty;
+                this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value = string.Empty;
             }
         }
 
@@ -542,7 +542,7 @@ namespace RFID
                 
                 // Port no
                 ConnectionSettingDC rfidSetting = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0];
-                this.mainform.DgvConnectSettings[3, 0].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 0].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
@@ -582,7 +582,7 @@ namespace RFID
             {
                 SetDGVConnectsettingsParamater(rowIndex);
                 ConnectionSettingDC rfidSetting = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2];
-                this.mainform.DgvConnectSettings[3, 2].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 2].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
@@ -597,7 +597,7 @@ namespace RFID
             }
             else if (rowIndex == 4)
             {
-                this.mainform.DgvConnectSettings[3, 4].Value = GetPortNo(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[4].CommunicationMode, rowIndex); 
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 4].Value = GetPortNo(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[4].CommunicationMode, rowIndex); 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
             }
@@ -622,7 +622,7 @@ namespace RFID
 
             if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ModbusTCPServer)
             {
-                this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
 
                 // Settings for all the cells of "Communication Mode" column
                 this.SetCommunicationModeColor((int)rowType, true);
@@ -641,7 +641,7 @@ namespace RFID
                     this.SetCommunicationModeColor(rowIndex, true);
 
                     // Not use TCP port cannot set paramater
-                    var cell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[2];
+                    var cell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.Parameter];
                     cell.Style.BackColor = Color.Gray;
                     cell.ReadOnly = true;
                 }
@@ -651,7 +651,7 @@ namespace RFID
                 // Outside Modbus TCP, row 1 has no mode. Its port shows empty and its mode cell is
                 // locked.
                 setting.CommunicationMode = CommunicationType.Invalid;
-                this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
                 // Settings for all the cells of "Communication Mode" column
                 this.SetCommunicationModeColor(rowIndex, false);
             }
@@ -1535,14 +1535,14 @@ namespace RFID
         internal void SetCellBackColor(DataGridViewCellPaintingEventArgs e)
         {
             bool isEnable = true;
-            if (e.ColumnIndex > 0)
+            if (e.ColumnIndex > (int)TagListColumn.Enable)
             {
                 // Unchecking column 0 greys out and locks every other cell in the row. The protect
                 // column (8) is also locked unless the master tag is None.
-                isEnable = (bool)mainform.DgvTagList.Rows[e.RowIndex].Cells[0].Value;
-                if (e.ColumnIndex == 8 & isEnable)
+                isEnable = (bool)mainform.DgvTagList.Rows[e.RowIndex].Cells[(int)TagListColumn.Enable].Value;
+                if (e.ColumnIndex == (int)TagListColumn.IsProtected & isEnable)
                 {
-                    isEnable = (MasterTagItem)mainform.DgvTagList.Rows[e.RowIndex].Cells[7].Value == MasterTagItem.None;
+                    isEnable = (MasterTagItem)mainform.DgvTagList.Rows[e.RowIndex].Cells[(int)TagListColumn.MasterTag].Value == MasterTagItem.None;
                 }
             }
 
@@ -1558,7 +1558,7 @@ namespace RFID
             // Anything but None forces the tag to be protected. Choosing None keeps the existing
             // protect value.
             bool isProtected = selectedIndex != 2;
-            if((MasterTagItem)mainform.DgvTagList.Rows[rowIndex].Cells[7].Value != GetMasterTag(selectedIndex))
+            if((MasterTagItem)mainform.DgvTagList.Rows[rowIndex].Cells[(int)TagListColumn.MasterTag].Value != GetMasterTag(selectedIndex))
             {
                 // The edit is committed before the DC changes and reopened afterwards, so the
                 // combo's pending value doesn't overwrite the new one.
@@ -1657,7 +1657,7 @@ namespace RFID
             List<ConnectionSettingDC> settings = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList;
             for (int i = 0; i < settings.Count; i++)
             {                
-                mainform.DgvConnectSettings[1, i].Value = GetCommunicationMode(settings[i].CommunicationMode);
+                mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, i].Value = GetCommunicationMode(settings[i].CommunicationMode);
             }
 
             mainform.DgvTagList.Refresh();
@@ -1668,7 +1668,7 @@ namespace RFID
         internal void ShowCommunicationMode(int columnIndex, int rowIndex)
         {
             //如果修改"Communication Mode"单元格，
-            if (columnIndex == 1 && (rowIndex == 0 || rowIndex == 2 || rowIndex == 4))
+            if (columnIndex == (int)ConnectionColumn.CommunicationMode && (rowIndex == 0 || rowIndex == 2 || rowIndex == 4))
             {
                 //单元格编辑
                 this.mainform.DgvConnectSettings.BeginEdit(false);
@@ -1676,7 +1676,7 @@ namespace RFID
             }
 
             //如果修改"Parameter"单元格
-            if (columnIndex == 2)
+            if (columnIndex == (int)ConnectionColumn.Parameter)
             {
                 if (rowIndex == 0)
                 {
@@ -1728,7 +1728,7 @@ namespace RFID
             var cell = mainform.DgvConnectSettings.CurrentCell;
             if (cell != null)
             {
-                if (cell.ColumnIndex == 1 && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
+                if (cell.ColumnIndex == (int)ConnectionColumn.CommunicationMode && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
                 {
                     // when Communication mode cell is editbale
                     mainform.ColCommunicationMode.ReadOnly = false;
@@ -1748,7 +1748,7 @@ namespace RFID
             var cell = mainform.DgvConnectSettings.CurrentCell;
 
             // only the editable rows of Communication mode column are filled
-            if (cell.ColumnIndex == 1 && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
+            if (cell.ColumnIndex == (int)ConnectionColumn.CommunicationMode && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
             {
                 // The items are refilled for each edit, so each row offers only its own choices.
                 // Row 2 offers TCP/UDP transmission only while row 0 is not using them.
@@ -1811,7 +1811,7 @@ namespace RFID
             {
                 // A missing UID only triggers a warning. The export still goes ahead, and those
                 // rows are skipped below.
-                if (dgvr.Cells[1].Value == null || String.IsNullOrEmpty(dgvr.Cells[1].Value.ToString()))
+                if (dgvr.Cells[(int)TagListColumn.UID].Value == null || String.IsNullOrEmpty(dgvr.Cells[(int)TagListColumn.UID].Value.ToString()))
                 {
                     MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_38"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
@@ -1852,20 +1852,20 @@ namespace RFID
                     foreach (DataGridViewRow dgvr in mainform.DgvTagList.Rows)
                     {
                         fileContent = string.Empty;
-                        if (dgvr.Cells[1].Value != null && !String.IsNullOrEmpty(dgvr.Cells[1].Value.ToString()))
+                        if (dgvr.Cells[(int)TagListColumn.UID].Value != null && !String.IsNullOrEmpty(dgvr.Cells[(int)TagListColumn.UID].Value.ToString()))
                         {
                             foreach (DataGridViewCell cell in dgvr.Cells)
                             {
                                 // Column 5 is left out so that the eight written fields line up
                                 // with the eight header names.
-                                if (cell.ColumnIndex != 5)// ignore Authority revise spec.13.2
+                                if (cell.ColumnIndex != (int)TagListColumn.AuthorityButton)// ignore Authority revise spec.13.2
                                 {
                                     cellValue = cell.Value != null ? cell.Value.ToString() : string.Empty;
-                                    if (cell.ColumnIndex == 2 || cell.ColumnIndex == 3)
+                                    if (cell.ColumnIndex == (int)TagListColumn.Field1 || cell.ColumnIndex == (int)TagListColumn.Field2)
                                     {
                                         fileContent += GlobalFunction.GetStringWithCharacter(cellValue, true);
                                     }
-                                    else if (cell.ColumnIndex == 7)
+                                    else if (cell.ColumnIndex == (int)TagListColumn.MasterTag)
                                     {// for each TagInfoDC.MasterTag to String;"ADD" "DELETE" or ""
                                         // The master tag is written as "ADD", "DELETE" or an empty
                                         // field. ConvertStringToMasterTagItem reads these same
@@ -2715,7 +2715,7 @@ namespace RFID
         private bool IsPaintGrayToAccessControl(int columnIndex, int rowIndex)
         {
             bool result = false;
-            if (columnIndex == 4)
+            if (columnIndex == (int)ConnectionColumn.AccessControl)
             {   // Access Control Cell 
                 if(rowIndex > 2 
                     || (rowIndex < 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPServer)
@@ -2737,9 +2737,9 @@ namespace RFID
         private bool IsPaintGrayToParameter(int columnIndex, int rowIndex)
         {
             bool result = false;
-            if ((columnIndex == 2 && rowIndex != 0 && rowIndex != 2)
-                || (columnIndex == 2 && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.UDPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.TCPEventTransmission)
-                || (columnIndex == 2 && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLinkSlave && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission))
+            if ((columnIndex == (int)ConnectionColumn.Parameter && rowIndex != 0 && rowIndex != 2)
+                || (columnIndex == (int)ConnectionColumn.Parameter && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.UDPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.TCPEventTransmission)
+                || (columnIndex == (int)ConnectionColumn.Parameter && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLinkSlave && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission))
             {
                 result = true;
             }
@@ -2806,7 +2806,7 @@ namespace RFID
         internal void OpenAuthority(int rowIndex, object value)
         {
             using Authority authority = (Authority)DialogHelper.Instance.ShowDialog(DialogType.Authority, new object[] { value }, null);
-            mainform.DgvTagList[4, rowIndex].Value = authority.SelectedAuthority;
+            mainform.DgvTagList[(int)TagListColumn.Authority, rowIndex].Value = authority.SelectedAuthority;
         }
 
         /// <summary>
@@ -2871,8 +2871,8 @@ namespace RFID
         {
             switch (e.ColumnIndex)
             {
-                case 2:
-                case 3:
+                case (int)TagListColumn.Field1:
+                case (int)TagListColumn.Field2:
                     if (this.EncodingText.Item1)
                     {
                         // When ValidatingField produced a converted text, it replaces what the
@@ -2896,7 +2896,7 @@ namespace RFID
 
                 switch (e.ColumnIndex)
                 {
-                    case 1:
+                    case (int)TagListColumn.UID:
 
                         // Same UID not allow
                         string uid = e.FormattedValue.ToString();
@@ -2926,8 +2926,8 @@ namespace RFID
                         }
 
                         break;
-                    case 2:
-                    case 3:
+                    case (int)TagListColumn.Field1:
+                    case (int)TagListColumn.Field2:
 
                         if (!DialogHelper.Instance.ValidatingField(e, ref EncodingText))
                         {
@@ -3107,7 +3107,7 @@ namespace RFID
         internal void SetTooltips(DataGridViewCellEventArgs e)
         {
             mainform.DgvConnectSettings.ShowCellToolTips = true;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == (int)ConnectionColumn.AccessControl)
             {
                 // The tooltip is hidden on the greyed access-control cells. That covers rows above
                 // 2, and rows 0–2 unless row 0 is Modbus TCP.
@@ -3192,7 +3192,7 @@ namespace RFID
             }
 
             // parament string changes
-            this.mainform.DgvConnectSettings[2, rowIndex].Value = MultiLanguage.MultiLanguage.Instance.GetText("RFID_PARAMETER_BTN");
+            this.mainform.DgvConnectSettings[(int)ConnectionColumn.Parameter, rowIndex].Value = MultiLanguage.MultiLanguage.Instance.GetText("RFID_PARAMETER_BTN");
         }
 
         private bool FocusOnParameterColumn()
@@ -3227,11 +3227,11 @@ namespace RFID
             {
                 // Focus goes to the parameter cell when that column is in use, otherwise to the
                 // port cell.
-                cell = FocusOnParameterColumn() ? dgv[2, 0] : dgv[3, 0];
+                cell = FocusOnParameterColumn() ? dgv[(int)ConnectionColumn.Parameter, 0] : dgv[(int)ConnectionColumn.PortNo, 0];
             }
             else
             {
-                cell = FocusOnParameterColumn() ? dgv[2, 2] : dgv[3, 2];
+                cell = FocusOnParameterColumn() ? dgv[(int)ConnectionColumn.Parameter, 2] : dgv[(int)ConnectionColumn.PortNo, 2];
             }
 
             return cell;
