@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.Controls;
 using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
-using CommonLibrary.Common.UserControls;
 using CommonLibrary.GlobalHelper.Configuration;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
@@ -314,16 +313,16 @@ namespace RFID
             for (int i = 0; i < settings.Count; i++)
             {
                 mainform.DgvConnectSettings.Rows.Add();
-                mainform.DgvConnectSettings[0, i].Value = (i + 1).ToString();                
-                mainform.DgvConnectSettings[3, i].Value = GetPortNo(settings[i].CommunicationMode, i);
+                mainform.DgvConnectSettings[(int)ConnectionColumn.Number, i].Value = (i + 1).ToString();                
+                mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, i].Value = GetPortNo(settings[i].CommunicationMode, i);
                 // Only rows 0–2 get an access-control value. Later rows keep null, and
                 // SetConnectionSettingsColor treats null as disabled.
                 if(i <= 2)
                 {
-                    mainform.DgvConnectSettings[4, i].Value = settings[i].AccessControl;
+                    mainform.DgvConnectSettings[(int)ConnectionColumn.AccessControl, i].Value = settings[i].AccessControl;
                 }        
-                mainform.DgvConnectSettings[1, i].Value = GetCommunicationMode(settings[i].CommunicationMode);                
-                mainform.DgvConnectSettings[5, i].Value = settings[i].AccessControl ? settings[i].AccessIPAddress : string.Empty;
+                mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, i].Value = GetCommunicationMode(settings[i].CommunicationMode);                
+                mainform.DgvConnectSettings[(int)ConnectionColumn.AccessIpAddress, i].Value = settings[i].AccessControl ? settings[i].AccessIPAddress : string.Empty;
 
                 // cell color
                 SetCommunicationModeColor(i, DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[i].CommunicationMode != CommunicationType.Invalid);
@@ -355,8 +354,7 @@ namespace RFID
         private string GetCommunicationTypeBySelectedItem(string selectedItem)
         {
             string mode = string.Empty;
-            CommunicationType temtype = GetSelectedCommunicationType(selectedItem);
-            mode = GetCommunicationMode(temtype);
+            mode = GetCommunicationMode(GetSelectedCommunicationType(selectedItem));
 
             return mode;
         }
@@ -371,7 +369,7 @@ namespace RFID
         {
             bool isRefresh = false;
             // modbus TCP
-            if ((rowIndex == 0 || rowIndex == 2 || rowIndex == 4) && colIndex == 1)
+            if ((rowIndex == 0 || rowIndex == 2 || rowIndex == 4) && colIndex == (int)ConnectionColumn.CommunicationMode)
             {
                 isRefresh = true;
             }
@@ -386,28 +384,28 @@ namespace RFID
         /// <param name="rowIndex"></param>
         internal void ConnectSettingsCellValueChanged(int columnIndex, int rowIndex)
         {
-            if (columnIndex == 1)
+            if (columnIndex == (int)ConnectionColumn.CommunicationMode)
             {
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode = this.GetSelectedCommunicationType((string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Value);
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode = this.GetSelectedCommunicationType((string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Value);
                 // The mode is stored as the enum found by matching the displayed text. This is why
                 // the texts must be in the current language when this runs.
                 this.ChangeCommunicationMode(rowIndex);
             }
-            else if (columnIndex == 4 && mainform.DgvConnectSettings[columnIndex, rowIndex].Value != null)
+            else if (columnIndex == (int)ConnectionColumn.AccessControl && mainform.DgvConnectSettings[columnIndex, rowIndex].Value != null)
             {
                 // A checkbox ticked in a read-only cell is turned back to false before it is
                 // stored. A disabled row therefore never gets access control.
-                if (mainform.DgvConnectSettings[4, rowIndex].ReadOnly)
+                if (mainform.DgvConnectSettings[(int)ConnectionColumn.AccessControl, rowIndex].ReadOnly)
                 {
-                    this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4].Value = false;
+                    this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl].Value = false;
                 }
 
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessControl = (bool)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4].Value;
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessControl = (bool)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl].Value;
                 this.SetConnectionSettingsColor(rowIndex, false);
             }
-            else if (columnIndex == 5)
+            else if (columnIndex == (int)ConnectionColumn.AccessIpAddress)
             {
-                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessIPAddress = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value == null ? string.Empty : (string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value;
+                DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].AccessIPAddress = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value == null ? string.Empty : (string)this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value;
             }
         }
 
@@ -419,7 +417,7 @@ namespace RFID
         private void SetConnectionSettingsColor(int rowIndex, bool checkCommunicationMode = true)
         {
             // Access Control color
-            DataGridViewCell accessControlCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[4];
+            DataGridViewCell accessControlCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessControl];
             bool controlNull = accessControlCell.Value == null;
             bool isControl = !controlNull && (bool)accessControlCell.Value;
 
@@ -428,7 +426,7 @@ namespace RFID
             if (checkCommunicationMode)
             {
                 // 比较communication mode “無効” , 
-                bool isControlEnable = !controlNull && !this.ReadOnlyCommunicationMode.Contains(this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Value.ToString());
+                bool isControlEnable = !controlNull && !this.ReadOnlyCommunicationMode.Contains(this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Value.ToString());
                 accessControlCell.Style.BackColor = isControlEnable ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
                 accessControlCell.ReadOnly = !isControlEnable;
 
@@ -461,7 +459,7 @@ namespace RFID
         /// <param name="rowIndex"></param>
         private void SetParameterColor(int rowIndex)
         {
-            DataGridViewCell paramCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[2];
+            DataGridViewCell paramCell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.Parameter];
             Color color = paramCell.Style.BackColor;
             if (rowIndex == 0)
             {
@@ -508,9 +506,9 @@ namespace RFID
         /// <param name="isCommunication"> 如果不是根据CommunicationMode情况改变CommunicationTypeColor,需要传递该参数  </param>
         private void SetCommunicationModeColor(int rowIndex, bool isCommunication)
         {
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].Style.BackColor = isCommunication ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[1].ReadOnly = !isCommunication;
-            this.mainform.DgvConnectSettings[1, rowIndex].Value = isCommunication ? GetCommunicationMode(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode) : string.Empty;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].Style.BackColor = isCommunication ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.CommunicationMode].ReadOnly = !isCommunication;
+            this.mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, rowIndex].Value = isCommunication ? GetCommunicationMode(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[rowIndex].CommunicationMode) : string.Empty;
         }
 
         /// <summary>
@@ -521,12 +519,12 @@ namespace RFID
         private void SetAccessIpAddressColor(int rowIndex, bool isAccessControl)
         {
             // Access IP Column
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Style.BackColor = isAccessControl ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
-            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].ReadOnly = !isAccessControl;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Style.BackColor = isAccessControl ? System.Drawing.SystemColors.Window : System.Drawing.Color.Gray;
+            this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].ReadOnly = !isAccessControl;
 
             if (!isAccessControl)
             {
-                this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[5].Value = string.Empty;
+                this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.AccessIpAddress].Value = string.Empty;
             }
         }
 
@@ -544,7 +542,7 @@ namespace RFID
                 
                 // Port no
                 ConnectionSettingDC rfidSetting = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0];
-                this.mainform.DgvConnectSettings[3, 0].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 0].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
@@ -584,7 +582,7 @@ namespace RFID
             {
                 SetDGVConnectsettingsParamater(rowIndex);
                 ConnectionSettingDC rfidSetting = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2];
-                this.mainform.DgvConnectSettings[3, 2].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 2].Value = GetPortNo(rfidSetting.CommunicationMode, rowIndex);
 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
@@ -599,7 +597,7 @@ namespace RFID
             }
             else if (rowIndex == 4)
             {
-                this.mainform.DgvConnectSettings[3, 4].Value = GetPortNo(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[4].CommunicationMode, rowIndex); 
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, 4].Value = GetPortNo(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[4].CommunicationMode, rowIndex); 
                 // Cell Color
                 this.SetConnectionSettingsColor(rowIndex);
             }
@@ -624,7 +622,7 @@ namespace RFID
 
             if (DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode == CommunicationType.ModbusTCPServer)
             {
-                this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
 
                 // Settings for all the cells of "Communication Mode" column
                 this.SetCommunicationModeColor((int)rowType, true);
@@ -643,7 +641,7 @@ namespace RFID
                     this.SetCommunicationModeColor(rowIndex, true);
 
                     // Not use TCP port cannot set paramater
-                    var cell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[2];
+                    var cell = this.mainform.DgvConnectSettings.Rows[rowIndex].Cells[(int)ConnectionColumn.Parameter];
                     cell.Style.BackColor = Color.Gray;
                     cell.ReadOnly = true;
                 }
@@ -653,7 +651,7 @@ namespace RFID
                 // Outside Modbus TCP, row 1 has no mode. Its port shows empty and its mode cell is
                 // locked.
                 setting.CommunicationMode = CommunicationType.Invalid;
-                this.mainform.DgvConnectSettings[3, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
+                this.mainform.DgvConnectSettings[(int)ConnectionColumn.PortNo, (int)rowType].Value = this.GetPortNo(setting.CommunicationMode, (int)rowType);
                 // Settings for all the cells of "Communication Mode" column
                 this.SetCommunicationModeColor(rowIndex, false);
             }
@@ -684,22 +682,22 @@ namespace RFID
                     result = "-";
                     break;
                 case CommunicationType.ModbusTCPServer:
-                    result = "502";
+                    result = CommunicationConstants.Port502;
                     break;
                 case CommunicationType.ModbusTCPServerMaintenance:
                     // One maintenance mode maps to two ports by row: row 1 is 503 and any other
                     // row is 504. Likewise, the maintenance server is 2101 on row 3 and 2102
                     // otherwise.
-                    result = rowIndex == 1 ? "503" : "504";
+                    result = rowIndex == 1 ? CommunicationConstants.Port503 : CommunicationConstants.Port504;
                     break;
                 case CommunicationType.MaintenanceServer:
-                    result = rowIndex == 3 ? "2101" : "2102";
+                    result = rowIndex == 3 ? CommunicationConstants.Port2101 : CommunicationConstants.Port2102;
                     break;
                 case CommunicationType.EtherNetIP:
-                    result = "2222/44818";
+                    result = CommunicationConstants.PortEtherNetIp;
                     break;
                 case CommunicationType.CCLinkSlave:
-                    result = "61450/61451";
+                    result = CommunicationConstants.PortCCLink;
                     break;
                 default:
                     break;
@@ -875,12 +873,12 @@ namespace RFID
                 }
                 else
                 {
-                    result = new ReaderInfoDC(string.Empty, string.Empty, "2101", string.Empty);
+                    result = new ReaderInfoDC(string.Empty, string.Empty, CommunicationConstants.Port2101, string.Empty);
                 }
             }
             else
             {
-                result = new ReaderInfoDC(string.Empty, string.Empty, "2101", string.Empty);
+                result = new ReaderInfoDC(string.Empty, string.Empty, CommunicationConstants.Port2101, string.Empty);
             }
 
             return result;
@@ -894,7 +892,6 @@ namespace RFID
         private List<ReaderInfoDC> Ini2ReaderList(Dictionary<string, string> profile)
         {
             List<ReaderInfoDC> rfidList = new List<ReaderInfoDC>();
-            ReaderInfoDC dc;
 
             foreach (KeyValuePair<string, string> item in profile)
             {
@@ -915,8 +912,7 @@ namespace RFID
                     {
                         name = name.Substring(0, 16);
                     }
-                    dc = new ReaderInfoDC(name, ip.ToString(), values[2], string.Empty);
-                    rfidList.Add(dc);
+                    rfidList.Add(new ReaderInfoDC(name, ip.ToString(), values[2], string.Empty));
                 }
             }
 
@@ -949,9 +945,8 @@ namespace RFID
         private Dictionary<string, string> ReaderList2Ini(object parament)
         {
             Dictionary<string, string> section = new Dictionary<string, string>();
-            string ipAdd = string.Empty;
             List<ReaderInfoDC> rfidList = new List<ReaderInfoDC>();
-            List<TagDownloadReaderInfoDC> tagInfoList = new List<TagDownloadReaderInfoDC>();
+            List<TagDownloadReaderInfoDC> tagDownloadList = new List<TagDownloadReaderInfoDC>();
 
             if (parament is List<ReaderInfoDC>)
             {
@@ -965,10 +960,10 @@ namespace RFID
             }
             else if (parament is List<TagDownloadReaderInfoDC>)
             {
-                tagInfoList = (List<TagDownloadReaderInfoDC>)parament;
-                for (int i = 1; i < tagInfoList.Count + 1; i++)
+                tagDownloadList = (List<TagDownloadReaderInfoDC>)parament;
+                for (int i = 1; i < tagDownloadList.Count + 1; i++)
                 {
-                    this.AddNameIpAddressList(section, tagInfoList[i - 1], i);
+                    this.AddNameIpAddressList(section, tagDownloadList[i - 1], i);
                 }
             }
 
@@ -1267,11 +1262,11 @@ namespace RFID
         {
             if (!string.IsNullOrEmpty(GlobalVariable.TemporaryWorkingFolder))
             {
-                DirectoryInfo dic = new DirectoryInfo(GlobalVariable.TemporaryWorkingFolder);
-                if (Directory.Exists(dic.FullName))
+                DirectoryInfo folder = new DirectoryInfo(GlobalVariable.TemporaryWorkingFolder);
+                if (Directory.Exists(folder.FullName))
                 {
                     // The temporary working folder is deleted recursively, with all its contents.
-                    Directory.Delete(dic.FullName, true);
+                    Directory.Delete(folder.FullName, true);
                 }
             }
 
@@ -1425,8 +1420,7 @@ namespace RFID
         /// </summary>
         internal void AddTagInfo()
         {
-            TagInfoDC dc = new TagInfoDC();
-            DialogHelper.Instance.ProjectDC.TagInfoDCList.Add(dc);
+            DialogHelper.Instance.ProjectDC.TagInfoDCList.Add(new TagInfoDC());
             this.RefreshTagList();
 
             int rowIndex = DialogHelper.Instance.ProjectDC.TagInfoDCList.Count - 1;
@@ -1541,14 +1535,14 @@ namespace RFID
         internal void SetCellBackColor(DataGridViewCellPaintingEventArgs e)
         {
             bool isEnable = true;
-            if (e.ColumnIndex > 0)
+            if (e.ColumnIndex > (int)TagListColumn.Enable)
             {
                 // Unchecking column 0 greys out and locks every other cell in the row. The protect
                 // column (8) is also locked unless the master tag is None.
-                isEnable = (bool)mainform.DgvTagList.Rows[e.RowIndex].Cells[0].Value;
-                if (e.ColumnIndex == 8 & isEnable)
+                isEnable = (bool)mainform.DgvTagList.Rows[e.RowIndex].Cells[(int)TagListColumn.Enable].Value;
+                if (e.ColumnIndex == (int)TagListColumn.IsProtected & isEnable)
                 {
-                    isEnable = (MasterTagItem)mainform.DgvTagList.Rows[e.RowIndex].Cells[7].Value == MasterTagItem.None;
+                    isEnable = (MasterTagItem)mainform.DgvTagList.Rows[e.RowIndex].Cells[(int)TagListColumn.MasterTag].Value == MasterTagItem.None;
                 }
             }
 
@@ -1564,7 +1558,7 @@ namespace RFID
             // Anything but None forces the tag to be protected. Choosing None keeps the existing
             // protect value.
             bool isProtected = selectedIndex != 2;
-            if((MasterTagItem)mainform.DgvTagList.Rows[rowIndex].Cells[7].Value != GetMasterTag(selectedIndex))
+            if((MasterTagItem)mainform.DgvTagList.Rows[rowIndex].Cells[(int)TagListColumn.MasterTag].Value != GetMasterTag(selectedIndex))
             {
                 // The edit is committed before the DC changes and reopened afterwards, so the
                 // combo's pending value doesn't overwrite the new one.
@@ -1663,7 +1657,7 @@ namespace RFID
             List<ConnectionSettingDC> settings = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList;
             for (int i = 0; i < settings.Count; i++)
             {                
-                mainform.DgvConnectSettings[1, i].Value = GetCommunicationMode(settings[i].CommunicationMode);
+                mainform.DgvConnectSettings[(int)ConnectionColumn.CommunicationMode, i].Value = GetCommunicationMode(settings[i].CommunicationMode);
             }
 
             mainform.DgvTagList.Refresh();
@@ -1674,7 +1668,7 @@ namespace RFID
         internal void ShowCommunicationMode(int columnIndex, int rowIndex)
         {
             //如果修改"Communication Mode"单元格，
-            if (columnIndex == 1 && (rowIndex == 0 || rowIndex == 2 || rowIndex == 4))
+            if (columnIndex == (int)ConnectionColumn.CommunicationMode && (rowIndex == 0 || rowIndex == 2 || rowIndex == 4))
             {
                 //单元格编辑
                 this.mainform.DgvConnectSettings.BeginEdit(false);
@@ -1682,7 +1676,7 @@ namespace RFID
             }
 
             //如果修改"Parameter"单元格
-            if (columnIndex == 2)
+            if (columnIndex == (int)ConnectionColumn.Parameter)
             {
                 if (rowIndex == 0)
                 {
@@ -1734,7 +1728,7 @@ namespace RFID
             var cell = mainform.DgvConnectSettings.CurrentCell;
             if (cell != null)
             {
-                if (cell.ColumnIndex == 1 && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
+                if (cell.ColumnIndex == (int)ConnectionColumn.CommunicationMode && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
                 {
                     // when Communication mode cell is editbale
                     mainform.ColCommunicationMode.ReadOnly = false;
@@ -1754,7 +1748,7 @@ namespace RFID
             var cell = mainform.DgvConnectSettings.CurrentCell;
 
             // only the editable rows of Communication mode column are filled
-            if (cell.ColumnIndex == 1 && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
+            if (cell.ColumnIndex == (int)ConnectionColumn.CommunicationMode && (0 == cell.RowIndex || 4 == cell.RowIndex || 2 == cell.RowIndex))
             {
                 // The items are refilled for each edit, so each row offers only its own choices.
                 // Row 2 offers TCP/UDP transmission only while row 0 is not using them.
@@ -1817,7 +1811,7 @@ namespace RFID
             {
                 // A missing UID only triggers a warning. The export still goes ahead, and those
                 // rows are skipped below.
-                if (dgvr.Cells[1].Value == null || String.IsNullOrEmpty(dgvr.Cells[1].Value.ToString()))
+                if (dgvr.Cells[(int)TagListColumn.UID].Value == null || String.IsNullOrEmpty(dgvr.Cells[(int)TagListColumn.UID].Value.ToString()))
                 {
                     MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_38"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
@@ -1858,20 +1852,20 @@ namespace RFID
                     foreach (DataGridViewRow dgvr in mainform.DgvTagList.Rows)
                     {
                         fileContent = string.Empty;
-                        if (dgvr.Cells[1].Value != null && !String.IsNullOrEmpty(dgvr.Cells[1].Value.ToString()))
+                        if (dgvr.Cells[(int)TagListColumn.UID].Value != null && !String.IsNullOrEmpty(dgvr.Cells[(int)TagListColumn.UID].Value.ToString()))
                         {
                             foreach (DataGridViewCell cell in dgvr.Cells)
                             {
                                 // Column 5 is left out so that the eight written fields line up
                                 // with the eight header names.
-                                if (cell.ColumnIndex != 5)// ignore Authority revise spec.13.2
+                                if (cell.ColumnIndex != (int)TagListColumn.AuthorityButton)// ignore Authority revise spec.13.2
                                 {
                                     cellValue = cell.Value != null ? cell.Value.ToString() : string.Empty;
-                                    if (cell.ColumnIndex == 2 || cell.ColumnIndex == 3)
+                                    if (cell.ColumnIndex == (int)TagListColumn.Field1 || cell.ColumnIndex == (int)TagListColumn.Field2)
                                     {
                                         fileContent += GlobalFunction.GetStringWithCharacter(cellValue, true);
                                     }
-                                    else if (cell.ColumnIndex == 7)
+                                    else if (cell.ColumnIndex == (int)TagListColumn.MasterTag)
                                     {// for each TagInfoDC.MasterTag to String;"ADD" "DELETE" or ""
                                         // The master tag is written as "ADD", "DELETE" or an empty
                                         // field. ConvertStringToMasterTagItem reads these same
@@ -1945,7 +1939,7 @@ namespace RFID
                 {
                     string targetCSVFile = dialog.FileName;
                     string delimiter = GlobalFunction.GetDelimiter(Path.GetExtension(targetCSVFile));
-                    bool isSucceed = false;
+                    bool hasMasterTagColumns = false;
                     List<ImportErrorDC> importError = new List<ImportErrorDC>();
                     // <Row Index, Error Data Type>
                     Dictionary<int /*csvRow*/, string> errorList = new Dictionary<int, string>();
@@ -1960,10 +1954,10 @@ namespace RFID
                         int csvRow = -1;
                         string[] rowData;
 
-                        double excutingFileVersion = 0;
-                        double existingFileVersion = 0;
-                        bool hasReaded = true;
-                        string excutingFile = string.Empty;
+                        double importVersionNumber = 0;
+                        double supportedVersionNumber = 0;
+                        bool isVersionSupported = true;
+                        string importFileVersion = string.Empty;
                         while (!parser.EndOfData)
                         {
                             // The 500-row cap includes rows already in the grid. Once it is
@@ -1981,44 +1975,44 @@ namespace RFID
                                 rowData = parser.ReadFields();
                                 // The first field must begin with "FileVersion=". A shorter field
                                 // throws here and ends the whole import in the outer catch.
-                                excutingFile = rowData[0].Substring("FileVersion=".Length);
+                                importFileVersion = rowData[0].Substring("FileVersion=".Length);
 
                                 // make sure csv file been writed as 1.0.0,1.0.1...
-                                string csvFileVersion = string.Empty;
+                                string supportedFileVersion = string.Empty;
                                 // 5.1 the version of csvfile should less or equal than .kwrf version
                                 if (CSVConstants.RelationFileVersionSoftVersion.ContainsKey(GlobalVariable.SoftwareVersion))
                                 {
-                                    csvFileVersion = CSVConstants.RelationFileVersionSoftVersion[GlobalVariable.SoftwareVersion];
+                                    supportedFileVersion = CSVConstants.RelationFileVersionSoftVersion[GlobalVariable.SoftwareVersion];
                                     // Import proceeds only if both the file's version and the
                                     // version mapped to this software version parse as numbers.
                                     // The file's version must also be less than or equal to the
                                     // mapped one. A software version missing from the map rejects
                                     // every file.
-                                    hasReaded = double.TryParse(excutingFile, out excutingFileVersion);
+                                    isVersionSupported = double.TryParse(importFileVersion, out importVersionNumber);
                                 }
                                 else
                                 {
-                                    hasReaded = false;
+                                    isVersionSupported = false;
                                 }
 
-                                if (hasReaded)
+                                if (isVersionSupported)
                                 {
-                                    hasReaded = double.TryParse(csvFileVersion, out existingFileVersion);
+                                    isVersionSupported = double.TryParse(supportedFileVersion, out supportedVersionNumber);
                                 }
 
-                                if (hasReaded)
+                                if (isVersionSupported)
                                 {
                                     // csv file should less or equles config file version
-                                    hasReaded = excutingFileVersion <= existingFileVersion;
+                                    isVersionSupported = importVersionNumber <= supportedVersionNumber;
 
                                     // The master tag and protect columns (indexes 6 and 7) are
                                     // read only when the file version has at least 8 columns. Rows
                                     // from older layouts import with MasterTag None and
                                     // IsProtected true.
-                                    isSucceed = CSVConstants.FileVersionToColumns[excutingFile] >= 8;
+                                    hasMasterTagColumns = CSVConstants.FileVersionToColumns[importFileVersion] >= 8;
                                 }
 
-                                if (!hasReaded)
+                                if (!isVersionSupported)
                                 {
                                     // The file version is not correct.
                                     MessageBox.Show(string.Format(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_27"), Path.GetFileNameWithoutExtension(targetCSVFile)), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2062,7 +2056,7 @@ namespace RFID
                             bool isProtected = true;
                             // A row is rejected when it has fewer columns than its file version
                             // declares. Extra trailing columns are accepted and ignored.
-                            if (PairColumnsToFileVersion(excutingFile, rowData.Length))
+                            if (PairColumnsToFileVersion(importFileVersion, rowData.Length))
                             {
                                 errorList.Add(csvRow, MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_36"));
                             }
@@ -2118,7 +2112,7 @@ namespace RFID
                                     }
                                     else
                                     {
-                                        if (isSucceed)
+                                        if (hasMasterTagColumns)
                                         {
                                             // Master Tag
                                             strMasterTag = rowData[6].ToUpperInvariant();
@@ -2317,8 +2311,7 @@ namespace RFID
         /// <param name="errorType"></param>
         private void AddError2List(List<ImportErrorDC> errorList, string errorData, string errorType)
         {
-            var importError = new ImportErrorDC(errorData, errorType);
-            errorList.Add(importError);
+            errorList.Add(new ImportErrorDC(errorData, errorType));
         }
 
         /// <summary>
@@ -2560,7 +2553,7 @@ namespace RFID
                     }
 
                     // Change default gateway into uint
-                    if (this.mainform.ChkDefaultGateway.Checked && !string.IsNullOrEmpty(this.mainform.IpDefaultGateway.Value) && !string.Equals(this.mainform.IpDefaultGateway.Value, "0.0.0.0"))
+                    if (this.mainform.ChkDefaultGateway.Checked && !string.IsNullOrEmpty(this.mainform.IpDefaultGateway.Value) && !string.Equals(this.mainform.IpDefaultGateway.Value, CommunicationConstants.DefaultGateway))
                     {
                         uint uint_gateway = 0;
                         uint_gateway = GlobalFunction.IpArray2Uint(this.mainform.IpDefaultGateway.Text.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries));
@@ -2676,7 +2669,7 @@ namespace RFID
 
             // LockMode
             // using index as the value
-            setting.LockModeSetting = (LockModeType)(byte)mainform.CmbLockMode.SelectedIndex;
+            setting.LockModeSetting = (LockModeType)mainform.CmbLockMode.SelectedIndex;
             setting.LockingSecond = mainform.ItiReadTimeLock.Value;
 
             // readingSetting
@@ -2722,7 +2715,7 @@ namespace RFID
         private bool IsPaintGrayToAccessControl(int columnIndex, int rowIndex)
         {
             bool result = false;
-            if (columnIndex == 4)
+            if (columnIndex == (int)ConnectionColumn.AccessControl)
             {   // Access Control Cell 
                 if(rowIndex > 2 
                     || (rowIndex < 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.ModbusTCPServer)
@@ -2744,9 +2737,9 @@ namespace RFID
         private bool IsPaintGrayToParameter(int columnIndex, int rowIndex)
         {
             bool result = false;
-            if ((columnIndex == 2 && rowIndex != 0 && rowIndex != 2)
-                || (columnIndex == 2 && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.UDPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.TCPEventTransmission)
-                || (columnIndex == 2 && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLinkSlave && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission))
+            if ((columnIndex == (int)ConnectionColumn.Parameter && rowIndex != 0 && rowIndex != 2)
+                || (columnIndex == (int)ConnectionColumn.Parameter && rowIndex == 2 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.UDPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode != CommunicationType.TCPEventTransmission)
+                || (columnIndex == (int)ConnectionColumn.Parameter && rowIndex == 0 && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.CCLinkSlave && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.TCPEventTransmission && DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode != CommunicationType.UDPEventTransmission))
             {
                 result = true;
             }
@@ -2813,7 +2806,7 @@ namespace RFID
         internal void OpenAuthority(int rowIndex, object value)
         {
             using Authority authority = (Authority)DialogHelper.Instance.ShowDialog(DialogType.Authority, new object[] { value }, null);
-            mainform.DgvTagList[4, rowIndex].Value = authority.SelectedAuthority;
+            mainform.DgvTagList[(int)TagListColumn.Authority, rowIndex].Value = authority.SelectedAuthority;
         }
 
         /// <summary>
@@ -2878,8 +2871,8 @@ namespace RFID
         {
             switch (e.ColumnIndex)
             {
-                case 2:
-                case 3:
+                case (int)TagListColumn.Field1:
+                case (int)TagListColumn.Field2:
                     if (this.EncodingText.Item1)
                     {
                         // When ValidatingField produced a converted text, it replaces what the
@@ -2899,11 +2892,11 @@ namespace RFID
         {
             if (this.mainform.DgvTagList.CurrentCell.IsInEditMode)
             {
-                bool isGoody = true;
+                bool isValid = true;
 
                 switch (e.ColumnIndex)
                 {
-                    case 1:
+                    case (int)TagListColumn.UID:
 
                         // Same UID not allow
                         string uid = e.FormattedValue.ToString();
@@ -2920,7 +2913,7 @@ namespace RFID
                             // 同じUIDは追加できません。
                             MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_1"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         // Allow UID being empty
@@ -2929,16 +2922,16 @@ namespace RFID
                             // Only Hexadecimal digits,error
                             MessageBox.Show(MultiLanguage.MultiLanguage.Instance.GetText("MESSAGE_60"), MultiLanguage.MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         break;
-                    case 2:
-                    case 3:
+                    case (int)TagListColumn.Field1:
+                    case (int)TagListColumn.Field2:
 
                         if (!DialogHelper.Instance.ValidatingField(e, ref EncodingText))
                         {
-                            isGoody = false;
+                            isValid = false;
                         }
 
                         break;
@@ -2948,7 +2941,7 @@ namespace RFID
 
                 // The result is kept for EndEdit, which reuses it on close instead of validating
                 // again.
-                this.ValidateResult = Tuple.Create(true, isGoody);
+                this.ValidateResult = Tuple.Create(true, isValid);
             }
         }
 
@@ -2969,7 +2962,7 @@ namespace RFID
             {
                 if (!isChecked)
                 {
-                    this.mainform.IpSubNetMask.Value = "255.255.255.0";
+                    this.mainform.IpSubNetMask.Value = CommunicationConstants.SubnetMask;
                 }
 
                 this.mainform.IpSubNetMask.Enabled = isChecked;
@@ -2978,7 +2971,7 @@ namespace RFID
             {
                 if (!isChecked)
                 {
-                    this.mainform.IpDefaultGateway.Value = "0.0.0.0";
+                    this.mainform.IpDefaultGateway.Value = CommunicationConstants.DefaultGateway;
                 }
 
                 this.mainform.IpDefaultGateway.Enabled = isChecked;
@@ -3114,7 +3107,7 @@ namespace RFID
         internal void SetTooltips(DataGridViewCellEventArgs e)
         {
             mainform.DgvConnectSettings.ShowCellToolTips = true;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == (int)ConnectionColumn.AccessControl)
             {
                 // The tooltip is hidden on the greyed access-control cells. That covers rows above
                 // 2, and rows 0–2 unless row 0 is Modbus TCP.
@@ -3171,16 +3164,14 @@ namespace RFID
         internal void SetDGVConnectsettingsParamater(int rowIndex = 0)
         {
             bool isShowParameter = false;
-            CommunicationType type = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode;
 
             // use the port 502 to determin the Parameter column whether show or hide
-            isShowParameter = this.IsShowParameter(type);
+            isShowParameter = this.IsShowParameter(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[0].CommunicationMode);
 
             // if port502 is not one of the above three paraments Hide Parameter Column,check Port 503
             if (!isShowParameter)
             {
-                CommunicationType otherType = DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode;
-                isShowParameter = this.IsShowParameter(otherType);
+                isShowParameter = this.IsShowParameter(DialogHelper.Instance.ProjectDC.ReaderSettingDC.ConnectionSettingDCList[2].CommunicationMode);
             }
 
             if (isShowParameter && !this.mainform.ColParameter.Visible)
@@ -3201,7 +3192,7 @@ namespace RFID
             }
 
             // parament string changes
-            this.mainform.DgvConnectSettings[2, rowIndex].Value = MultiLanguage.MultiLanguage.Instance.GetText("RFID_PARAMETER_BTN");
+            this.mainform.DgvConnectSettings[(int)ConnectionColumn.Parameter, rowIndex].Value = MultiLanguage.MultiLanguage.Instance.GetText("RFID_PARAMETER_BTN");
         }
 
         private bool FocusOnParameterColumn()
@@ -3236,11 +3227,11 @@ namespace RFID
             {
                 // Focus goes to the parameter cell when that column is in use, otherwise to the
                 // port cell.
-                cell = FocusOnParameterColumn() ? dgv[2, 0] : dgv[3, 0];
+                cell = FocusOnParameterColumn() ? dgv[(int)ConnectionColumn.Parameter, 0] : dgv[(int)ConnectionColumn.PortNo, 0];
             }
             else
             {
-                cell = FocusOnParameterColumn() ? dgv[2, 2] : dgv[3, 2];
+                cell = FocusOnParameterColumn() ? dgv[(int)ConnectionColumn.Parameter, 2] : dgv[(int)ConnectionColumn.PortNo, 2];
             }
 
             return cell;
@@ -3274,7 +3265,7 @@ namespace RFID
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_HOLDING"));
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_TIME"));
             mainform.CmbLockMode.Items.Add(MultiLanguage.MultiLanguage.Instance.GetText("RFID_LOCK_MODE_DISABLE"));
-            mainform.CmbLockMode.SelectedIndex = (int)selectedIndex;
+            mainform.CmbLockMode.SelectedIndex = selectedIndex;
         }
     }
 }
