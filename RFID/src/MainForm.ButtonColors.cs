@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO.Ports;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using System.Windows.Forms;
@@ -23,17 +22,11 @@ namespace RFID
                     if (office2007Renderer.ColorTable.ButtonItemColors[i].Name == "OrangeWithBackground")
                     {
                         office2007ButtonItemColorTable.Default = office2007Renderer.ColorTable.ButtonItemColors[i].Default;
-                        Office2007ButtonItemColor @default = office2007ButtonItemColorTable.Default;
-                        Color text = Color.Black;
-                        @default.Text = text;
+                        office2007ButtonItemColorTable.Default.Text = Color.Black;
                         office2007ButtonItemColorTable.MouseOver = office2007Renderer.ColorTable.ButtonItemColors[i].MouseOver;
-                        Office2007ButtonItemColor mouseOver = office2007ButtonItemColorTable.MouseOver;
-                        Color text2 = Color.Black;
-                        mouseOver.Text = text2;
+                        office2007ButtonItemColorTable.MouseOver.Text = Color.Black;
                         office2007ButtonItemColorTable.Pressed = office2007Renderer.ColorTable.ButtonItemColors[i].Pressed;
-                        Office2007ButtonItemColor pressed = office2007ButtonItemColorTable.Pressed;
-                        Color text3 = Color.Black;
-                        pressed.Text = text3;
+                        office2007ButtonItemColorTable.Pressed.Text = Color.Black;
                         // Only the first matching entry is used, and each call appends another
                         // table under this name.
                         office2007Renderer.ColorTable.ButtonItemColors.Add(office2007ButtonItemColorTable);
