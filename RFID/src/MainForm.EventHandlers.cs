@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using CommonLibrary.Common;
 using CommonLibrary.Common.Enums;
@@ -577,17 +576,15 @@ namespace RFID
         {
             try
             {
-                // Despite their names, selectedItem holds the row index and currentPort holds the
-                // column index of the current cell.
-                int selectedItem = dgvConnectSettings.CurrentCell.RowIndex;
-                int currentPort = dgvConnectSettings.CurrentCell.ColumnIndex;
+                int rowIndex = dgvConnectSettings.CurrentCell.RowIndex;
+                int columnIndex = dgvConnectSettings.CurrentCell.ColumnIndex;
 
-                if (MainControl.IsRefreshCommunicationType(selectedItem, currentPort))
+                if (MainControl.IsRefreshCommunicationType(rowIndex, columnIndex))
                 {
                     // The arguments are passed column first, then row, which is the reverse of
                     // IsRefreshCommunicationType. The selected item of the combo box is cast to
                     // string.
-                    MainControl.UpdateConnectionSetting(currentPort, selectedItem, (string)((ComboBox)sender).SelectedItem);
+                    MainControl.UpdateConnectionSetting(columnIndex, rowIndex, (string)((ComboBox)sender).SelectedItem);
                 }
             }
             catch (Exception ex)
@@ -607,10 +604,10 @@ namespace RFID
         {
             try
             {
-                int selectedItem = dgvConnectSettings.CurrentCell.RowIndex;
-                int currentPort = dgvConnectSettings.CurrentCell.ColumnIndex;
+                int rowIndex = dgvConnectSettings.CurrentCell.RowIndex;
+                int columnIndex = dgvConnectSettings.CurrentCell.ColumnIndex;
 
-                if (MainControl.IsRefreshCommunicationType(selectedItem, currentPort))
+                if (MainControl.IsRefreshCommunicationType(rowIndex, columnIndex))
                 {
                     if (e.Control is DataGridViewComboBoxExEditingControl cmb)
                     {
@@ -620,7 +617,7 @@ namespace RFID
                         cmb.SelectedIndexChanged += colCommunicationMode_SelectedIndexChanged;
                     }
                 }
-                else if (currentPort == (int)ConnectionColumn.PortNo && !MainControl.IsRefreshCommunicationType(selectedItem, currentPort))
+                else if (columnIndex == (int)ConnectionColumn.PortNo && !MainControl.IsRefreshCommunicationType(rowIndex, columnIndex))
                 {
                     // For a PARTNO cell that does not refresh the communication type, the handler
                     // is detached so a combo box reused from another cell stops triggering it.
