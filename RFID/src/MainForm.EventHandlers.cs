@@ -841,11 +841,11 @@ namespace RFID
             {
                 // Column 0 of the row is cast to bool. A null value leaves Enabled as it was set
                 // for the previously painted row.
-                if (sender is DataGridViewButtonXColumn buttXCol && dgvTagList[0, e.RowIndex].Value is { })
+                if (sender is DataGridViewButtonXColumn buttXCol && dgvTagList[(int)TagListColumn.Enable, e.RowIndex].Value is { })
                 {
                     // Enabled belongs to the whole column, so it is set again before each row is
                     // painted. That way each row's button follows its own column 0 value.
-                    buttXCol.Enabled = (bool)dgvTagList[0, e.RowIndex].Value;
+                    buttXCol.Enabled = (bool)dgvTagList[(int)TagListColumn.Enable, e.RowIndex].Value;
                 }
             }
             catch (Exception ex)
