@@ -2,12 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-// DotNetBar
-using DevComponents.DotNetBar;
 using CommonLibrary.Common;
 using CommonLibrary.Common.Enums;
 
-using CommonLibrary.MultiLanguage;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 
 namespace RFID
@@ -217,12 +214,12 @@ namespace RFID
                             // From cell (column 1, row 0) focus moves with the true flag, and from
                             // (column 1, row 2) with the false flag; returning true stops the base
                             // class from also moving focus.
-                            if (this.dgvConnectSettings.CurrentCell == this.dgvConnectSettings[1, 0])
+                            if (this.dgvConnectSettings.CurrentCell == this.dgvConnectSettings[(int)ConnectionColumn.CommunicationMode, 0])
                             {
                                 this.dgvConnectSettings.CurrentCell = this.MainControl.SetFocusedCell(this.dgvConnectSettings, true);
                                 return true;
                             }
-                            else if (this.dgvConnectSettings.CurrentCell == this.dgvConnectSettings[1, 2])
+                            else if (this.dgvConnectSettings.CurrentCell == this.dgvConnectSettings[(int)ConnectionColumn.CommunicationMode, 2])
                             {
                                 this.dgvConnectSettings.CurrentCell = this.MainControl.SetFocusedCell(this.dgvConnectSettings, false);
                                 return true;
@@ -729,7 +726,7 @@ namespace RFID
                 {
                     // The manual is looked up in a Manual folder next to the executable, not in
                     // the working directory.
-                    string path = Application.StartupPath + System.IO.Path.DirectorySeparatorChar + "Manual" + System.IO.Path.DirectorySeparatorChar;
+                    string path = Application.StartupPath + System.IO.Path.DirectorySeparatorChar + CommonConstants.ManualPath + System.IO.Path.DirectorySeparatorChar;
                     // English and Chinese have their own manual; every other language, including
                     // any added later, falls to the default file.
                     switch (CommonLibrary.Common.GlobalVariable.SelectedLanguage)
@@ -738,7 +735,7 @@ namespace RFID
                             path += CommonConstants.ManualEnglish;
                             break;
                         case CommonLibrary.Common.Enums.Language.Chinese:
-                            path += "KW9Y-B2214.pdf";
+                            path += CommonConstants.ManualChinese;
                             break;
                         default:
                             path += CommonConstants.ManualJapanese;
