@@ -385,13 +385,13 @@ namespace RFID.Dialog
             // "2101" maps to 0 and "2102" to 1; any other value, null included, falls back to 0.
             switch (portNo)
             {
-                case "2101":
+                case CommunicationConstants.Port2101:
                     {
                         index = 0;
                         break;
                     }
 
-                case "2102":
+                case CommunicationConstants.Port2102:
                     {
                         index = 1;
                         break;
@@ -533,8 +533,7 @@ namespace RFID.Dialog
             // user answers, and both branches overwrite the initial No.
             if (dialog.InvokeRequired)
             {
-                CommunicationManager.MessageBoxShow ArgThread = new CommunicationManager.MessageBoxShow(this.ShowMessage);
-                result = (DialogResult)dialog.Invoke(ArgThread, new object[] { dialog, message, type, icon });
+                result = (DialogResult)dialog.Invoke(new CommunicationManager.MessageBoxShow(this.ShowMessage), new object[] { dialog, message, type, icon });
             }
             else
             {
