@@ -7,7 +7,6 @@ using DevComponents.Editors;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace RFID.Dialog
@@ -119,8 +118,7 @@ namespace RFID.Dialog
             string temp = string.Empty;
             for (int i = 0; i < count; i++)
             {
-                string describe = bytes[i].ToString("x2");
-                temp += describe + " ";
+                temp += bytes[i].ToString("x2") + " ";
             }
 
             return temp.ToUpperInvariant();
@@ -655,22 +653,22 @@ namespace RFID.Dialog
             // typed tokens, and tokens that fail to parse, stay zero: "AB 1" gives {0xAB, 0x01, 0,
             // 0}, and an empty string gives four zeros. A fifth token would index past the array,
             // and btnOK_Click would only log it.
-            byte[] outd = new byte[4];
+            byte[] result = new byte[4];
             if (!string.IsNullOrEmpty(hexValue))
             {
-                IFormatProvider ip2 = new System.Globalization.CultureInfo("en-US", true);
-                var aryStr = hexValue.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
-                byte temp = 0;
-                for (int i = 0; i < aryStr.Length; i++)
+                IFormatProvider provider = new System.Globalization.CultureInfo("en-US", true);
+                var tokens = hexValue.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                byte value = 0;
+                for (int i = 0; i < tokens.Length; i++)
                 {
-                    if (byte.TryParse(aryStr[i], System.Globalization.NumberStyles.HexNumber, ip2, out temp))
+                    if (byte.TryParse(tokens[i], System.Globalization.NumberStyles.HexNumber, provider, out value))
                     {
-                        outd[i] = temp;
+                        result[i] = value;
                     }
                 }
             }
 
-            return outd;
+            return result;
         }
         #endregion Methods
 
