@@ -2,15 +2,10 @@ using CommonLibrary.Common;
 using CommonLibrary.Common.DataSettings;
 using CommonLibrary.Common.Enums;
 using CommonLibrary.Communication;
-using CommonLibrary.GlobalHelper;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Text;
@@ -169,7 +164,7 @@ namespace RFID.Dialog
                 DialogHelper.Instance.MainSettingDC.DialogInfoList["Monitor"] = Global.HoldPositionSize(this, true);
                 // Unsubscribes from the shared CommunicationManager so it no longer calls into
                 // this form.
-                this.DescribeEvents();
+                this.UnsubscribeEvents();
 
                 DialogHelper.Instance.BeforeOrAfterMonitor(false, (MainForm)this.Owner);
             }
@@ -391,8 +386,7 @@ namespace RFID.Dialog
                 // caller.
                 if (InvokeRequired)
                 {
-                    CommunicationManager.SetRFIDInfo setRFIDInformation = new CommunicationManager.SetRFIDInfo(SetRFIDInfomation);
-                    result = (bool)Invoke(setRFIDInformation, new object[] { info });
+                    result = (bool)Invoke(new CommunicationManager.SetRFIDInfo(SetRFIDInfomation), new object[] { info });
                 }
                 else
                 {
@@ -691,8 +685,7 @@ namespace RFID.Dialog
                 // MonitorStop is raised by CommunicationManager and may arrive off the UI thread.
                 if (InvokeRequired)
                 {
-                    CommunicationManager.StopMonitorOperation stopMonitorOperation = new CommunicationManager.StopMonitorOperation(StopMonitor);
-                    Invoke(stopMonitorOperation);
+                    Invoke(new CommunicationManager.StopMonitorOperation(StopMonitor));
                 }
                 else
                 {
@@ -779,9 +772,9 @@ namespace RFID.Dialog
         }
 
         /// <summary>
-        /// Describe events
+        /// Unsubscribe events
         /// </summary>
-        private void DescribeEvents()
+        private void UnsubscribeEvents()
         {
             CommunicationManager.Instance.ReturnRFIDInfomation -= new CommunicationManager.SetRFIDInfo(SetRFIDInfomation);
             CommunicationManager.Instance.AddCardInfomation -= new CommunicationManager.AddCardInfo(AddCardInfo);
@@ -828,8 +821,7 @@ namespace RFID.Dialog
                 {
                     if (InvokeRequired)
                     {
-                        CommunicationManager.AddCardInfo addCardData = new CommunicationManager.AddCardInfo(AddCardInfo);
-                        Invoke(addCardData, new object[] { info });
+                        Invoke(new CommunicationManager.AddCardInfo(AddCardInfo), new object[] { info });
                     }
                     else
                     {
@@ -1020,7 +1012,7 @@ namespace RFID.Dialog
         {
             // Hex display needs both firmware above 1.5.0 and the second combo entry (index 1)
             // selected.
-            return Global.IsFirmwareVersionAbove(this.firmwareVersion, "1.5.0") && this.IsNumericDisplay();
+            return Global.IsFirmwareVersionAbove(this.firmwareVersion, CommonConstants.FirmwareVersion150) && this.IsNumericDisplay();
         }
 
         /// <summary>
@@ -1215,7 +1207,7 @@ namespace RFID.Dialog
             }
 
             // Uses the last firmware seen, which is empty before the first connect.
-            cmbDisplayFormat.Enabled = Global.IsFirmwareVersionAbove(this.firmwareVersion, "1.5.0");
+            cmbDisplayFormat.Enabled = Global.IsFirmwareVersionAbove(this.firmwareVersion, CommonConstants.FirmwareVersion150);
         }
 
         /// <summary>
