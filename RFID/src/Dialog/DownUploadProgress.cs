@@ -10,8 +10,6 @@ using CommonLibrary.Communication;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 namespace RFID.Dialog
 {
@@ -212,7 +210,7 @@ namespace RFID.Dialog
 
                             this.rtxtMessage.Text = string.Format(
                                 MultiLanguage.Instance.GetText("RESET_MESSAGE"),
-                                ConstantTexts.THIRTY.ToString());
+                                ResetConstants.MaxDisplaySecond.ToString());
                             this.rtxtMessage.Visible = true;
 
                             this.count = ConstantTexts.ZERO;
@@ -284,15 +282,15 @@ namespace RFID.Dialog
                 if (this.isReceived == 0)
                 {
                     // Display remaining time
-                    if ((ConstantTexts.THIRTY - count) >= ConstantTexts.ZERO)
+                    if ((ResetConstants.MaxDisplaySecond - count) >= ConstantTexts.ZERO)
                     {
                         this.rtxtMessage.Text = string.Format(
                         MultiLanguage.Instance.GetText("RESET_MESSAGE"),
-                        (ConstantTexts.THIRTY - count).ToString());
+                        (ResetConstants.MaxDisplaySecond - count).ToString());
                     }
 
                     // Checking receive action if time is more than 30sec
-                    if (count == ConstantTexts.THIRTY_FIVE)
+                    if (count == ResetConstants.MaxWaitSecond)
                     {
                         this.myTimer.Stop();
 
@@ -475,7 +473,7 @@ namespace RFID.Dialog
             {
                 // CommunicationManager is a shared instance, so the handlers must be removed here.
                 // Otherwise it would keep calling back into this closed form.
-                DescribeEvents();
+                UnsubscribeEvents();
 
                 // Stopping the timer prevents a tick on the closed form, and the flag makes the
                 // background Receive loop exit.
@@ -549,8 +547,7 @@ namespace RFID.Dialog
             // against this dialog.
             Func<string, MessageBoxButtons, MessageBoxIcon, DialogResult> showMessage = (message, type, icon) =>
             {
-                var result = DialogHelper.Instance.ShowMessage(this, message, type, icon);
-                return result;
+                return DialogHelper.Instance.ShowMessage(this, message, type, icon);
             };
 
             // init reply flag
@@ -594,7 +591,7 @@ namespace RFID.Dialog
         /// <summary>
         /// 登録プログレスダイアログのイベント購読取消し
         /// </summary>
-        private void DescribeEvents()
+        private void UnsubscribeEvents()
         {
             CommunicationManager.Instance.DownloadUploadProgressControlEvent -= new CommunicationManager.DownloadUploadProgressControl(this.DownUploadProgressChange);
             CommunicationManager.Instance.ShowPasswordDialog -= new CommunicationManager.ShowConfirmDialog(ShowPasswordComfirmDialog);
