@@ -161,21 +161,21 @@ public class UnitList : Form
 		{
 			if (dgvRFIDList.SelectedCells.Count > 0)
 			{
-				List<int> list = new List<int>();
+				List<int> rowIndexes = new List<int>();
 				for (int i = 0; i < dgvRFIDList.SelectedCells.Count; i++)
 				{
-					if (!list.Contains(dgvRFIDList.SelectedCells[i].RowIndex))
+					if (!rowIndexes.Contains(dgvRFIDList.SelectedCells[i].RowIndex))
 					{
-						list.Add(dgvRFIDList.SelectedCells[i].RowIndex);
+						rowIndexes.Add(dgvRFIDList.SelectedCells[i].RowIndex);
 					}
 				}
 				// Rows are removed from the highest index down so earlier removals don't shift
 				// later ones. For selected rows 1 and 3, removing 1 first would move row 3 to
 				// index 2.
-				list.Sort();
-				for (int num = list.Count - 1; num >= 0; num--)
+				rowIndexes.Sort();
+				for (int i = rowIndexes.Count - 1; i >= 0; i--)
 				{
-					dgvRFIDList.Rows.RemoveAt(list[num]);
+					dgvRFIDList.Rows.RemoveAt(rowIndexes[i]);
 					RefreshRFIDList();
 				}
 				dgvRFIDList.Focus();
@@ -191,16 +191,16 @@ public class UnitList : Form
 	{
 		try
 		{
-			List<int> list = new List<int>();
+			List<int> rowIndexes = new List<int>();
 			SelectedReaderList = new List<ReaderInfoDC>();
 			if (dgvRFIDList.SelectedCells.Count > 0)
 			{
 				for (int i = 0; i < dgvRFIDList.SelectedCells.Count; i++)
 				{
 					int rowIndex = dgvRFIDList.SelectedCells[i].RowIndex;
-					if (!list.Contains(rowIndex))
+					if (!rowIndexes.Contains(rowIndex))
 					{
-						list.Add(rowIndex);
+						rowIndexes.Add(rowIndex);
 						if (checkList != null)
 						{
 							// Any rejected row clears the whole selection and leaves the dialog
@@ -211,8 +211,7 @@ public class UnitList : Form
 								SelectedReaderList = new List<ReaderInfoDC>();
 								return;
 							}
-							int num = checkList.Where((TagDownloadReaderInfoDC info) => info.IpAddress == readerList[rowIndex].IpAddress).Count();
-							if (num > 0)
+							if (checkList.Where((TagDownloadReaderInfoDC info) => info.IpAddress == readerList[rowIndex].IpAddress).Count() > 0)
 							{
 								MessageBox.Show(string.Format(MultiLanguage.Instance.GetText("MESSAGE_20"), readerList[rowIndex].IpAddress), MultiLanguage.Instance.GetText("MAIN_FORM"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								SelectedReaderList = new List<ReaderInfoDC>();
@@ -350,10 +349,10 @@ public class UnitList : Form
 		try
 		{
 			// A negative result means no usable port was found, and no search is made.
-			int num = DialogHelper.Instance.GetUDPPortNo(portNoList);
-			if (num >= 0)
+			int portNo = DialogHelper.Instance.GetUDPPortNo(portNoList);
+			if (portNo >= 0)
 			{
-				udpSearchList = DialogHelper.Instance.FindUDPResult(new List<object> { num });
+				udpSearchList = DialogHelper.Instance.FindUDPResult(new List<object> { portNo });
 			}
 			else
 			{
@@ -485,7 +484,7 @@ public class UnitList : Form
 			if (info == null)
 			{
 				// "2101" matches the first entry of the port column's drop-down.
-				readerList.Add(new ReaderInfoDC(string.Empty, string.Empty, "2101", string.Empty));
+				readerList.Add(new ReaderInfoDC(string.Empty, string.Empty, CommunicationConstants.Port2101, string.Empty));
 				// Only a blank row refreshes here. Rows added from a search wait for the caller's
 				// refresh.
 				RefreshRFIDList(isFocus2Last: true);
