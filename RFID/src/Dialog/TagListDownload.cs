@@ -352,7 +352,7 @@ namespace RFID.Dialog
             {
                 // CommunicationManager is a singleton that outlives this form. Its handlers are
                 // removed here so events are no longer routed to a closed form.
-                DescribeEvents();
+                UnsubscribeEvents();
                 // Saved under the same key that Load reads.
                 DialogHelper.Instance.MainSettingDC.DialogInfoList["DownloadTag"] = GlobalFunction.HoldPositionSize(this, true);
                 // Zeroes the progress on the shared list so the next opening starts from 0.
@@ -542,7 +542,7 @@ namespace RFID.Dialog
             CommunicationManager.Instance.MoveScrollBarEvent += new CommunicationManager.MoveScrollBar(MoveScrollBar);
         }
 
-        private void DescribeEvents()
+        private void UnsubscribeEvents()
         {
             CommunicationManager.Instance.TagListDownloadProgressControlEvent -= new CommunicationManager.TagListDownloadProgressControl(TagListDownloadProgressChange);
             CommunicationManager.Instance.DownloadCancelEvent -= new CommunicationManager.DownloadCancel(DownloadCancel);
