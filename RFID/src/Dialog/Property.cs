@@ -181,8 +181,7 @@ namespace RFID.Dialog
         {
             try
             {
-                ComboBox comboBox = (ComboBox)sender;
-                RFID.Dialog.DialogHelper.Instance.SetDropDownWidth(comboBox);
+                RFID.Dialog.DialogHelper.Instance.SetDropDownWidth((ComboBox)sender);
             }
             catch (Exception ex)
             {

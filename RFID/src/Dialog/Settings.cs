@@ -138,9 +138,7 @@ namespace RFID.Dialog
         {
             try
             {
-                ComboBox cmb = (ComboBox)sender;
-
-                DialogHelper.Instance.SetDropDownWidth(cmb);
+                DialogHelper.Instance.SetDropDownWidth((ComboBox)sender);
             }
             catch (Exception ex)
             {

@@ -120,7 +120,7 @@ namespace RFID.Dialog
                 // checked. Its change re-enters once. After clicking Keep, Reset becomes false,
                 // and Reset's event sets Keep to !false, which is unchanged, so no further event
                 // fires.
-                if ((sender as CheckBoxX) == rdbKeep)
+                if (sender == rdbKeep)
                 {
                     rdbReset.Checked = !rdbKeep.Checked;
                 }
