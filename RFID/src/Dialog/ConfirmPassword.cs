@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.GlobalHelper.ExceptionManager;

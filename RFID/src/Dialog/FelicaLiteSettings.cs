@@ -3,8 +3,6 @@ using CommonLibrary.Common.Enums;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.GlobalHelper.Global;
 using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -9,9 +9,7 @@ using DevComponents.Editors;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace RFID.Dialog

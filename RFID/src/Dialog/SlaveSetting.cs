@@ -1,8 +1,6 @@
 using CommonLibrary.Common.Enums;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using System;
 using System.Windows.Forms;
 
