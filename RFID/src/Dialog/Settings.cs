@@ -9,9 +9,7 @@ using DevComponents.Editors;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace RFID.Dialog
@@ -138,9 +136,7 @@ namespace RFID.Dialog
         {
             try
             {
-                ComboBox cmb = (ComboBox)sender;
-
-                DialogHelper.Instance.SetDropDownWidth(cmb);
+                DialogHelper.Instance.SetDropDownWidth((ComboBox)sender);
             }
             catch (Exception ex)
             {

@@ -1,8 +1,6 @@
 using CommonLibrary.Common.Enums;
 using CommonLibrary.GlobalHelper.ExceptionManager;
 using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using System;
 using System.Windows.Forms;
 
@@ -120,7 +118,7 @@ namespace RFID.Dialog
                 // checked. Its change re-enters once. After clicking Keep, Reset becomes false,
                 // and Reset's event sets Keep to !false, which is unchanged, so no further event
                 // fires.
-                if ((sender as CheckBoxX) == rdbKeep)
+                if (sender == rdbKeep)
                 {
                     rdbReset.Checked = !rdbKeep.Checked;
                 }
