@@ -493,7 +493,7 @@ namespace RFID
 
             paramCell.Style.BackColor = color;
             // The read-only state follows the colour, so colour and editability can't drift apart.
-            paramCell.ReadOnly = color == System.Drawing.Color.Gray ? true : false;
+            paramCell.ReadOnly = color == System.Drawing.Color.Gray;
         }
 
         /// <summary>
@@ -833,7 +833,7 @@ namespace RFID
 
             // CompileMode is true when SubFileCreated is 0. SetKWRCINI writes the inverted value
             // back, which keeps the round trip stable.
-            GlobalVariable.CompileMode = ConfigurationData.Default.GetValue("Debug", "SubFileCreated", 0u) == 0u ? true : false;
+            GlobalVariable.CompileMode = ConfigurationData.Default.GetValue("Debug", "SubFileCreated", 0u) == 0u;
 
             DialogHelper.Instance.MainSettingDC.DownloadReaderInfo = Ini2ReaderInfo(ConfigurationData.Default.GetValue("Download", "IPAddress", string.Empty));
             DialogHelper.Instance.MainSettingDC.UploadReaderInfo = Ini2ReaderInfo(ConfigurationData.Default.GetValue("Upload", "IPAddress", string.Empty));

@@ -398,7 +398,7 @@ namespace CommonLibrary.Serialization.SerializationObject
             {
                 short option = 0;
                 GlobalFunction.SetBitAtPosition(ref option, 0, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].AccessControl);
-                GlobalFunction.SetBitAtPosition(ref option, 7, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue != RYRWwValueType.Keep ? true : false);
+                GlobalFunction.SetBitAtPosition(ref option, 7, projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SetRYRWwValue != RYRWwValueType.Keep);
                 var sendWaitTime = projectDC.ReaderSettingDC.ConnectionSettingDCList[0].SendWaitTime;
                 // Send wait time is truncated to its low byte, so for example 300 is stored as 44.
                 for (int i = 0; i < 8; i++)

@@ -55,7 +55,7 @@ namespace RFID.Dialog
         /// </summary>
         private int isReceived;
         /// <summary>
-        /// アップロードが完了しないフラグ
+        /// アップロードが完了したフラグ
         /// </summary>
         public bool IsUploadCompleted = false;
 
@@ -390,7 +390,7 @@ namespace RFID.Dialog
                             InitIpAddressPort(DialogHelper.Instance.MainSettingDC.UploadReaderInfo);
                         }
 
-                        this.Text = MultiLanguage.Instance.GetText("UPLOAD_TITLE"); ;
+                        this.Text = MultiLanguage.Instance.GetText("UPLOAD_TITLE");
                         this.rtxtMessage.Visible = false;
                         this.progressBar.Visible = true;
                         break;

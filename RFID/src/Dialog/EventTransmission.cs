@@ -94,14 +94,14 @@ namespace RFID.Dialog
             // The options group is hidden only when both flags are false. The ping and
             // response-data rows follow isPort502, and the connection rows follow isTCP.
             this.gbxOptions.Visible = isPort502 || isTCP;
-            this.chkUseRespondData.Visible = isPort502 ? true : false;
-            this.chkMaintainConnection.Visible = isTCP ? true : false;
+            this.chkUseRespondData.Visible = isPort502;
+            this.chkMaintainConnection.Visible = isTCP;
             // Uses the stored setting because the checkbox has not been loaded yet when this runs
             // from Load.
-            this.chkCutOffMoreOneMin.Visible = isTCP && DialogHelper.Instance.ProjectDC.ReaderSettingDC.TransmissionSetting.ChkMaintainConnection ? true : false;
-            this.chkPingSend.Visible = isPort502 ? true : false;
-            this.iniPingSend.Visible = isPort502 ? true : false;
-            this.lblsec.Visible = isPort502 ? true : false;
+            this.chkCutOffMoreOneMin.Visible = isTCP && DialogHelper.Instance.ProjectDC.ReaderSettingDC.TransmissionSetting.ChkMaintainConnection;
+            this.chkPingSend.Visible = isPort502;
+            this.iniPingSend.Visible = isPort502;
+            this.lblsec.Visible = isPort502;
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace RFID.Dialog
                 // replaces it.
                 if (e.KeyChar != 8 && sSt != textBox.TextLength && string.IsNullOrEmpty(textBox.SelectedText))
                 {
-                    if ((sSt % 3 % 3) == 2)
+                    if ((sSt % 3) == 2)
                     {
                         e.Handled = true;
                         return;
@@ -343,7 +343,7 @@ namespace RFID.Dialog
                 // gives "A0 ", then "B" gives "AB ". Inside the text, a group that has grown to
                 // three characters means a digit was inserted, so the character after the caret is
                 // dropped to keep overwrite behaviour.
-                if (residue % 3 == 1)
+                if (residue == 1)
                 {
                     if (selecationStart == txtLength)
                     {
@@ -360,7 +360,7 @@ namespace RFID.Dialog
 
                     textBox.Select(selecationStart, 1);
                 }
-                else if (residue % 3 == 2)
+                else if (residue == 2)
                 {
                     if (textBox.TextLength == selecationStart)
                     {
