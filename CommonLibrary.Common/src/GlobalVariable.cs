@@ -34,7 +34,7 @@ namespace CommonLibrary.Common
         /// </summary>
         public static bool IsMonitorWorking = false;
         /// <summary>
-        /// true: controll received isTimeout; false: controll received listenning
+        /// true: the reader answered the last request; false: it did not (timeout or error)
         /// </summary>
         public static bool IsReplied = false;
         /// <summary>

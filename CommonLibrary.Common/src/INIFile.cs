@@ -187,12 +187,12 @@ namespace CommonLibrary.Common
         public const string REMEMBER_INFO_MESSAGE = "RememberInfoMessage";
 
         /// <summary>
-        /// 0:Don’t show message
+        /// 0:Show message
         /// </summary>
         public const string SHOW_MESSAGE = "0";
 
         /// <summary>
-        /// 1:Show message
+        /// 1:Don’t show message
         /// </summary>
         public const string NOT_SHOW_MESSAGE = "1";
 

@@ -1070,7 +1070,7 @@ namespace RFID.Dialog
                 if (isNumericDisplay)
                 {
                     // "0" means the warning has not been turned off in the settings.
-                    if (Configuration.Default.GetValue("ShowDialog", "RememberInfoMessage", "0") == "0")
+                    if (Configuration.Default.GetValue(INIFile.SHOW_DIALOG, INIFile.REMEMBER_INFO_MESSAGE, INIFile.SHOW_MESSAGE) == INIFile.SHOW_MESSAGE)
                     {
                         bool needToShowWarning = false;
                         // まず確認

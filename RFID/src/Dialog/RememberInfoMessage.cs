@@ -64,7 +64,7 @@ public class RememberInfoMessage : Form
         {
             if (this.chkNotShowAgain.Checked)
             {
-                ConfigurationData.Default.SetValue(INIFile.SHOW_DIALOG, INIFile.REMEMBER_INFO_MESSAGE, "1");
+                ConfigurationData.Default.SetValue(INIFile.SHOW_DIALOG, INIFile.REMEMBER_INFO_MESSAGE, INIFile.NOT_SHOW_MESSAGE);
             }
         }
         catch (Exception ex)
