@@ -19,15 +19,5 @@ namespace CommonLibrary.Common
         /// 2
         /// </summary>
         public const int TWO = 2;
-
-        /// <summary>
-        /// Seconds the reset dialog counts down
-        /// </summary>
-        public const int THIRTY = ResetConstants.MaxDisplaySecond;
-
-        /// <summary>
-        /// Seconds before the reset starts
-        /// </summary>
-        public const int THIRTY_FIVE = ResetConstants.MaxWaitSecond;
     }
 }

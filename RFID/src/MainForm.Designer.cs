@@ -1,15 +1,5 @@
-using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
-
-using CommonLibrary.Common;
-using CommonLibrary.Communication;
-using CommonLibrary.GlobalHelper;
-using CommonLibrary.MultiLanguage;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 namespace RFID
 {
